@@ -1,0 +1,18 @@
+namespace Belvirix.Mars.CommonLib
+{
+	/// <summary>
+	/// Distinct bits meant to be OR'ed; getAppContextZones requires every requested bit.
+	/// </summary>
+	public enum AppExtContCaps
+	{
+		None = 0,
+		Volumes		= 0x0001,
+		Buttons		= 0x0002,
+		RadioButtons	= 0x0004,
+		SelectAndSet	= 0x0008,
+		Presets			= 0x0010,
+		PageGroup		= 0x0020,
+		Emergency		= 0x0040,
+		LogicOutputs	= 0x0080,
+	}
+}

@@ -1,0 +1,20 @@
+namespace Belvirix.Mars.CommonLib
+{
+	using System.Windows.Forms;
+	using System;
+	using Microsoft.Win32;
+
+	/// <summary>
+	/// Field order follows the Win32 BITMAP structure.
+	/// </summary>
+	public struct BITMAP
+	{
+		public long bmType;
+		public long bmWidth;
+		public long bmHeight;
+		public long bmWidthBytes;
+		public short bmPlanes;
+		public short bmBitsPixel;
+		public IntPtr bmBits;
+	}
+}

@@ -1,0 +1,3 @@
+namespace Belvirix.Mars.CommonLib
+{
+}
