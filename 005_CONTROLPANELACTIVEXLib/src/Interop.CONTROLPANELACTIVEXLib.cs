@@ -48,6 +48,14 @@ namespace CONTROLPANELACTIVEXLib {
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("CONTROLPANELACTIVEXLib._DControlPanelActiveXEvents\0\0")]
     public class ControlPanelActiveXClass : _DControlPanelActiveX, ControlPanelActiveX, _DControlPanelActiveXEvents_Event {
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        public virtual extern short ConnectionMode {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
         /// <summary>
         /// Calls on this class go through IDispatch::Invoke by the DispId number, not by method
         /// name or declaration order. Each DispId must match the control's type library; changing
@@ -331,6 +339,12 @@ namespace CONTROLPANELACTIVEXLib {
     [System.Runtime.InteropServices.GuidAttribute("70C08CE0-D93E-42F3-B389-F542A12F7A3C")]
     public interface _DControlPanelActiveX {
         
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        short ConnectionMode {
+            get;
+            set;
+        }
+        
         /// <summary>
         /// This interface is InterfaceIsIDispatch, so it has no vtable layout to keep. What binds
         /// each call is the DispId on the member, and the class above must use the same numbers.
@@ -536,5 +550,113 @@ namespace CONTROLPANELACTIVEXLib {
         internal _DControlPanelActiveXEvents_SinkHelper() {
             m_dwCookie = 0;
         }
+    }
+    
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [System.Runtime.InteropServices.GuidAttribute("B1F0EEEE-A8DF-4549-9C3B-FE0F0F45966E")]
+    public interface _DControlPanelActiveXEvents {
+    }
+    
+    [System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_DControlPanelActiveXEvents), typeof(_DControlPanelActiveXEvents_EventProvider))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public interface _DControlPanelActiveXEvents_Event {
+    }
+    
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("70C08CE0-D93E-42F3-B389-F542A12F7A3C")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(ControlPanelActiveXClass))]
+    public interface ControlPanelActiveX : _DControlPanelActiveX, _DControlPanelActiveXEvents_Event {
+    }
+    
+    /// <summary>
+    /// The unit description that getDiscoverUnit returns, read late-bound through IDispatch.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [System.Runtime.InteropServices.GuidAttribute("5E3B8F0A-6C1D-4B2E-9A47-3D2C1B0F8E61")]
+    public interface _DDiscoveryItem {
+        
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        int ipAddress { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        [System.Runtime.InteropServices.ComAliasNameAttribute("System.String")]
+        string MacAddress { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        string Name { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        int Family { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        string FamilyDescription { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        int Type { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        string TypeDescription { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(8)]
+        int SubType { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(9)]
+        int Ring { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
+        int Id { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(11)]
+        int Version { get; }
+    }
+    
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("5E3B8F0A-6C1D-4B2E-9A47-3D2C1B0F8E61")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(DiscoveryItemClass))]
+    public interface DiscoveryItem : _DDiscoveryItem {
+    }
+    
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("9A61C2D4-0B7E-4F35-8C19-E2D47B5A3F08")]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    public class DiscoveryItemClass : _DDiscoveryItem, DiscoveryItem {
+        
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        public virtual extern int ipAddress { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        public virtual extern string MacAddress { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        public virtual extern string Name { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        public virtual extern int Family { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        public virtual extern string FamilyDescription { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        public virtual extern int Type { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        public virtual extern string TypeDescription { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(8)]
+        public virtual extern int SubType { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(9)]
+        public virtual extern int Ring { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
+        public virtual extern int Id { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(11)]
+        public virtual extern int Version { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
     }
 }

@@ -33,8 +33,24 @@ namespace CONTROLPANELACTIVEXLib
         {
             // Runs the finalization cleanup now, then suppresses the finalizer so the garbage
             // collector does not run it a second time.
-            Finalize();
+            Cleanup();
             GC.SuppressFinalize(this);
+        }
+
+        ~_DControlPanelActiveXEvents_EventProvider()
+        {
+            Cleanup();
+        }
+
+        private void Cleanup()
+        {
+            if (m_ConnectionPoint == null)
+                return;
+            foreach (_DControlPanelActiveXEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+            m_aEventSinkHelpers.Clear();
+            Marshal.ReleaseComObject(m_ConnectionPoint);
+            m_ConnectionPoint = null;
         }
     }
 }

@@ -1,0 +1,383 @@
+// Stand-in for the product's native control-panel ActiveX (CONTROLPANELACTIVEXLib, CLSID 2D4C7641-...), which
+// draws a Jupiter app's control panel and carries the "ControlNet" controller traffic. It keeps the controller
+// values, the server strings, the FIR tables, the dirty bit and the connection mode; it draws a plain panel of
+// the elements of the loaded panel XML (any element with a Key attribute; Text or Name, Left/Top/Right/Bottom),
+// not the panel graphics; controllers are the elements with a Controller attribute (initial Value). Discovery
+// answers with the units named in the environment setting CONTROLPANEL_UNITS ("name[,family,type,subType]"
+// entries separated by ';'), each at 127.0.0.1.
+namespace Stubs.ControlPanel
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Drawing;
+    using System.Globalization;
+    using System.Runtime.InteropServices;
+    using System.Windows.Forms;
+    using System.Xml;
+    using CONTROLPANELACTIVEXLib;
+
+    [Guid("2D4C7641-D2E9-4F9F-9BDD-6B4198FAB65C")]
+    public class ControlPanelStandIn : UserControl, _DControlPanelActiveX
+    {
+        public const string UnitsSetting = "CONTROLPANEL_UNITS";
+
+        private class PanelElement
+        {
+            public string Key;
+            public string Text;
+            public Rectangle Bounds;
+            public bool Visible = true;
+            public Color Color = Color.Gainsboro;
+            public int Controller = -1;
+        }
+
+        private List<PanelElement> elements = new List<PanelElement>();
+        private SortedDictionary<int, int> controllerValues = new SortedDictionary<int, int>();
+        private List<int> rangeBuffer = new List<int>();
+        private Dictionary<int, int> stagedList = new Dictionary<int, int>();
+        private Dictionary<string, string> serverStrings = new Dictionary<string, string>();
+        private Dictionary<int, float[]> firTables = new Dictionary<int, float[]>();
+        private List<DiscoveryItemStandIn> discovered = new List<DiscoveryItemStandIn>();
+        private float[] pendingFirTable;
+        private string configurationFile;
+        private bool dirty;
+        private short connectionMode;
+        private int unitIPAddress;
+
+        public ControlPanelStandIn()
+        {
+            DoubleBuffered = true;
+            BackColor = Color.White;
+        }
+
+        public short ConnectionMode
+        {
+            get { return connectionMode; }
+            set { connectionMode = value; }
+        }
+
+        /// <summary>Controller values by number, as the unit would hold them.</summary>
+        public IDictionary<int, int> ControllerValues
+        {
+            get { return controllerValues; }
+        }
+
+        public IDictionary<int, float[]> FirTables
+        {
+            get { return firTables; }
+        }
+
+        public void initControl()
+        {
+            closeConfiguration();
+            serverStrings.Clear();
+            firTables.Clear();
+        }
+
+        public void stopControl()
+        {
+        }
+
+        public bool loadConfiguration(string fileName, string graphicsPath)
+        {
+            XmlDocument doc = new XmlDocument();
+            try
+            {
+                doc.Load(fileName);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            closeConfiguration();
+            foreach (XmlElement node in doc.SelectNodes("//*[@Key or @Controller]"))
+            {
+                PanelElement element = new PanelElement();
+                element.Key = node.GetAttribute("Key");
+                element.Text = node.HasAttribute("Text") ? node.GetAttribute("Text") : node.GetAttribute("Name");
+                element.Bounds = Rectangle.FromLTRB(attribute(node, "Left", 0), attribute(node, "Top", 0),
+                    attribute(node, "Right", 0), attribute(node, "Bottom", 0));
+                element.Controller = attribute(node, "Controller", -1);
+                if (element.Controller >= 0)
+                    controllerValues[element.Controller] = attribute(node, "Value", 0);
+                elements.Add(element);
+            }
+            configurationFile = fileName;
+            Invalidate();
+            return true;
+        }
+
+        public void closeConfiguration()
+        {
+            elements.Clear();
+            controllerValues.Clear();
+            configurationFile = null;
+            dirty = false;
+            Invalidate();
+        }
+
+        public int discoverUnits(int networkIP, int subnetMask)
+        {
+            discovered.Clear();
+            string setting = Environment.GetEnvironmentVariable(UnitsSetting);
+            if (String.IsNullOrEmpty(setting))
+                return 0;
+            foreach (string entry in setting.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] fields = entry.Split(',');
+                DiscoveryItemStandIn unit = new DiscoveryItemStandIn();
+                unit.Name = fields[0].Trim();
+                unit.Family = fields.Length > 1 ? int.Parse(fields[1], CultureInfo.InvariantCulture) : 0;
+                unit.Type = fields.Length > 2 ? int.Parse(fields[2], CultureInfo.InvariantCulture) : 0;
+                unit.SubType = fields.Length > 3 ? int.Parse(fields[3], CultureInfo.InvariantCulture) : 0;
+                unit.Id = discovered.Count + 1;
+                unit.MacAddress = String.Format("02-00-00-00-00-{0:X2}", unit.Id);
+                discovered.Add(unit);
+            }
+            return discovered.Count;
+        }
+
+        public object getDiscoverUnit(int unitIndex)
+        {
+            return discovered[unitIndex];
+        }
+
+        public void sendToController(int ipAddress, int controllerNumber, int controllerValue)
+        {
+            controllerValues[controllerNumber] = controllerValue;
+            Invalidate();
+        }
+
+        public void setIPSettings(int ipAddress, int subnetMask)
+        {
+            this.unitIPAddress = ipAddress;
+        }
+
+        public void changeXMLName(string oldName, string newName)
+        {
+            foreach (PanelElement element in elements)
+            {
+                if (!String.IsNullOrEmpty(element.Text) && !String.IsNullOrEmpty(oldName))
+                    element.Text = element.Text.Replace(oldName, newName);
+            }
+            Invalidate();
+        }
+
+        public void changeXMLDeviceName(string oldName, string newName)
+        {
+            changeXMLName(oldName, newName);
+        }
+
+        public int changeXMLIPAddress(int dwOldIP, int dwNewIP, bool bMatch)
+        {
+            if (bMatch && unitIPAddress != dwOldIP)
+                return 0;
+            unitIPAddress = dwNewIP;
+            return 1;
+        }
+
+        public void setDirtyBit(bool bModified)
+        {
+            dirty = bModified;
+        }
+
+        public bool getDirtyBit()
+        {
+            return dirty;
+        }
+
+        public int getControllersCount()
+        {
+            return controllerValues.Count;
+        }
+
+        public int getControllerValue(int index)
+        {
+            return rangeBuffer[index];
+        }
+
+        public void setControllerValue(int index, int value)
+        {
+            stagedList[index] = value;
+        }
+
+        public void sendControllerList(int nCount)
+        {
+            for (int i = 0; i < nCount; i++)
+            {
+                if (stagedList.ContainsKey(2 * i) && stagedList.ContainsKey(2 * i + 1))
+                    controllerValues[stagedList[2 * i]] = stagedList[2 * i + 1];
+            }
+            stagedList.Clear();
+            Invalidate();
+        }
+
+        public int getControllerRange(int start, int end)
+        {
+            rangeBuffer.Clear();
+            foreach (KeyValuePair<int, int> pair in controllerValues)
+            {
+                if (pair.Key >= start && pair.Key <= end)
+                {
+                    rangeBuffer.Add(pair.Key);
+                    rangeBuffer.Add(pair.Value);
+                }
+            }
+            return rangeBuffer.Count / 2;
+        }
+
+        public int getControllerValueByNumber(int controllerNumber)
+        {
+            int value;
+            return controllerValues.TryGetValue(controllerNumber, out value) ? value : -1;
+        }
+
+        public void clearMeters()
+        {
+        }
+
+        public int setAdapterIPAddress(int ipAddress)
+        {
+            return 1;
+        }
+
+        public void setActivePanel(int nPanel)
+        {
+        }
+
+        public void setServerString(int ipAddress, string key, string value)
+        {
+            serverStrings[ipAddress + "/" + key] = value;
+        }
+
+        public string getServerString(int ipAddress, string key)
+        {
+            string value;
+            return serverStrings.TryGetValue(ipAddress + "/" + key, out value) ? value : "";
+        }
+
+        public bool setControlVisible(string key, bool bUseKey, bool Visible)
+        {
+            PanelElement element = find(key, bUseKey);
+            if (element == null)
+                return false;
+            element.Visible = Visible;
+            Invalidate();
+            return element.Visible;
+        }
+
+        public bool setControlPostion(string key, bool bUseKey, int left, int top, int right, int bottom)
+        {
+            PanelElement element = find(key, bUseKey);
+            if (element == null)
+                return false;
+            element.Bounds = Rectangle.FromLTRB(left, top, right, bottom);
+            Invalidate();
+            return true;
+        }
+
+        public bool modifyControlColor(string key, bool bUseKey, int color)
+        {
+            PanelElement element = find(key, bUseKey);
+            if (element == null)
+                return false;
+            element.Color = Color.FromArgb(color | unchecked((int)0xFF000000));
+            Invalidate();
+            return true;
+        }
+
+        public void forcePanelListUpdate()
+        {
+            Invalidate();
+        }
+
+        public void clearFirTables()
+        {
+            firTables.Clear();
+            pendingFirTable = null;
+        }
+
+        public bool initFirTable(int numTaps)
+        {
+            pendingFirTable = new float[numTaps];
+            return true;
+        }
+
+        public bool addToFirTable(int index, float value)
+        {
+            if (pendingFirTable == null || index < 0 || index >= pendingFirTable.Length)
+                return false;
+            pendingFirTable[index] = value;
+            return true;
+        }
+
+        public bool downloadFirTable(int tableNumber)
+        {
+            if (pendingFirTable == null)
+                return false;
+            firTables[tableNumber] = pendingFirTable;
+            pendingFirTable = null;
+            return true;
+        }
+
+        public void AboutBox()
+        {
+            MessageBox.Show("Control panel stand-in", "About");
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Graphics g = e.Graphics;
+            g.DrawString(configurationFile == null ? "No control panel loaded" : System.IO.Path.GetFileName(configurationFile),
+                Font, Brushes.Gray, 4, 4);
+            foreach (PanelElement element in elements)
+            {
+                if (!element.Visible || element.Bounds.Width <= 0 || element.Bounds.Height <= 0)
+                    continue;
+                using (Brush fill = new SolidBrush(element.Color))
+                    g.FillRectangle(fill, element.Bounds);
+                g.DrawRectangle(Pens.DimGray, element.Bounds);
+                string text = element.Text;
+                if (element.Controller >= 0)
+                    text += " = " + controllerValues[element.Controller];
+                g.DrawString(text, Font, Brushes.Black, element.Bounds);
+            }
+        }
+
+        private PanelElement find(string key, bool bUseKey)
+        {
+            return elements.Find(delegate(PanelElement element)
+            {
+                return bUseKey ? element.Key == key : element.Text == key;
+            });
+        }
+
+        private static int attribute(XmlElement node, string name, int defaultValue)
+        {
+            int value;
+            return int.TryParse(node.GetAttribute(name), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : defaultValue;
+        }
+    }
+
+    /// <summary>One unit found by discovery (stand-in for the ActiveX's DiscoveryItem object).</summary>
+    public class DiscoveryItemStandIn : DiscoveryItem
+    {
+        public int ipAddress
+        {
+            // 127.0.0.1, the first octet in the high byte.
+            get { return 0x7F000001; }
+        }
+
+        public string MacAddress { get; set; }
+        public string Name { get; set; }
+        public int Family { get; set; }
+        public string FamilyDescription { get { return "Jupiter"; } }
+        public int Type { get; set; }
+        public string TypeDescription { get { return "Jupiter"; } }
+        public int SubType { get; set; }
+        public int Ring { get { return 0; } }
+        public int Id { get; set; }
+        public int Version { get { return 1; } }
+    }
+}
