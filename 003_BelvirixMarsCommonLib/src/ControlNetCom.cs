@@ -96,6 +96,8 @@ namespace Belvirix.Mars.CommonLib
 		/// </summary>
 		public static ushort CN_TRUE = 0xffff;
 		public static ushort CN_FALSE = 0;
+		public const int MAX = 0xFFFF;
+		public const int OFF = 0;
 
 		public uint dwIPAddress;	
 		
@@ -146,9 +148,9 @@ namespace Belvirix.Mars.CommonLib
 		public void discoverGetItem(int ItemNum, ref IP_DISCO_ITEM devInfo)
 		{
 			object discoItem = this.controlLib.getDiscoverUnit(ItemNum);
-			// The COM object is wrapped as DiscoveryItemClass. The byte casts below keep only the
+			// The object is read through its DiscoveryItem interface. The byte casts below keep only the
 			// low 8 bits of each field.
-			DiscoveryItemClass discoInfo = (DiscoveryItemClass)System.Runtime.InteropServices.Marshal.CreateWrapperOfType(discoItem,typeof(DiscoveryItemClass));
+			DiscoveryItem discoInfo = (DiscoveryItem)discoItem;
 			devInfo.dwIP = (uint)discoInfo.ipAddress;
 			devInfo.family = (byte)discoInfo.Family;
 			devInfo.familyStr = discoInfo.FamilyDescription; 

@@ -19,6 +19,7 @@ namespace Belvirix.Mars.CommonLib
 		public eRecurrenceType RecurrenceType = eRecurrenceType.OneTime;
 		public eRecurrencePattern RecurrencePattern = eRecurrencePattern.Daily;
 		public byte WeekDayMask;
+		public const byte ALL_DAYS_OF_WEEK = 0x7F;
 		public DateTime[] IncludeDates;
 		public DateTime[] ExcludeDates;
 

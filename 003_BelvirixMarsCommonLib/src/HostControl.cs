@@ -2889,7 +2889,7 @@ namespace Belvirix.Mars.CommonLib
                             addARC2MenuSelect(menuItem);
                             break;
                         case ARCMenuType.Volume:
-                            if (menuItem.volumeData.type == eVolume.Continuous)
+                            if (menuItem.volumeData.type == eARC2VolumeType.ContinuousStyle)
                             {
                                 addARC2MenuContinuousVolume(menuItem);
                             }

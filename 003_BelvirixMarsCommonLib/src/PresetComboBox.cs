@@ -161,9 +161,9 @@ namespace Belvirix.Mars.CommonLib
 		private bool inScope(Preset preset)
 		{
 			bool iShowIt = false;
-			// Panel presets are governed by the Global bit; every other type is governed by the
+			// Global presets are governed by the Global bit; every other type is governed by the
 			// Zone bit.
-			if (preset.Type == ePresetType.Panel)
+			if (preset.Type == ePresetType.Global)
 				iShowIt = ((m_scopeMask | PresetListScopeMask.Global) == m_scopeMask);
 			else
 				iShowIt = ((m_scopeMask | PresetListScopeMask.Zone) == m_scopeMask);

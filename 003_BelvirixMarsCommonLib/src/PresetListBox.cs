@@ -84,8 +84,8 @@ namespace Belvirix.Mars.CommonLib
 		private bool inScope(Preset preset)
 		{
 			bool flag = false;
-			// Every type other than GlobalPreset is treated as zone scope.
-			if (preset.Type == ePresetZone.GlobalPreset)
+			// Every type other than Global is treated as zone scope.
+			if (preset.Type == ePresetType.Global)
 			{
 				flag = ((m_scopeMask | PresetListScopeMask.Global) == m_scopeMask);
 			}
