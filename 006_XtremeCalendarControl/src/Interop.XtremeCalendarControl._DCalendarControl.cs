@@ -98,5 +98,56 @@ namespace XtremeCalendarControl {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(24)]
         void SetTheme([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object Theme);
+        
+        [System.Runtime.InteropServices.DispIdAttribute(-515)]
+        int hWnd { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(-514)]
+        bool Enabled { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(100)]
+        CalendarViewType ViewType { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(101)]
+        bool RightToLeft { get; set; }
+        
+        /// <summary>
+        /// The view that ViewType selects.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        CalendarView ActiveView { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        CalendarDayView DayView { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        CalendarWeekView WeekView { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        CalendarMonthView MonthView { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        CalendarDataProvider DataProvider { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
+        CalendarOptions Options { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(16)]
+        CalendarReminders Reminders { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(19)]
+        CalendarPrintOptions PrintOptions { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(20)]
+        CalendarResources MultipleResources { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(23)]
+        object Theme { [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(25)]
+        CalendarFlagsSet AskItemTextFlags { get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(26)]
+        CalendarFlagsSet BeforeDrawThemeObjectFlags { get; }
     }
 }
