@@ -12,6 +12,15 @@ namespace Belvirix.Mars.CommonLib
 		OpenCollector,
 		NoiseGenerator,
 		RoomCombine,
+		RMSMETER,	// 7, a level-meter menu shown like a mute menu
+		PEAKMETER,	// 8, likewise
+		// The same values under the names other callers use.
+		VOLUME = Volume,
+		MUTE = Mute,
+		SELECT = Select,
+		PRESET = Preset,
+		OC = OpenCollector,
+		MUTEROOMCOMBINE = RoomCombine,
 		Unknown = -1
 	}
 }

@@ -14,5 +14,11 @@ namespace Belvirix.Mars.CommonLib
 		PageGroup		= 0x0020,
 		Emergency		= 0x0040,
 		LogicOutputs	= 0x0080,
+		// The same values under the names other callers use.
+		CONTROLLER_GENERAL		= None,
+		CONTROLLER_VOLUME		= Volumes,
+		CONTROLLER_BUTTONS		= Buttons,
+		CONTROLLER_RADIO_BUTTONS	= RadioButtons,
+		CONTROLLER_LOGICOUTPUT	= LogicOutputs,
 	}
 }

@@ -134,6 +134,8 @@ namespace Belvirix.Mars.CommonLib
                     else
                     {
                         path = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+                        if (Environment.OSVersion.Platform == PlatformID.Unix) // /usr/share there is not writable: use the home
+                            path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                         path = Path.Combine(path, @"Belvirix\Jupiter\JupiterApps");
                     }
                     break;
@@ -146,6 +148,8 @@ namespace Belvirix.Mars.CommonLib
                     else
                     {
                         path = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+                        if (Environment.OSVersion.Platform == PlatformID.Unix) // /usr/share there is not writable: use the home
+                            path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                         path = Path.Combine(path, @"Belvirix\Jupiter\JupiterRes");
                     }
                     break;

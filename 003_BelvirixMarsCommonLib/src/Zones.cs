@@ -3,7 +3,6 @@ namespace Belvirix.Mars.CommonLib
 	using System;
 	using System.Collections;
 	using System.Windows.Forms;
-	using Belvirix.Mars.Utility;
 
 	/// <summary>
 	/// Zone list that stores the references it is given, so one Zone can sit in several lists at

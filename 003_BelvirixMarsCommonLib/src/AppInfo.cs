@@ -1,0 +1,4 @@
+// ARCSW4.cs imports this namespace but uses nothing from it; the declaration lets the using compile.
+namespace Belvirix.Mars.CommonLib.AppInfo
+{
+}
