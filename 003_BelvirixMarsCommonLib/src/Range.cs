@@ -3,16 +3,10 @@ using System;
 namespace Belvirix.Mars.CommonLib
 {
     /// <summary>
-    /// A span of controller numbers, from Min to Max inclusive.
+    /// A span of controller numbers of the app's controller factory.
     /// </summary>
     [Serializable]
     public class Range
     {
-        public int Min;
-        public int Max;
-
-        public Range()
-        {
-        }
     }
 }

@@ -273,7 +273,7 @@ namespace Belvirix.Mars.MainApp
             // file type. Any failure, including a missing file, is reported and the dialog stays
             // open.
             String filepath = Path.Combine(
-               appFolder.getPath(MarsFolder.jupiterApps),
+               appFolder.getPath(MarsFolder.jupiterAppsData),
                Path.Combine(SelectedApplication.AppFolder, SelectedApplication.HtmlHelpFileName));
             Process.Start(filepath);
          }
@@ -295,7 +295,7 @@ namespace Belvirix.Mars.MainApp
          try
          {
             string filepath = Path.Combine(
-               appFolder.getPath(MarsFolder.jupiterApps),
+               appFolder.getPath(MarsFolder.jupiterAppsData),
                Path.Combine(SelectedApplication.AppFolder, SelectedApplication.HtmlExternalControlFileName)
                );
             Process.Start(filepath);

@@ -128,7 +128,7 @@ namespace Belvirix.Mars.MainApp
                 // Save window pos
                 if (WindowState == FormWindowState.Normal) AppSettings.MainWindowLocation = Location;
                 // Save user settings file
-                UserSettings.SaveSettingToFile(userSettings, Path.Combine(appFolder.getPath(MarsFolder.Settings), AppFolders.UserSettingsFile));
+                UserSettings.SaveSettingToFile(userSettings, Path.Combine(appFolder.getPath(MarsFolder.settings), AppFolders.UserSettingsFile));
                 IpRouteManager.Instance.CleanUpRoutes();
                 AppSettings.FirstRun = false;
                 hostControl.cleanUp();
@@ -163,7 +163,7 @@ namespace Belvirix.Mars.MainApp
 			if (mbInToolStrip_Click) return;
 			mbInToolStrip_Click = true;
 
-			Help.ShowHelp( null,  Path.Combine(appFolder.getPath(MarsFolder.Help),ResourceMgr.getResString(ResourceStringName.helpName)),
+			Help.ShowHelp( null,  Path.Combine(appFolder.getPath(MarsFolder.help),ResourceMgr.getResString(ResourceStringName.helpName)),
 				HelpNavigator.TableOfContents);
 
 			mbInToolStrip_Click = false;
@@ -623,7 +623,7 @@ namespace Belvirix.Mars.MainApp
 			// factory, so the factory is created first.
 			if ((bMustCreate == true) || (siteFile.jupiterAppDesc.ContFactory == null))
 			{
-				siteFile.jupiterAppDesc.ContFactory = new ControllerFactory(Path.Combine( appFolder.getPath(MarsFolder.AppDesc),
+				siteFile.jupiterAppDesc.ContFactory = new ControllerFactory(Path.Combine( appFolder.getPath(MarsFolder.jupiterAppsData),
 					Path.Combine(siteFile.jupiterAppDesc.AppFolder,siteFile.jupiterAppDesc.ExtControlerFile)) );
 				Console.WriteLine("Loading ContFactory for "+siteFile.jupiterAppDesc.ExtControlerFile);
 			}
@@ -706,8 +706,8 @@ namespace Belvirix.Mars.MainApp
 				// factory come from the current install.
 				siteFile.jupiterAppDesc = fileApp;
                 initSiteFileContFactory(siteFile, false);
-				string appFileName = Path.Combine( appFolder.getPath(MarsFolder.AppDesc), Path.Combine(siteFile.jupiterAppDesc.AppFolder, siteFile.jupiterAppDesc.XmlFile) );
-				string folder = appFolder.getPath(MarsFolder.Panels) + "\\";
+				string appFileName = Path.Combine( appFolder.getPath(MarsFolder.jupiterAppsData), Path.Combine(siteFile.jupiterAppDesc.AppFolder, siteFile.jupiterAppDesc.XmlFile) );
+				string folder = appFolder.getPath(MarsFolder.jupiterAppsGraphics) + "\\";
 
 				userSettings.pushRecentApp(siteFile.jupiterAppDesc.AppName);
 
@@ -890,7 +890,7 @@ namespace Belvirix.Mars.MainApp
 		private string get788DefaultsFile()
 		{
 			string path;
-			path = Path.Combine(appFolder.getPath(MarsFolder.SiteFiles), "Default.sis788");
+			path = Path.Combine(appFolder.getPath(MarsFolder.siteFiles), "Default.sis788");
 			return path;
 		}
 

@@ -33,7 +33,7 @@ namespace Belvirix.Mars.MainApp
             //We should never get a null jupAppDesc:
             if (siteFile.jupiterAppDesc != null)
             {
-                string stringListWithApp = Path.Combine(appFolder.getPath(MarsFolder.STRING_FILE), Path.Combine(jupAppDesc.AppFolder, JupiterAppDesc.StringListFile));
+                string stringListWithApp = Path.Combine(appFolder.getPath(MarsFolder.jupiterAppsData), Path.Combine(jupAppDesc.AppFolder, JupiterAppDesc.StringListFile));
                 siteFile.stringNetList = StringNetListItems.createNewList(stringListWithApp);
             }
             siteFile.linkedControllers = LinkedControllerGroups.createNew();
@@ -120,7 +120,7 @@ namespace Belvirix.Mars.MainApp
 
         private void refreshZoneInfo(SiteFile siteFile)
         {
-            string zonesXmlFilename = Path.Combine(appFolder.getPath(MarsFolder.SYSTEM), "Zones.xml");
+            string zonesXmlFilename = Path.Combine(appFolder.getPath(MarsFolder.data), "Zones.xml");
 
             // zoneData is replaced on every call, which is why the controller wizard refreshes it
             // before each run.

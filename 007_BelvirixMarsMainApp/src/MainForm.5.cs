@@ -510,19 +510,19 @@ namespace Belvirix.Mars.MainApp
 		#region OnHelpX functions
 		private void indexToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			Help.ShowHelp(this, Path.Combine(appFolder.getPath(MarsFolder.HELP_FILES), 
+			Help.ShowHelp(this, Path.Combine(appFolder.getPath(MarsFolder.help), 
 				ResourceMgr.getResString(ResourceStringName.APPLICATION_CHM)),HelpNavigator.TableOfContents);
 		}
 
 		private void searchToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			Help.ShowHelp(this, Path.Combine(appFolder.getPath(MarsFolder.HELP_FILES), 
+			Help.ShowHelp(this, Path.Combine(appFolder.getPath(MarsFolder.help), 
 				ResourceMgr.getResString(ResourceStringName.APPLICATION_CHM)),HelpNavigator.Find);
 		}
 
 		private void contentsToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			Help.ShowHelp(null, Path.Combine(appFolder.getPath(MarsFolder.HELP_FILES), 
+			Help.ShowHelp(null, Path.Combine(appFolder.getPath(MarsFolder.help), 
 				ResourceMgr.getResString(ResourceStringName.APPLICATION_CHM)),HelpNavigator.TableOfContents);
 		}
 		#endregion

@@ -368,7 +368,7 @@ namespace Belvirix.Mars.MainApp
         connStatus       = new ConnectionToken(AppSettings.ConnRetries);
         appFolder        = new AppFolders();
 
-        bool bJApps = loadJupiterAppList(appFolder.getPath(MarsFolder.FOLDER_APP));
+        bool bJApps = loadJupiterAppList(appFolder.getPath(MarsFolder.jupiterAppsData));
 
         // Install apps on first program run or if no apps were found
         if (AppSettings.FirstRun || !bJApps)
@@ -376,7 +376,7 @@ namespace Belvirix.Mars.MainApp
           // Cleared before the package check, so later runs skip this step even when no package
           // file exists, unless no apps are found.
           AppSettings.FirstRun = false;
-          String s = Path.Combine(appFolder.getPath(MarsFolder.FOLDER_CACHE_PROG_FILE), JupiterAppManager.JupiterAppsUpgradeFileName);
+          String s = Path.Combine(appFolder.getPath(MarsFolder.upgrade), JupiterAppManager.JupiterAppsUpgradeFileName);
 
           if (File.Exists(s))
           {
@@ -399,7 +399,7 @@ namespace Belvirix.Mars.MainApp
         }
 
         // Must be loaded before the recent connection and recent file menus are built.
-        userSettings = UserSettings.OpenSettingFromFile(Path.Combine(appFolder.getPath(MarsFolder.FOLDER_USERAPP), AppFolders.UserSettingsFile));
+        userSettings = UserSettings.OpenSettingFromFile(Path.Combine(appFolder.getPath(MarsFolder.settings), AppFolders.UserSettingsFile));
 
         // Init events
         mruEventHandler                = new System.EventHandler(toolStripMruMenuItem_Click);
@@ -445,7 +445,7 @@ namespace Belvirix.Mars.MainApp
         toolsToolStripMenuItem.DropDownItems.Remove(menuToolsRS232Settings);
 
         // logfile
-        LogFile.setLogFilePath(appFolder.getPath(MarsFolder.FOLDER_USERAPP));
+        LogFile.setLogFilePath(appFolder.getPath(MarsFolder.settings));
         if (AppSettings.LogFile)
         {
           LogFile.initLogFile();
@@ -535,14 +535,14 @@ namespace Belvirix.Mars.MainApp
 
     private void copySampleDeviceFile(String filename)
     {
-      String destFileName = Path.Combine(appFolder.getPath(MarsFolder.FOLDER_DEVICE_FILE), filename);
+      String destFileName = Path.Combine(appFolder.getPath(MarsFolder.deviceFiles), filename);
 
       try
       {
         // An existing device file is never overwritten, so user edits to a sample are kept.
         if (!File.Exists(destFileName))
         {
-          File.Copy(Path.Combine(appFolder.getPath(MarsFolder.FOLDER_PROG_FILE), filename), destFileName, false);
+          File.Copy(Path.Combine(appFolder.getPath(MarsFolder.data), filename), destFileName, false);
         }
       }
       catch (Exception e)
@@ -769,7 +769,7 @@ namespace Belvirix.Mars.MainApp
 
     private void onFileOpenSiteWithPrompt()
     {
-      fileOpenDialog.InitialDirectory = appFolder.getPath(MarsFolder.FOLDER_DEVICE_FILE);
+      fileOpenDialog.InitialDirectory = appFolder.getPath(MarsFolder.deviceFiles);
       // Reset each time so the dialog shows the extension pattern rather than the last chosen
       // name.
       fileOpenDialog.FileName = String.Format("*.{0}", ResourceMgr.getResString(ResourceStringName.STR_FILE_DESC));

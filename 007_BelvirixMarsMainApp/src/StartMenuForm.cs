@@ -334,7 +334,7 @@ namespace Belvirix.Mars.MainApp
 		{
 		
 			AppFolders appFolders = new AppFolders();  // to look up the .\log path
-			fileOpenDialog.InitialDirectory = appFolders.getPath( MarsFolder.log );
+			fileOpenDialog.InitialDirectory = appFolders.getPath( MarsFolder.settings );
 			if( fileOpenDialog.ShowDialog( this ) == DialogResult.OK ) 
 			{
 				txtFilename.Text = fileOpenDialog.FileName;
