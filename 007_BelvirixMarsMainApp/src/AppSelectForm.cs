@@ -98,7 +98,7 @@ namespace Belvirix.Mars.MainApp
          this.cboDeviceType.Items.Clear();
          // "<All>" is paired with device_unknown. Its DeviceNumber is what loadApps passes as the
          // device filter.
-         this.cboDeviceType.Items.Add(new DeviceListItem(eJupiterHWClass.device_unknown, "<All>"));
+         this.cboDeviceType.Items.Add(new DeviceListItem(eJupiterHWClass.htJupiterAll, "<All>"));
          this.cboDeviceType.Items.Add(new DeviceListItem(eJupiterHWClass.device_audioMixer, "Jupiter 4"));
          this.cboDeviceType.Items.Add(new DeviceListItem(eJupiterHWClass.device_audioMixer8, "Jupiter 8"));
          this.cboDeviceType.Items.Add(new DeviceListItem(eJupiterHWClass.device_audioMixer12, "Jupiter 12"));

@@ -163,7 +163,7 @@ namespace Belvirix.Mars.MainApp
 			if (mbInToolStrip_Click) return;
 			mbInToolStrip_Click = true;
 
-			Help.ShowHelp( null,  Path.Combine(appFolder.getPath(MarsFolder.help),ResourceMgr.getResString(ResourceStringName.helpName)),
+			Help.ShowHelp( null,  Path.Combine(appFolder.getPath(MarsFolder.help),ResourceMgr.getResString(ResourceStringName.HelpFile)),
 				HelpNavigator.TableOfContents);
 
 			mbInToolStrip_Click = false;
@@ -669,7 +669,7 @@ namespace Belvirix.Mars.MainApp
 
 			foreach(Controller controller in siteFile.externalControllers)
 			{
-				if(controller.cType == eControllerType.ArcWebs)
+				if(controller.cType == eControllerType.arcWeb)
 				{
 					foundArcWebs = true;
 					break;

@@ -189,7 +189,7 @@ namespace Belvirix.Mars.MainApp
         private string getSiteMainFileName(string siteName)
         {
             string siteExt = Path.GetExtension(siteName);
-            string filespecExt = "." + ResourceMgr.getResString(ResourceStringName.MAIN_FILE_EXT);
+            string filespecExt = "." + ResourceMgr.getResString(ResourceStringName.FileExtension);
             string extToUse = "";
 
             // The check ignores case, so a name that already ends with the extension does not get
@@ -666,7 +666,7 @@ namespace Belvirix.Mars.MainApp
             int buttonKey = 1;
             foreach (Combine comboSet in CurrSiteFile.roomCombineData.IndirectCombines)
             {
-                string comboControlKey = getCombineButtonKey(buttonKey, eCombineType.IndirectCombine);
+                string comboControlKey = getCombineButtonKey(buttonKey, eCombineType.Indirect);
 
                 // Set all the indirect buttons to active
                 controlPanel.setControlVisible(comboControlKey, true, true);
@@ -679,7 +679,7 @@ namespace Belvirix.Mars.MainApp
             {
                 // Indirect button keys run up to 16; keys beyond the combines in the list are
                 // hidden and their labels cleared.
-                string comboControlKey = getCombineButtonKey(j, eCombineType.IndirectCombine);
+                string comboControlKey = getCombineButtonKey(j, eCombineType.Indirect);
                 controlPanel.setControlVisible(comboControlKey, true, false);
                 controlPanel.changeXMLName(comboControlKey, "");
             }

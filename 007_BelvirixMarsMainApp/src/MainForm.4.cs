@@ -389,7 +389,7 @@ namespace Belvirix.Mars.MainApp
                             // older; without maintenance access the upgrade offer is skipped
                             // silently.
                             if ((fCurFWVersion < idealFWVersion || fCurAWFWVersion < idealAWFWVersion) &&
-                                 hostControl.getUserAccess(securityManager, CommonLib.eSecurityAccess.ESA_SPECIAL_MAINTENANCE_MENU, currSiteFile.siteData))
+                                 hostControl.getUserAccess(securityManager, CommonLib.eSecurityAccess.FIRMWARE_UPGRADE, currSiteFile.siteData))
                             {
                                 string MsgCaption = ResourceMgr.getResString(CommonLib.ResourceStringName.MSG_APP_NAME);
                                 string strMessage = "A newer version is available for your device's firmware. Some features may be unavailable until firmware is upgraded. ";
@@ -595,7 +595,7 @@ namespace Belvirix.Mars.MainApp
 
             if (bGetHostData)
             {
-                ePowerOnStateType onType = ePowerOnStateType.EA_PON_TYPE_NONE;
+                ePowerOnStateType onType = ePowerOnStateType.NO_ACTION;
                 int onPreset = 0;
 
                 if (hostControl.getPowerOnState(ref onType, ref onPreset))
@@ -769,7 +769,7 @@ namespace Belvirix.Mars.MainApp
             int idx = newPreset.Number - 1;
 
             //global preset
-            if (newPreset.Type == ePresetType.PT_FULL)
+            if (newPreset.Type == ePresetType.Global)
             {
                 if (connStatus.Online)					//When online gather uploaded values
                 {
@@ -795,7 +795,7 @@ namespace Belvirix.Mars.MainApp
                 }
             }
             //custom preset
-            else if (newPreset.Type == ePresetType.PT_MANUAL)
+            else if (newPreset.Type == ePresetType.Zone)
             {
                 if (connStatus.Online)							//When online gather uploaded values
                 {
@@ -859,7 +859,7 @@ namespace Belvirix.Mars.MainApp
             int idx = newPreset.Number - 1;
 
             //global
-            if (newPreset.Type == ePresetType.PT_FULL)
+            if (newPreset.Type == ePresetType.Global)
             {
                 if (connStatus.Online)                  //When online gather uploaded values
                 {
@@ -887,7 +887,7 @@ namespace Belvirix.Mars.MainApp
                 }
             }
             //zone
-            else if (newPreset.Type == ePresetType.PT_ZONE)
+            else if (newPreset.Type == ePresetType.Zone)
             {
                 if (connStatus.Online)                  //When online gather uploaded values
                 {

@@ -18,7 +18,7 @@ namespace Belvirix.Mars.MainApp
             // The access check only applies online. Offline, the dialog opens without asking the
             // security manager.
             if(connStatus.Online && !hostControl.getUserAccess(securityManager,
-                eSecurityAccess.STORE, CurrSiteFile.siteData))
+                eSecurityAccess.ActionStore, CurrSiteFile.siteData))
             {
                 return;
             }
@@ -75,7 +75,7 @@ namespace Belvirix.Mars.MainApp
         private void menuToolsRecallPreset_Click(object sender, EventArgs e)
         {
             if (connStatus.Online && !hostControl.getUserAccess(securityManager,
-                    eSecurityAccess.PRESET_RECALL, CurrSiteFile.siteData))
+                    eSecurityAccess.ActionRecallNr, CurrSiteFile.siteData))
             {
                 return;
             }
@@ -120,7 +120,7 @@ namespace Belvirix.Mars.MainApp
         private void menuToolsManagePresets_Click(object sender, EventArgs e)
         {
             if (connStatus.Online && !hostControl.getUserAccess(securityManager,
-                    eSecurityAccess.STORE, CurrSiteFile.siteData))
+                    eSecurityAccess.ActionStore, CurrSiteFile.siteData))
             {
                 return;
             }
@@ -633,7 +633,7 @@ namespace Belvirix.Mars.MainApp
                     {
                         filename = filenames[0];
                         String ext = Path.GetExtension(filename).ToLower();
-                        if (ext == "." + ResourceMgr.getResString(ResourceStringName.LOCAL_EXT))
+                        if (ext == "." + ResourceMgr.getResString(ResourceStringName.FileExtension))
                         {
                             ret_val = true;
                         }
@@ -734,8 +734,8 @@ namespace Belvirix.Mars.MainApp
                 // gives "{0} Noise Generator (NG3)" with controller id (3 - 1) * 100 + 195 = 395.
                 oneZone = new Zone("{0} " + String.Format("Noise Generator (NG{0})", zone),
                     zone, (((zone - 1) * 100) + 195),
-                    eZoneControlType.NOISE_GEN,
-                    eZoneLocation.AUDIO_OUT_ASP);
+                    eZoneControlType.continuous,
+                    eZoneLocation.eZCL_NoiseGenerator);
                 newZones.Add(oneZone);
             }
             for (int zone = 1; zone <= 12; zone++)
@@ -745,12 +745,12 @@ namespace Belvirix.Mars.MainApp
                 oneZone = new Zone("{0} " + String.Format("Volume (I{0})", zone),
                     zone, (((zone - 1) * 100) + 190),
                     eZoneControlType.VOLUME,
-                    eZoneLocation.LOCAL_INPUT);
+                    eZoneLocation.eZCL_Input);
                 newZones.Add(oneZone);
                 oneZone = new Zone("{0} " + String.Format("Mute (I{0})", zone),
                     zone, (((zone - 1) * 100) + 192),
                     eZoneControlType.MUTE,
-                    eZoneLocation.LOCAL_INPUT);
+                    eZoneLocation.eZCL_Input);
                 newZones.Add(oneZone);
             }
             for (int zone = 1; zone <= 8; zone++)
@@ -790,7 +790,7 @@ namespace Belvirix.Mars.MainApp
                 oneZone = new Zone(
                     String.Format("Room {0} BGM Source Select (BGM{0})", zone),
                     zone, (((zone - 1) * 10) + 1514),
-                    eZoneControlType.SWITCH,
+                    eZoneControlType.selector,
                     eZoneLocation.AUDIO_IN_SPU);
                 newZones.Add(oneZone);
             }
@@ -801,12 +801,12 @@ namespace Belvirix.Mars.MainApp
                 oneZone = new Zone("{0} " + String.Format("Volume (O{0})", zone),
                     zone, (((zone - 1) * 100) + 2104),
                     eZoneControlType.VOLUME,
-                    eZoneLocation.AUDIO_OUT_SPU);
+                    eZoneLocation.eZCL_Output);
                 newZones.Add(oneZone);
                 oneZone = new Zone("{0} " + String.Format("Mute (O{0})", zone),
                     zone, (((zone - 1) * 100) + 2106),
                     eZoneControlType.MUTE,
-                    eZoneLocation.AUDIO_OUT_SPU);
+                    eZoneLocation.eZCL_Output);
                 newZones.Add(oneZone);
             }
             XmlSerializer serializer = new XmlSerializer(typeof(Zones));

@@ -30,7 +30,7 @@ namespace Belvirix.Mars.MainApp
                 // The leading "{0} " is joined on after string.Format has run, so it stays in the
                 // name as a literal placeholder. Only the NG number is filled in here.
                 zone = new Zone("{0} " + string.Format("Noise Generator (NG{0})", n), n, controller,
-                    eZoneControlType.eNoiseGenSlider, (eZoneLocation.eZCL_Primary | eZoneLocation.eZCL_NoiseGenerator)
+                    eZoneControlType.continuous, (eZoneLocation.eZCL_Primary | eZoneLocation.eZCL_NoiseGenerator)
                 );
                 zones.Add(zone);
             }
@@ -54,7 +54,7 @@ namespace Belvirix.Mars.MainApp
 
                 controller = (n * 100) + 94;
                 zone = new Zone("{0} " + string.Format("LED (I{0})", n), n, controller,
-                    eZoneControlType.eLedColors, (eZoneLocation.eZCL_Primary | eZoneLocation.eZCL_Input)
+                    eZoneControlType.selector, (eZoneLocation.eZCL_Primary | eZoneLocation.eZCL_Input)
                 );
                 zones.Add(zone);
             }
@@ -230,7 +230,7 @@ namespace Belvirix.Mars.MainApp
                 // This name is fully formatted, with no leading "{0} " placeholder like the other
                 // loop zones carry.
                 zone = new Zone(string.Format("Open Collector {0} (OC{0})", n), n, controller,
-                    eZoneControlType.eOpenCollectorButton, (eZoneLocation.eZCL_Primary | eZoneLocation.eZCL_OpenCollector));
+                    eZoneControlType.openCollector, (eZoneLocation.eZCL_Primary | eZoneLocation.eZCL_OpenCollector));
                 zones.Add(zone);
             }
 
@@ -492,7 +492,7 @@ namespace Belvirix.Mars.MainApp
             // Edit-security access is only checked while online; offline the dialog opens without
             // it. Returning here happens before the timer is touched.
             if (connStatus.Online &&
-                !hostControl.getUserAccess(securityManager, eSecurityAccess.eEditSecurity, CurrSiteFile.siteData))
+                !hostControl.getUserAccess(securityManager, eSecurityAccess.EDIT_SECURITY, CurrSiteFile.siteData))
             {
                 return;
             }
@@ -647,11 +647,11 @@ namespace Belvirix.Mars.MainApp
             preset2 = new Preset();
 
             preset1.Name = presetName;
-            preset1.Type = ePresetType.ePT_Preset;
+            preset1.Type = ePresetType.Global;
             preset1.Number = presetNumber;
 
             preset2.Name = presetName;
-            preset2.Type = ePresetType.ePT_Preset;
+            preset2.Type = ePresetType.Global;
             // Channel 2 presets are numbered 100 higher, so store slot 5 becomes 105 in preset2.
             preset2.Number = presetNumber + 100;
 
@@ -846,7 +846,7 @@ namespace Belvirix.Mars.MainApp
         {
             // Recall needs recall access only while online.
             if (connStatus.Online &&
-                !hostControl.getUserAccess(securityManager, eSecurityAccess.eRecallPresets, CurrSiteFile.siteData))
+                !hostControl.getUserAccess(securityManager, eSecurityAccess.ActionRecallNr, CurrSiteFile.siteData))
             {
                 return;
             }
@@ -881,7 +881,7 @@ namespace Belvirix.Mars.MainApp
         private void presetControlTwo_RecallButtonClicked(object sender, PresetClickEventArgs e)
         {
             if (connStatus.Online &&
-                !hostControl.getUserAccess(securityManager, eSecurityAccess.eRecallPresets, CurrSiteFile.siteData))
+                !hostControl.getUserAccess(securityManager, eSecurityAccess.ActionRecallNr, CurrSiteFile.siteData))
             {
                 return;
             }

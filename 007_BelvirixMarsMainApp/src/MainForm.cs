@@ -321,7 +321,7 @@ namespace Belvirix.Mars.MainApp
       fileOpenDialog.FileName        = String.Format("*.{0}", ResourceMgr.getResString(ResourceStringName.STR_FILE_DESC));
       // Built from two resource strings: a product name P and extension E give the filter "P
       // Device File|*.E".
-      fileOpenDialog.Filter          = String.Format("{0} Device File|*.{1}", ResourceMgr.getResString(ResourceStringName.STR_PRODUCT_NAME), ResourceMgr.getResString(ResourceStringName.STR_FILE_DESC));
+      fileOpenDialog.Filter          = String.Format("{0} Device File|*.{1}", ResourceMgr.getResString(ResourceStringName.AppName), ResourceMgr.getResString(ResourceStringName.STR_FILE_DESC));
 
       // The save dialog copies the open dialog so both use the same extension and filter.
       fileSaveDialog.DefaultExt      = fileOpenDialog.DefaultExt;

@@ -14,15 +14,15 @@ public class RS232SettingsForm : System.Windows.Forms.Form {
     	/// the wrong rate.
     	/// </summary>
     	private eBaudRate[] baudRates = {
-    									 eBaudRate.baudRate1200,
-    									 eBaudRate.baudRate2400,
-    									 eBaudRate.baudRate4800,
-    									 eBaudRate.baudRate9600,
-    									 eBaudRate.baudRate19200,
-    									 eBaudRate.baudRate31250,
-    									 eBaudRate.baudRate38400,
-                                         eBaudRate.baudRate57600,
-    									 eBaudRate.baudRate115200
+    									 eBaudRate.br1200,
+    									 eBaudRate.br2400,
+    									 eBaudRate.br4800,
+    									 eBaudRate.br9600,
+    									 eBaudRate.br19200,
+    									 eBaudRate.br31250,
+    									 eBaudRate.br38400,
+                                         eBaudRate.br57600,
+    									 eBaudRate.br115200
     								    };
 
     	public RS232SettingsForm (RS232MasterSettings settings) {

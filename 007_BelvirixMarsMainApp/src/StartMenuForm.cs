@@ -133,12 +133,12 @@ namespace Belvirix.Mars.MainApp
             ResourceMgr.init();
             // Runs on Load, after the constructor, so this title replaces any title set there,
             // including the one from ShowOpenModes.
-            Text = String.Format("Open {0} Project", ResourceMgr.getResString(ResourceStringName.appName));
+            Text = String.Format("Open {0} Project", ResourceMgr.getResString(ResourceStringName.AppName));
             fileOpenDialog.DefaultExt = ResourceMgr.getResString(ResourceStringName.fileExtension);
             // With an extension of "abc" this gives FileName "*.abc" and a filter whose pattern is
             // "*.abc".
             fileOpenDialog.FileName = String.Format("*.{0}", ResourceMgr.getResString(ResourceStringName.fileExtension));
-            fileOpenDialog.Filter = String.Format("{0} Device File|*.{1}", ResourceMgr.getResString(ResourceStringName.appShortName), ResourceMgr.getResString(ResourceStringName.fileExtension));
+            fileOpenDialog.Filter = String.Format("{0} Device File|*.{1}", ResourceMgr.getResString(ResourceStringName.AppName), ResourceMgr.getResString(ResourceStringName.fileExtension));
         }
 		
 		private void StartMenuForm_Load( object sender, System.EventArgs e )
@@ -272,7 +272,7 @@ namespace Belvirix.Mars.MainApp
 				if( userSettings.findFileLocation( StartFileName ) )
 				{
 					string existingFile = this.StartFileName;
-					string caption = ResourceMgr.getResString( ResourceStringName.messageBoxCaption );
+					string caption = ResourceMgr.getResString( ResourceStringName.AppFullName );
 					string message = String.Format( "The file or folder '{0}' cannot be opened. Do you want to remove the reference(s) to it from the Recent list(s)?", existingFile );
 					DialogResult result = MessageBox.Show( message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question );
 					if( result == DialogResult.Yes )
