@@ -25,13 +25,11 @@ namespace Belvirix.Mars.CommonLib
         public const int GW_CHILD = 5;
 
         /// <summary>
-        /// First and last message number handed out by RegisterWindowMessage, as in Windows.
+        /// First message number handed out by RegisterWindowMessage, as in Windows.
         /// </summary>
         private const int FirstRegisteredMessage = 0xC000;
-        private const int LastRegisteredMessage = 0xFFFF;
 
         private static Dictionary<string, int> m_registeredMessages = new Dictionary<string, int>();
-        private static object m_lock = new object();
 
         /// <summary>
         /// Windows Forms under Mono draws at the display's own resolution and has no DPI scaling
@@ -43,35 +41,18 @@ namespace Belvirix.Mars.CommonLib
         }
 
         /// <summary>
-        /// A message number for name in the range 0xC000 to 0xFFFF. The number is computed from the
-        /// name alone, so every process that registers the same names in the same order gets the
-        /// same numbers; different names get different numbers within a process.
+        /// A message number from 0xC000 up for name; the same name always gets the same number.
         /// </summary>
         public static int RegisterWindowMessage(string name)
         {
-            lock (m_lock)
+            string key = name.ToUpperInvariant();
+            int msg;
+            if (!m_registeredMessages.TryGetValue(key, out msg))
             {
-                string key = name.ToUpperInvariant();
-                int msg;
-                if (m_registeredMessages.TryGetValue(key, out msg))
-                    return msg;
-
-                // FNV-1a over the name, folded into the registered-message range.
-                uint hash = 2166136261;
-                foreach (char c in key)
-                {
-                    hash ^= c;
-                    hash *= 16777619;
-                }
-                int range = LastRegisteredMessage - FirstRegisteredMessage + 1;
-                msg = FirstRegisteredMessage + (int)(hash % (uint)range);
-                while (m_registeredMessages.ContainsValue(msg))
-                {
-                    msg = (msg == LastRegisteredMessage) ? FirstRegisteredMessage : msg + 1;
-                }
+                msg = FirstRegisteredMessage + m_registeredMessages.Count;
                 m_registeredMessages.Add(key, msg);
-                return msg;
             }
+            return msg;
         }
 
         /// <summary>
