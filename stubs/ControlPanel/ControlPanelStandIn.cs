@@ -3,14 +3,16 @@
 // values, the server strings, the FIR tables, the dirty bit and the connection mode; it draws a plain panel of
 // the elements of the loaded panel XML (any element with a Key attribute; Text or Name, Left/Top/Right/Bottom),
 // not the panel graphics; controllers are the elements with a Controller attribute (initial Value). Discovery
-// answers with the units named in the environment setting CONTROLPANEL_UNITS ("name[,family,type,subType]"
-// entries separated by ';'), each at 127.0.0.1.
+// answers with the stand-in unit (stubs/start-unit.sh) when it runs: one unit at 127.0.0.1, named by the
+// unitname of the registry.ini it serves, of device type 33.
 namespace Stubs.ControlPanel
 {
     using System;
     using System.Collections.Generic;
     using System.Drawing;
     using System.Globalization;
+    using System.IO;
+    using System.Net;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
     using System.Xml;
@@ -19,7 +21,14 @@ namespace Stubs.ControlPanel
     [Guid("2D4C7641-D2E9-4F9F-9BDD-6B4198FAB65C")]
     public class ControlPanelStandIn : UserControl, _DControlPanelActiveX
     {
-        public const string UnitsSetting = "CONTROLPANEL_UNITS";
+        /// <summary>The settings file of the stand-in unit, whose unitname is the name discovery reports.</summary>
+        public const string UnitRegistryFile = "ftp://127.0.0.1//home/mars/registry.ini";
+
+        /// <summary>The device type the unit reports (the program's connection wizard accepts 32, 33 and 34).</summary>
+        public const int UnitDeviceType = 33;
+
+        /// <summary>How long discovery waits for the unit, in milliseconds.</summary>
+        public const int DiscoveryTimeout = 5000;
 
         private class PanelElement
         {
@@ -119,22 +128,57 @@ namespace Stubs.ControlPanel
         public int discoverUnits(int networkIP, int subnetMask)
         {
             discovered.Clear();
-            string setting = Environment.GetEnvironmentVariable(UnitsSetting);
-            if (String.IsNullOrEmpty(setting))
-                return 0;
-            foreach (string entry in setting.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            string name = readUnitName();
+            if (name != null)
             {
-                string[] fields = entry.Split(',');
                 DiscoveryItemStandIn unit = new DiscoveryItemStandIn();
-                unit.Name = fields[0].Trim();
-                unit.Family = fields.Length > 1 ? int.Parse(fields[1], CultureInfo.InvariantCulture) : 0;
-                unit.Type = fields.Length > 2 ? int.Parse(fields[2], CultureInfo.InvariantCulture) : 0;
-                unit.SubType = fields.Length > 3 ? int.Parse(fields[3], CultureInfo.InvariantCulture) : 0;
+                unit.Name = name;
+                unit.Type = UnitDeviceType;
                 unit.Id = discovered.Count + 1;
-                unit.MacAddress = String.Format("02-00-00-00-00-{0:X2}", unit.Id);
+                unit.MacAddress = String.Format("02:00:00:00:00:{0:X2}", unit.Id);
                 discovered.Add(unit);
             }
             return discovered.Count;
+        }
+
+        /// <summary>
+        /// The unitname of the registry.ini the running unit serves ("belvirix_default" when it has none, as the
+        /// program reads it); null when no unit answers.
+        /// </summary>
+        private static string readUnitName()
+        {
+            try
+            {
+                FtpWebRequest request = (FtpWebRequest)WebRequest.Create(UnitRegistryFile);
+                request.Method = WebRequestMethods.Ftp.DownloadFile;
+                request.UseBinary = false;
+                request.UsePassive = true;
+                request.KeepAlive = false;
+                request.Proxy = null;
+                request.Timeout = DiscoveryTimeout;
+                request.ReadWriteTimeout = DiscoveryTimeout;
+                string name = "";
+                using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                {
+                    string line;
+                    while ((line = reader.ReadLine()) != null)
+                    {
+                        int equals = line.IndexOf('=');
+                        if (!line.StartsWith("#") && equals > 0 &&
+                            line.Substring(0, equals).Trim().ToLowerInvariant() == "unitname")
+                        {
+                            name = line.Substring(equals + 1).Trim();
+                            break;
+                        }
+                    }
+                }
+                return name.Length > 0 ? name : "belvirix_default";
+            }
+            catch (Exception)
+            {
+                return null;
+            }
         }
 
         public object getDiscoverUnit(int unitIndex)
