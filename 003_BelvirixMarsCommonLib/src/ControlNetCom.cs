@@ -863,10 +863,8 @@ namespace Belvirix.Mars.CommonLib
 						{
 							for(int i = 0; i < unicastAddrs.Count; i++)
 							{
-								// The last non-link-local unicast address wins. That can be a
-								// global IPv6 address, even though the adapter was selected for
-								// IPv4 support.
-								if(!unicastAddrs[i].Address.IsIPv6LinkLocal)
+								// The last IPv4 unicast address wins.
+								if(unicastAddrs[i].Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
 								{
 									ipInfo.IPAddress = unicastAddrs[i].Address.ToString();
 									ipInfo.Subnet = unicastAddrs[i].IPv4Mask.ToString();

@@ -244,13 +244,13 @@ namespace Belvirix.Mars.CommonLib
                         info.IPAddress = "0.0.0.0";
                         UnicastIPAddressInformationCollection uips = iipp.UnicastAddresses;
                         MulticastIPAddressInformationCollection mcips = iipp.MulticastAddresses;
-                        // The last unicast address that is not IPv6 link-local wins, and Subnet
-                        // comes from that same address.
+                        // The last IPv4 unicast address wins, and Subnet comes from that same
+                        // address.
                         if (uips.Count > 0)
                         {
                             for (int i = 0; i < uips.Count; i++)
                             {
-                                if (!(uips[i].Address.IsIPv6LinkLocal))
+                                if (uips[i].Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
                                 {
                                     info.IPAddress = uips[i].Address.ToString();
                                     info.Subnet = uips[i].IPv4Mask.ToString();
