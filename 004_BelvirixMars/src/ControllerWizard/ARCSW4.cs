@@ -6,7 +6,6 @@ using System.Drawing.Text;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
-using Belvirix.Mars.UtilityLibrary;
 using Belvirix.Mars.CommonLib;
 
 namespace Belvirix.Mars.ControllerWizard
@@ -847,6 +846,12 @@ namespace Belvirix.Mars.ControllerWizard
         public void startEmulationWithSW4InsertList(ARCMenuItemData data, ARCPreferences prefs,
         ControlNetCom ctrlNet, HostControl hostControl, bool bOnline, System.Collections.Generic.List<ARCSW4> sw4InsertList)
         {
+        }
+
+        public void startEmulation(ARCMenuItemData data, ARCPreferences prefs,
+            ControlNetCom ctrlNet, HostControl hostControl, bool bOnline)
+        {
+            startEmulation(data, prefs, ctrlNet, hostControl, bOnline, null);
         }
 
         public void startEmulation(ARCMenuItemData data, ARCPreferences prefs,

@@ -543,6 +543,11 @@ namespace Belvirix.Mars.ControllerWizard
 
 
 
+		public void startEmulation(ARCMenuItemData data, ARCPreferences prefs, ControlNetCom ctrlNet, HostControl hostControl, bool bOnline)
+		{
+			startEmulation(data, prefs, ctrlNet, hostControl, bOnline, null);
+		}
+
 		public void startEmulation(ARCMenuItemData data, ARCPreferences prefs, ControlNetCom ctrlNet, HostControl hostControl, bool bOnline,ARCSW4 sw4Insert)
 		{
 			this.menuType = data.MenuType;

@@ -165,21 +165,21 @@ namespace Belvirix.Mars.ControllerWizard
 	public enum eAnalogControllerType 
 	{
 		/// <summary>RC-2 Analog Pot</summary>
-		pot,
+		pot = 0x06,
 		/// <summary>Three Position Rotary switch</summary>
-		switchType,
+		switchType = 0x08,
 		/// <summary>Open Collector Output</summary>
-		openCollector,
+		openCollector = 0x0B,
 		/// <summary>RC-4 Front Surface</summary>
-		rc4,
+		rc4 = 0x0C,
 		/// <summary>RC-4 Front Surface Switches Only</summary>
-		rc4Switches,
+		rc4Switches = 0x63,
 		/// <summary>RC-4 Front Surface Pot Only</summary>
-		rc4Pot,
+		rc4Pot = 0x64,
 		/// <summary>Analog Encoder</summary>
-		encoder,
+		encoder = 0x07,
 		/// <summary>Analog Encoder Increment Decrement</summary>
-		encoderIncDec
+		encoderIncDec = 0x65
 	}
 	#endregion
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CommonLib;
 using UtilityLibrary.Wizards;
 
 namespace Belvirix.Mars.ControllerWizard

@@ -17,7 +17,7 @@ namespace Belvirix.Mars.ControllerWizard {
 		/// branch sets it and returns at once.
 		/// </summary>
 		void wizardControl_Next(object sender, UtilityLibrary.Wizards.WizardForm.EventNextArgs e) {
-			WizardPage currentPage = e.CurrentPage;
+			WizardPageBase currentPage = e.CurrentPage;
 			eControllerClass cClass;
 
 			if(sender.Equals(wizardSelectControllerExPage)) 
@@ -205,7 +205,7 @@ namespace Belvirix.Mars.ControllerWizard {
 								switch(menu_type) 
 								{
 									case eControllerType.K1:
-										ARCK1Menu k1 = new ARCK1Menu();
+										ARCK1Menu k1 = ARCK1Menu.CreateClass();
 										k1.ARCAddress = wizardSelectControllerExPage.getLowestAvailableRS485Address();
 										k1.ArcEx4eCount = wizardSelectControllerExPage.GetcbArcEx4eSelectedValue();
 										selectedARCController = k1;
@@ -217,13 +217,13 @@ namespace Belvirix.Mars.ControllerWizard {
 										selectedARCController = sw4;
 										break;
 									case eControllerType.SWK_Keypad:
-										ARCSWKMenu swk = new ARCSWKMenu();
+										ARCSWKMenu swk = ARCSWKMenu.CreateClass();
 										swk.ARCAddress = wizardSelectControllerExPage.getLowestAvailableRS485Address();
 										selectedARCController = swk;
 										break;
 									case eControllerType.MIC:
 									case eControllerType.DualMIC:
-										ARCMICMenu mic = new ARCMICMenu();
+										ARCMICMenu mic = ARCMICMenu.CreateClass();
 										mic.ARCAddress = wizardSelectControllerExPage.getLowestAvailableRS485Address();
 										selectedARCController = mic;
 										break;

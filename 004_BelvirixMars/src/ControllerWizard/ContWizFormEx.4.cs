@@ -354,7 +354,6 @@ namespace Belvirix.Mars.ControllerWizard
 
 		private void wizardARC2MainPage_ButtonClicked(object sender, ARCMainPageButtonClickedEventArgs e)
 		{
-			ARCData dummy = wizardARC2MainPage.arcData;
 			switch(e.buttonIndex)
 			{
 				case eARCMainPageButton.Add:

@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 
 using CommonLib = Belvirix.Mars.CommonLib;
-using BelvirixException = Belvirix.Mars.CommonLib.BelvirixException;
 
 using UtilityLibrary;
 using UtilityLibrary.Wizards;
@@ -68,7 +67,7 @@ namespace Belvirix.Mars.ControllerWizard {
 				if( wizardSelectControllerExPage.EditMode == CommonLib.eExternalControllerEditMode.NewWithoutProgramming )
 					( ( CommonLib.ARCSW4Menu )selectedARCController ).EditMode = CommonLib.eARCEditMode.ConfigOnly;
 				else
-					( ( CommonLib.ARCSW4Menu )selectedARCController ).EditMode = CommonLib.eARCEditMode.Connected;
+					( ( CommonLib.ARCSW4Menu )selectedARCController ).EditMode = ( wizardSelectControllerExPage.EditMode == CommonLib.eExternalControllerEditMode.Edit ) ? CommonLib.eARCEditMode.EDIT : CommonLib.eARCEditMode.ADD;
 	
 				return;
 			}
@@ -331,7 +330,7 @@ namespace Belvirix.Mars.ControllerWizard {
 				if( wizardSelectControllerExPage.EditMode == CommonLib.eExternalControllerEditMode.NewWithoutProgramming )
 					( ( CommonLib.ARCSWKMenu )selectedARCController ).EditMode = CommonLib.eARCEditMode.ConfigOnly;
 				else
-					( ( CommonLib.ARCSWKMenu )selectedARCController ).EditMode = CommonLib.eARCEditMode.Connected;
+					( ( CommonLib.ARCSWKMenu )selectedARCController ).EditMode = ( wizardSelectControllerExPage.EditMode == CommonLib.eExternalControllerEditMode.Edit ) ? CommonLib.eARCEditMode.EDIT : CommonLib.eARCEditMode.ADD;
 				return;
 			}
 			//-------------------------------------------------------

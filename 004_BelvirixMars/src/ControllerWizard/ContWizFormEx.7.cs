@@ -64,7 +64,7 @@ namespace Belvirix.Mars.ControllerWizard
                 e.Step = micMainPage.Index - e.CurrentPage.Index;
 
                 // get the type of ARC
-                ttt = mic.cType;
+                ttt = (eARCType)mic.cType;
 
                 // set the welcome page accordingly
                 micMainPage.SetPageType(ttt, Controller.getModularARCToString(ttt));

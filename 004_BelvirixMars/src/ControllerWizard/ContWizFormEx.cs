@@ -174,6 +174,7 @@ namespace Belvirix.Mars.ControllerWizard
                 this.swkSelectSetPage.setZoneData(volumeZones);
                 this.swkPresetVolumePage.setZoneData(volumeZones);
                 this.swkPageStationVolumePage.setZoneData(volumeZones);
+                this.rc4VolumePage.setZoneData(volumeZones);
             }
 
             if ((appContexts & AppExtContCaps.CONTROLLER_BUTTONS) == AppExtContCaps.CONTROLLER_BUTTONS)
@@ -183,6 +184,7 @@ namespace Belvirix.Mars.ControllerWizard
                 buttonsZones.LinkedGroupManager = linkedGroups;
                 this.wizardSelectARC2MuteOptionsPage.setZoneData(buttonsZones);
                 this.wizardAnalogSwitchControlMutePage.setZoneData(buttonsZones);
+                this.switchRoomCombinePage.setZoneData(buttonsZones);
                 this.k1MutePage.setZoneData(buttonsZones);
                 this.swkMutePage.setZoneData(buttonsZones);
                 this.micMutePage.setZoneData(buttonsZones);
@@ -200,6 +202,7 @@ namespace Belvirix.Mars.ControllerWizard
                 this.sw4SelectPage.setZoneData(radioButtonZones);
                 this.swkSourceSelectPage.setZoneData(radioButtonZones);
                 this.micSourceSelectPage.setZoneData(radioButtonZones);
+                this.rc4SourceSelectPage.setZoneData(radioButtonZones);
             }
 
             if ((appContexts & AppExtContCaps.CONTROLLER_LOGICOUTPUT) == AppExtContCaps.CONTROLLER_LOGICOUTPUT)
@@ -309,6 +312,10 @@ namespace Belvirix.Mars.ControllerWizard
 
             this.wizardSelectPotSettings.setHostControl(hostControl);
             this.wizardAnalogPotCalibrationPage.setHostControl(hostControl);
+            this.rc4SelectorCalibrationPage.setHostControl(hostControl);
+            this.rc4PotCalibrationPage.setHostControl(hostControl);
+            this.rc4PresetPage.setPresetData(siteFile.presets);
+            this.rc4SourceSelectPage.setConfigData(siteFile.configData);
             
             this.wizardAnalogSwitchControlPresetPage.setPresetData(siteFile.presets);
 

@@ -9,6 +9,10 @@ namespace Belvirix.Mars.ControllerWizard
         /// KnobBoth equals KnobA | KnobB, so values combine as flags.
         /// </summary>
         KnobBoth = 3,
+        /// <summary>
+        /// The emulator has no volume bound to the knob, so turns and A/B switches do nothing.
+        /// </summary>
+        Emulate = 4,
     };
 
 }

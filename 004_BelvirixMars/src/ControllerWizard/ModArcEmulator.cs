@@ -418,7 +418,7 @@ namespace Belvirix.Mars.ControllerWizard
             this.Size = getWholeWindowSize(doubleGangSize);
             // Unlike the other constructors, the panel type comes from the menu. The layout is
             // still fixed at two gangs, with the SW4 at gang 0 and the microphone at gang 1.
-            modularArc.ArcType = micMenu.cType;
+            modularArc.ArcType = (eARCType)micMenu.cType;
             modularArc.Size = doubleGangSize;
             // No ButtonClicked handler is attached here, since the handler reacts only to the
             // select-set layouts.

@@ -352,7 +352,7 @@ namespace Belvirix.Mars.ControllerWizard
             // analogController1
             // 
             this.analogController1.BackColor = System.Drawing.Color.Transparent;
-            this.analogController1.ControllerType = Belvirix.Mars.CommonLib.eAnalogControllerType.openCollector;
+            this.analogController1.ControllerType = eAnalogControllerType.openCollector;
             this.analogController1.Location = new System.Drawing.Point(12, 78);
             this.analogController1.Name = "analogController1";
             this.analogController1.Size = new System.Drawing.Size(254, 103);

@@ -391,7 +391,7 @@ namespace Belvirix.Mars.ControllerWizard
             this.Controls.Add(this.lstControllers);
             this.Description = "Select an External Controller from the left to define a new unattached controller." +
     "  Or select a saved controller from below to edit.";
-            this.HeaderImage = global::ContWizGraphics.WizardSW4CornerBadge;
+            this.HeaderImage = ContWizGraphics.WizardSW4CornerBadge;
             this.Name = "SelectControllerExPage";
             this.Size = new System.Drawing.Size(1157, 475);
             this.Title = "External Controller Wizard - Main";

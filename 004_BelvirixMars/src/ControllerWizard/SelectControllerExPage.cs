@@ -723,7 +723,7 @@ namespace Belvirix.Mars.ControllerWizard
                 menuArc.Visible = false;
                 analogController.Visible = false;
                 modularArc.Visible = true;
-                modularArc.ArcType = ctl.cType;
+                modularArc.ArcType = (eARCType)ctl.cType;
             }
             else if (ctl.cClass == eControllerClass.ARC2)
             {
@@ -754,7 +754,7 @@ namespace Belvirix.Mars.ControllerWizard
             else if (ctl.cClass == eControllerClass.Analog)
             {
                 // ANALOG
-                analogController.ControllerType = ctl.cType;
+                analogController.ControllerType = (eAnalogControllerType)ctl.cType;
                 menuArc.Visible = false;
                 modularArc.Visible = false;
                 analogController.Visible = true;

@@ -157,7 +157,7 @@ namespace Belvirix.Mars.ControllerWizard
             lblArcName.Text = arcTypeName;
             try
             {
-                this.menuArcType = arcType;
+                this.menuArcType = (eMenuArcType)arcType;
             }
             catch
             {
@@ -176,13 +176,13 @@ namespace Belvirix.Mars.ControllerWizard
                 case eControllerType.UsbMultiLine5Line5Key:
                     menuArc.Visible = true;
                     modularArc.Visible = false;
-                    this.menuArc.ControllerType = arcType;
+                    this.menuArc.ControllerType = (eMenuArcType)arcType;
                     break;
                 case eControllerType.ARCSWKRedBlack:
                 case eControllerType.ARCSWKRedGray1:
                     menuArc.Visible = false;
                     modularArc.Visible = true;
-                    modularArc.ArcType = arcType;
+                    modularArc.ArcType = (eARCType)arcType;
                     break;
                 case eControllerType.ARCSWKRedGray:
                 case eControllerType.ARCSWK5SRedGray:
@@ -190,7 +190,7 @@ namespace Belvirix.Mars.ControllerWizard
                     menuArc.Visible = false;
                     modularArc.Visible = true;
                     modularArc.ControlSize = eControlSize.Full;
-                    modularArc.ArcType = arcType;
+                    modularArc.ArcType = (eARCType)arcType;
                     break;
             }
             // lblArcName autosizes, so its new text can change its width before recentering.

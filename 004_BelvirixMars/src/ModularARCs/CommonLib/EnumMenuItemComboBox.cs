@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace Belvirix.Mars.ModularARCs.CommonLib
+namespace Belvirix.Mars.ModularARCs.CommonControls
 {
 	/// <summary>
     /// A combobox with support for loading items from a Belvirix.Mars.CommonLib.EnumMenuItems object
