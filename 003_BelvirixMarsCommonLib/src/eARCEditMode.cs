@@ -10,6 +10,7 @@ namespace Belvirix.Mars.CommonLib
 		ConfigOnly = 2, // added without programming the unit
 		Connected = 3,
 		// The same values under the names other callers use.
-		EDIT = Edit
+		EDIT = Edit,
+		ADD = Add
 	}
 }

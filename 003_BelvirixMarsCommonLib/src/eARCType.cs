@@ -11,6 +11,7 @@ namespace Belvirix.Mars.CommonLib
 		MIC = 3,
 		XLR = 4,
 		SWK = 5,
+		MOD_ARC_K2 = 6, // not a model the wizard lists; ModularArc pictures it as a plain button module
 		// The same values under the names other callers use.
 		ARC_K1e = K1,
 		ARCK1e = K1,

@@ -11,6 +11,7 @@ namespace Belvirix.Mars.CommonLib
 		ARC_WEB = 9,
 		ARC_FP = 10,
 		ARC2e = 13,
+		ARC2c = 14, // ARC Custom
 		SW4_EX2 = 16,
 		SW4_EX3 = 17,
 		SW4_EX4 = 18,

@@ -30,7 +30,7 @@ namespace Belvirix.Mars.ControllerWizard
 
 			// ARC2c keeps its own type, and ARC2 with IsARC2e shows as ARC2e. Every other
 			// controller type falls back to the ARC2 panel.
-			if (this.menu.cType == eControllerType.ARC2c)	this.ARC2.ControllerType = eMenuArcType.ARC2c;
+			if (this.menu.cType == eControllerType.arcCustom)	this.ARC2.ControllerType = eMenuArcType.ARC2c;
 			else if (this.menu.cType == eControllerType.ARC2 && this.menu.IsARC2e) this.ARC2.ControllerType = eMenuArcType.ARC2e;
 			else this.ARC2.ControllerType = eMenuArcType.ARC2;
 

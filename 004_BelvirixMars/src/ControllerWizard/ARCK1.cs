@@ -251,7 +251,7 @@ namespace Belvirix.Mars.ControllerWizard
         private void changeEncoderValue(eEncoderTurnDirection direction)
         {
             int valueDelta = 1;
-            if (direction == eEncoderTurnDirection.Decrement)
+            if (direction == eEncoderTurnDirection.Left)
                 valueDelta = -1;
             // StepValue clamps at the ends, but OnKnobTurn is still raised at a limit. Listeners
             // get every turn, not only effective ones.
@@ -511,9 +511,9 @@ namespace Belvirix.Mars.ControllerWizard
             ModularArc ar = this.Parent as ModularArc;
             if (ar != null)
             {
-                if (ar.ArcType == eARCType.BottomModular)
+                if (ar.ArcType == eARCType.K1)
                     m_tooltipsEnabled = !ar.Gang1Covered;
-                else if (ar.ArcType == eARCType.TopModular)
+                else if (ar.ArcType == eARCType.SWK)
                     m_tooltipsEnabled = !ar.Gang2Covered;
             }
             if (m_tooltipsEnabled == false)
@@ -579,19 +579,19 @@ namespace Belvirix.Mars.ControllerWizard
             lastMouseLocation = e.Location;
             if (e.Button == MouseButtons.Left)
             {
-                eEncoderTurnDirection dir = eEncoderTurnDirection.Increment;
+                eEncoderTurnDirection dir = eEncoderTurnDirection.Right;
                 float oldKnobAngle = KnobAngle;
                 // Y must change by more than 1 px from the anchor. Upward (smaller Y) increments.
                 // Smaller moves build up because the anchor is not updated.
                 if (e.Y < (lastY - 1))
                 {
                     KnobAngle += 5.0f;
-                    dir = eEncoderTurnDirection.Increment;
+                    dir = eEncoderTurnDirection.Right;
                 }
                 else if (e.Y > (lastY + 1))
                 {
                     KnobAngle -= 5.0f;
-                    dir = eEncoderTurnDirection.Decrement;
+                    dir = eEncoderTurnDirection.Left;
                 }
                 // A +/-5 step always changes the angle, including the wraps 0 to 355 and 355 to 0.
                 // So this test is only false when the 1 px threshold was not crossed.

@@ -428,7 +428,7 @@ namespace Belvirix.Mars.ControllerWizard
                 }
                 string strParamName = String.Format("A: {0}, B: {1}", param1, param2);
                 Zone newZone = new Zone(strParamName,0,0,
-                    eZoneControlType.NoPanel, eZoneLocation.GraphZone);
+                    eZoneControlType.NoPanel, eZoneLocation.all);
                 setButtonParam( i + 1, newZone );
             }
         }
@@ -1164,18 +1164,18 @@ namespace Belvirix.Mars.ControllerWizard
                 {
                     // The connection mode follows the host link on every read: ENGINE_MODE while
                     // connected, OFFLINE_MODE otherwise.
-                    if( ctrlNet.ConnectionMode == CN_CONNECTION_MODE.OFFLINE_MODE )
+                    if( ctrlNet.ConnectionMode == CN_CONNECTION_MODE.cnOffLine )
                     {
-                        ctrlNet.ConnectionMode = CN_CONNECTION_MODE.ENGINE_MODE;
+                        ctrlNet.ConnectionMode = CN_CONNECTION_MODE.cnOnLine;
                     }
                     return hostControl.getControllerValue(controllerNumber);
                 }
                 // mbOnline is set true only in the constructor, so after one failed connection
                 // check this emulator recalls presets offline until it is rebuilt.
                 mbOnline = false;
-                if( ctrlNet.ConnectionMode == CN_CONNECTION_MODE.ENGINE_MODE )
+                if( ctrlNet.ConnectionMode == CN_CONNECTION_MODE.cnOnLine )
                 {
-                    ctrlNet.ConnectionMode = CN_CONNECTION_MODE.OFFLINE_MODE;
+                    ctrlNet.ConnectionMode = CN_CONNECTION_MODE.cnOffLine;
                 }
                 return ctrlNet.getControllerValue(controllerNumber);
             }

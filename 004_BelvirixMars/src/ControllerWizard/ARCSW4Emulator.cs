@@ -348,7 +348,7 @@ namespace Belvirix.Mars.ControllerWizard
 			// 
 			// modularArc
 			// 
-			this.modularArc.ArcType = Belvirix.Mars.CommonLib.eARCType.eARCSingleGang;
+			this.modularArc.ArcType = Belvirix.Mars.CommonLib.eARCType.SW4;
 			this.modularArc.BackColor = System.Drawing.Color.Transparent;
 			this.modularArc.ControlSize = Belvirix.Mars.CommonLib.eControlSize.eControlSizeEconomy;
 			this.modularArc.Gang1Covered = false;

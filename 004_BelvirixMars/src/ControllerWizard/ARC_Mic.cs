@@ -76,7 +76,7 @@ namespace Belvirix.Mars.ControllerWizard
 
 		}
 		
-		private Belvirix.Mars.CommonLib.ModARCMenuType menuType = Belvirix.Mars.CommonLib.ModARCMenuType.Mic;
+		private Belvirix.Mars.CommonLib.ModARCMenuType menuType = Belvirix.Mars.CommonLib.ModARCMenuType.MicMute;
 
 		/// <summary>
 		/// Clean up any resources being used.
@@ -530,13 +530,13 @@ namespace Belvirix.Mars.ControllerWizard
 			// the source being read. IsConnected is only asked while mbOnline is true.
 			if (mbOnline && this.hostControl.IsConnected())
 			{
-				if (this.controlNet.ConnectionMode == CN_CONNECTION_MODE.OFFLINE) this.controlNet.ConnectionMode = CN_CONNECTION_MODE.CONTROLNET_OR_NIC;
+				if (this.controlNet.ConnectionMode == CN_CONNECTION_MODE.cnOffLine) this.controlNet.ConnectionMode = CN_CONNECTION_MODE.cnOnLine;
 				return this.hostControl.getControllerValue(controllerNumber);
 			}
 			else
 			{
 				mbOnline = false;
-				if (this.controlNet.ConnectionMode == CN_CONNECTION_MODE.CONTROLNET_OR_NIC) this.controlNet.ConnectionMode = CN_CONNECTION_MODE.OFFLINE;
+				if (this.controlNet.ConnectionMode == CN_CONNECTION_MODE.cnOnLine) this.controlNet.ConnectionMode = CN_CONNECTION_MODE.cnOffLine;
 				return this.controlNet.getControllerValue(controllerNumber);
 			}
 		}
@@ -552,7 +552,7 @@ namespace Belvirix.Mars.ControllerWizard
 		{
 			this.menuType = data.MenuType;
 			// Init button state
-			if (data.MenuType == Belvirix.Mars.CommonLib.ModARCMenuType.PMic)
+			if (data.MenuType == Belvirix.Mars.CommonLib.ModARCMenuType.PushToTalk)
 			{
 				ARCMICPushToTalk mic =(Belvirix.Mars.CommonLib.ARCMICPushToTalk) data;
 				buttonControllerNum = mic.getPageStationControllerNumber();
@@ -570,7 +570,7 @@ namespace Belvirix.Mars.ControllerWizard
 					SwitchClickMode = eModARCSwitchClickMode.Momentary;
 				}
 			}
-			else if (data.MenuType == Belvirix.Mars.CommonLib.ModARCMenuType.Mic || data.MenuType == ModARCMenuType.SW2e_VolumeMic )
+			else if (data.MenuType == Belvirix.Mars.CommonLib.ModARCMenuType.MicMute || data.MenuType == ModARCMenuType.Mute )
 			{
 				Belvirix.Mars.CommonLib.ARCMicMute mute =(Belvirix.Mars.CommonLib.ARCMicMute) data;
 				if (mute.Parameter != null)
@@ -706,7 +706,7 @@ namespace Belvirix.Mars.ControllerWizard
 				Belvirix.Mars.CommonLib.Zone z;
 				z = new Belvirix.Mars.CommonLib.Zone(pageString, 0, 0, 
 					Belvirix.Mars.CommonLib.eZoneControlType.Page, 
-					Belvirix.Mars.CommonLib.eZoneLocation.StatusBar);
+					Belvirix.Mars.CommonLib.eZoneLocation.all);
 
 				this.setButtonParam(z);
 			}
@@ -721,7 +721,7 @@ namespace Belvirix.Mars.ControllerWizard
 				Belvirix.Mars.CommonLib.Zone z;
 				z = new Belvirix.Mars.CommonLib.Zone(pageString, 0, 0, 
 					Belvirix.Mars.CommonLib.eZoneControlType.Page, 
-					Belvirix.Mars.CommonLib.eZoneLocation.StatusBar);
+					Belvirix.Mars.CommonLib.eZoneLocation.all);
 
 				this.setButtonParam(z);
 			}
@@ -735,7 +735,7 @@ namespace Belvirix.Mars.ControllerWizard
 			{
 				z = new Belvirix.Mars.CommonLib.Zone(pageString, 0, 0, 
 					Belvirix.Mars.CommonLib.eZoneControlType.Page, 
-					Belvirix.Mars.CommonLib.eZoneLocation.InfoBar);
+					Belvirix.Mars.CommonLib.eZoneLocation.all);
 			}
 
 			this.m_zone = z;

@@ -27,7 +27,7 @@ namespace Belvirix.Mars.ControllerWizard {
 				cClass = wizardSelectControllerExPage.getControllerClass();
 				switch(cClass) {
 					case eControllerClass.ACE:
-						if(wizardSelectControllerExPage.getControllerType() == eControllerType.Analog_Pot) 
+						if(wizardSelectControllerExPage.getControllerType() == eControllerType.pot) 
 						{
 							if(wizardSelectControllerExPage.EditMode == eExternalControllerEditMode.New)
 							{
@@ -55,7 +55,7 @@ namespace Belvirix.Mars.ControllerWizard {
 								e.CurrentPage);
 							return;
 						}
-						else if(wizardSelectControllerExPage.getControllerType() == eControllerType.AnalogSwitch)
+						else if(wizardSelectControllerExPage.getControllerType() == eControllerType.switchType)
 						{
 							if(wizardSelectControllerExPage.EditMode == eExternalControllerEditMode.New)
 							{
@@ -91,7 +91,7 @@ namespace Belvirix.Mars.ControllerWizard {
 						}
 						break;
 						
-					case eControllerClass.Digital:
+					case eControllerClass.menu:
 					{
 						if(wizardSelectControllerExPage.EditMode == eExternalControllerEditMode.New)
 						{
@@ -123,7 +123,7 @@ namespace Belvirix.Mars.ControllerWizard {
 						else if(wizardSelectControllerExPage.EditMode == eExternalControllerEditMode.Edit)
 						{
 							ARC2Menu arc2 = (ARC2Menu)wizardSelectControllerExPage.getSelectedController();
-							arc2.editMode = eARC2EditMode.EditProperties;
+							arc2.editMode = eARC2EditMode.Edit;
 							wizardARC2MainPage.arcData = arc2;
 						}
 						else
@@ -196,7 +196,7 @@ namespace Belvirix.Mars.ControllerWizard {
 						e.Step = getNextPageOffset(wizardARC2MainPage, e.CurrentPage);
 						return;
 					}
-					case eControllerClass.Kloned:
+					case eControllerClass.Modular:
 						
 						
 						switch(wizardSelectControllerExPage.EditMode) {
@@ -426,13 +426,13 @@ namespace Belvirix.Mars.ControllerWizard {
 				try
 				{
 					// if it's not a new ARC2 user is modifying the existing one
-					if(wizardARC2MainPage.arcData.editMode == eARC2EditMode.NewMenu) 
+					if(wizardARC2MainPage.arcData.editMode == eARC2EditMode.Add) 
 					{
 						wizardSelectControllerExPage.addController(wizardARC2MainPage.arcData);
 						// Switching to EditProperties means the next pass through this page, after
 						// returning from an item page, refreshes the list instead of adding the
 						// same controller a second time.
-						wizardARC2MainPage.arcData.editMode = eARC2EditMode.EditProperties;
+						wizardARC2MainPage.arcData.editMode = eARC2EditMode.Edit;
 					}
 					else 
 					{
@@ -464,7 +464,7 @@ namespace Belvirix.Mars.ControllerWizard {
 							string errText = "Username error: usernames must " +
 								"be at least 4 characters long.";
 							string errCaption =
-								ResourceMgr.getResString(ResourceStringName.SZ_ERROR_CAPTION);
+								ResourceMgr.getResString(ResourceStringName.Error_Title);
 							MessageBox.Show(errText, errCaption, 
 								MessageBoxButtons.OK, MessageBoxIcon.Error);
 							// A step of 0 keeps the wizard on the preferences page so the user can
@@ -476,7 +476,7 @@ namespace Belvirix.Mars.ControllerWizard {
 						{
 							string errText = "Password error: please fix.";
 							string errCaption =
-								ResourceMgr.getResString(ResourceStringName.SZ_ERROR_CAPTION);
+								ResourceMgr.getResString(ResourceStringName.Error_Title);
 							MessageBox.Show(errText, errCaption, 
 								MessageBoxButtons.OK, MessageBoxIcon.Error);
 							e.Step = 0;
@@ -518,7 +518,7 @@ namespace Belvirix.Mars.ControllerWizard {
 						e.Step = getNextPageOffset(wizardSelectARC2VolumeTypePage,
 							e.CurrentPage);
 						return;
-					case ARCMenuType.Button:
+					case ARCMenuType.Mute:
 						itemData.menuName = "Button"; // Default name
 						wizardSelectARC2MuteOptionsPage.menuData = itemData;
 						e.Step = getNextPageOffset(wizardSelectARC2MuteOptionsPage,
@@ -530,7 +530,7 @@ namespace Belvirix.Mars.ControllerWizard {
 						e.Step = getNextPageOffset(wizardSelectARC2OCOptionsPage,
 							e.CurrentPage);
 						return;						
-					case ARCMenuType.RadioBtn:
+					case ARCMenuType.Select:
 						itemData.menuName = "RadioBtn"; // Default name
 						wizardSelectARC2SelectOptionsPage.menuData = itemData;
 						e.Step = getNextPageOffset(wizardSelectARC2SelectOptionsPage,
@@ -558,7 +558,7 @@ namespace Belvirix.Mars.ControllerWizard {
 			} else if(sender.Equals(wizardSelectARC2VolumeTypePage))
 			{
 				ARC2MenuItemData md = wizardSelectARC2VolumeTypePage.menuData;
-				if(md.volumeData.type == eARC2VolumeType.Slider) 
+				if(md.volumeData.type == eARC2VolumeType.ContinuousStyle) 
 				{
 					wizardSelectARC2ContinuousVolumePage.menuData = md;
 					e.Step = getNextPageOffset(wizardSelectARC2ContinuousVolumePage,
@@ -781,7 +781,7 @@ namespace Belvirix.Mars.ControllerWizard {
 				}
 
 				// determine what type of switch is being setup here
-				if(asd.EmergencyType == eEmergencySwitchType.MuteAllNoSwitches)
+				if(asd.EmergencyType == eEmergencySwitchType.MuteAll)
 				{
 					wizardEmergencyMuteTestPage.SwitchData = asd;
 
@@ -792,14 +792,14 @@ namespace Belvirix.Mars.ControllerWizard {
 					e.Step = getNextPageOffset(wizardEmergencyMuteTestPage, e.CurrentPage);
 					return;
 				} 
-				else if(asd.EmergencyType == eEmergencySwitchType.Preset)
+				else if(asd.EmergencyType == eEmergencySwitchType.Route)
 				{
 					wizardEmergencyOutputLogicPage.SwitchData = asd;
 					e.Step = getNextPageOffset(wizardEmergencyOutputLogicPage,
 						e.CurrentPage);
 					return;
 				}
-				else if(asd.EmergencyType == eEmergencySwitchType.MuteAllNormalSwitch)
+				else if(asd.EmergencyType == eEmergencySwitchType.None)
 				{
 					wizardAnalogSwitchLogicPage.SwitchData = asd;
 					e.Step = getNextPageOffset(wizardAnalogSwitchLogicPage, e.CurrentPage);

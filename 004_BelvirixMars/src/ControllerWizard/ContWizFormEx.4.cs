@@ -69,7 +69,7 @@ namespace Belvirix.Mars.ControllerWizard
 				BackARCSWKPage(sender, ref e);
 				return;
 			}
-			if(selectedARCController != null && (selectedARCController.cType == eControllerType.ARC_MIC || selectedARCController.cType == eControllerType.ARC_MIC_PTT))
+			if(selectedARCController != null && (selectedARCController.cType == eControllerType.ARC_MIC || selectedARCController.cType == eControllerType.arcXLR))
 			{
 				BackARCMICPage(sender, ref e);
 				return;
@@ -77,12 +77,12 @@ namespace Belvirix.Mars.ControllerWizard
 
 			// Reached only when selectedARCController is null or of a type not handled above. The
 			// OC and RC4 chains are then chosen from the controller picked on the select page.
-			if(wizardSelectControllerExPage.getSelectedController().cClass == eControllerClass.OC && wizardSelectControllerExPage.getSelectedController().cType == eControllerType.OC)
+			if(wizardSelectControllerExPage.getSelectedController().cClass == eControllerClass.analog && wizardSelectControllerExPage.getSelectedController().cType == eControllerType.OC)
 			{
 				BackOCPage(sender, ref e);
 				return;
 			}
-			if(wizardSelectControllerExPage.getSelectedController().cClass == eControllerClass.OC && wizardSelectControllerExPage.getSelectedController().cType == eControllerType.RC4)
+			if(wizardSelectControllerExPage.getSelectedController().cClass == eControllerClass.analog && wizardSelectControllerExPage.getSelectedController().cType == eControllerType.RC4)
 			{
 				BackRC4Page(sender, ref e);
 				return;
@@ -253,21 +253,21 @@ namespace Belvirix.Mars.ControllerWizard
 				AnalogSwitchData sd = wizardSwitchAddressPage.SwitchData;
 				// A normal switch returns to the page for its control type. An emergency switch
 				// returns to the settings page.
-				if(sd.EmergencyType == eEmergencySwitchType.NOT_EMERGENCY)
+				if(sd.EmergencyType == eEmergencySwitchType.None)
 				{
 					wizardSelectSwitchSettings.SwitchData = sd;
-					if(sd.ControlType == eSwitchControlType.MUTE)
+					if(sd.ControlType == eSwitchControlType.Mute)
 					{
 						wizardAnalogSwitchControlMutePage.SwitchData = sd;
 						e.Step = getBackPageOffset(wizardAnalogSwitchControlMutePage, e.CurrentPage);
 					}
-					if(sd.ControlType == eSwitchControlType.ROOM_COMBINE)
+					if(sd.ControlType == eSwitchControlType.RoomCombine)
 					{
 						switchRoomCombinePage.SwitchData = sd;
 						e.Step = getBackPageOffset(switchRoomCombinePage, e.CurrentPage);
 						return;
 					}
-					if(sd.ControlType == eSwitchControlType.PRESET)
+					if(sd.ControlType == eSwitchControlType.Preset)
 					{
 						wizardAnalogSwitchControlPresetPage.SwitchData = sd;
 						e.Step = getBackPageOffset(wizardAnalogSwitchControlPresetPage, e.CurrentPage);
@@ -401,7 +401,7 @@ namespace Belvirix.Mars.ControllerWizard
 							wizardSelectARC2OCOptionsPage.menuData = clone;
 							wizardControl.StepNext(getNextPageOffset(wizardSelectARC2OCOptionsPage, wizardARC2MainPage));
 							break;
-						case ARCMenuType.SOURCE :
+						case ARCMenuType.Select :
 							wizardSelectARC2SelectOptionsPage.menuData = clone;
 							wizardControl.StepNext(getNextPageOffset(wizardSelectARC2SelectOptionsPage, wizardARC2MainPage));
 							break;
@@ -409,11 +409,11 @@ namespace Belvirix.Mars.ControllerWizard
 							wizardSelectARC2PresetOptionsPage.menuData = clone;
 							wizardControl.StepNext(getNextPageOffset(wizardSelectARC2PresetOptionsPage, wizardARC2MainPage));
 							break;
-						case ARCMenuType.NOISE_GEN :
+						case ARCMenuType.NoiseGenerator :
 							wizardSelectARC2NoiseGenOptionsPage.menuData = clone;
 							wizardControl.StepNext(getNextPageOffset(wizardSelectARC2NoiseGenOptionsPage, wizardARC2MainPage));
 							break;
-						case ARCMenuType.ROOM_COMBINE :
+						case ARCMenuType.RoomCombine :
 							wizardSelectARC2RoomCombineOptionsPage.menuData = clone;
 							wizardControl.StepNext(getNextPageOffset(wizardSelectARC2RoomCombineOptionsPage, wizardARC2MainPage));
 							break;
@@ -449,7 +449,7 @@ namespace Belvirix.Mars.ControllerWizard
 							wizardSelectARC2OCOptionsPage.menuData = edit;
 							wizardControl.StepNext(getNextPageOffset(wizardSelectARC2OCOptionsPage, wizardARC2MainPage));
 							break;
-						case ARCMenuType.SOURCE :
+						case ARCMenuType.Select :
 							wizardSelectARC2SelectOptionsPage.menuData = edit;
 							wizardControl.StepNext(getNextPageOffset(wizardSelectARC2SelectOptionsPage, wizardARC2MainPage));
 							break;
@@ -457,11 +457,11 @@ namespace Belvirix.Mars.ControllerWizard
 							wizardSelectARC2PresetOptionsPage.menuData = edit;
 							wizardControl.StepNext(getNextPageOffset(wizardSelectARC2PresetOptionsPage, wizardARC2MainPage));
 							break;
-						case ARCMenuType.NOISE_GEN :
+						case ARCMenuType.NoiseGenerator :
 							wizardSelectARC2NoiseGenOptionsPage.menuData = edit;
 							wizardControl.StepNext(getNextPageOffset(wizardSelectARC2NoiseGenOptionsPage, wizardARC2MainPage));
 							break;
-						case ARCMenuType.ROOM_COMBINE :
+						case ARCMenuType.RoomCombine :
 							wizardSelectARC2RoomCombineOptionsPage.menuData = edit;
 							wizardControl.StepNext(getNextPageOffset(wizardSelectARC2RoomCombineOptionsPage, wizardARC2MainPage));
 							break;
@@ -635,7 +635,7 @@ namespace Belvirix.Mars.ControllerWizard
 				AnalogRC4Data rcData = rc4VolumePage.RC4Data;
 				// The volume page follows either the source select page or the preset page. The
 				// stored control type decides which one it returns to.
-				if(rcData.ControlType == eRC4ControlType.SOURCE)
+				if(rcData.ControlType == eRC4ControlType.SourceSelect)
 				{
 					e.Step = getBackPageOffset(rc4SourceSelectPage, e.CurrentPage);
 					return;

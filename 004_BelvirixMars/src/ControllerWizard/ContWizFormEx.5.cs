@@ -50,7 +50,7 @@ namespace Belvirix.Mars.ControllerWizard
 
 				// Any type other than SelectorControl takes the preset path, not only
 				// PresetControl.
-				if (rc4Data.ControlType == eRC4ControlType.SelectorControl)
+				if (rc4Data.ControlType == eRC4ControlType.SourceSelect)
 				{
 					this.rc4SourceSelectPage.RC4Data = rc4Data;
 
@@ -280,7 +280,7 @@ namespace Belvirix.Mars.ControllerWizard
 				k1VolumePage.MenuData = arcData.Configuration;
 
 				k1eConfigPage.ArcEx4eCount = arcData.ArcEx4eCount;
-				k1eConfigPage.SetPageType(eControllerType.ARC_K1e, "ARC-K1e");
+				k1eConfigPage.SetPageType(eControllerType.arcK1, "ARC-K1e");
 				k1eConfigPage.ResetControls();
 
 				// Only an existing controller preselects its stored menu type. A new one starts
@@ -326,11 +326,11 @@ namespace Belvirix.Mars.ControllerWizard
 				// The sub-menu edit mode follows the add/edit choice made on the selection page.
 				if (wizardSelectControllerExPage.EditMode == eExternalControllerEditMode.AddNew)
 				{
-					arcData.EditMode = eARCEditMode.AddSubMenus;
+					arcData.EditMode = eARCEditMode.Add;
 				}
 				else
 				{
-					arcData.EditMode = eARCEditMode.EditSubMenus;
+					arcData.EditMode = eARCEditMode.Edit;
 				}
 			}
 
@@ -401,7 +401,7 @@ namespace Belvirix.Mars.ControllerWizard
 
 					// Select-set skips the volume page and goes straight to the per-gang
 					// select-set page.
-					case ModARCMenuType.SELECT_SET:
+					case ModARCMenuType.Select_Set:
 						if ((arcData.MenuItem is ArcK1eSelectSetVolume) == false)
 						{
 							arcData.MenuItem = ArcK1eSelectSetVolume.CreateClass(arcData.ArcEx4eCount);

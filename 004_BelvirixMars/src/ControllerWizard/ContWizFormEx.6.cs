@@ -27,7 +27,7 @@ namespace Belvirix.Mars.ControllerWizard {
 				sw4MainPage.Address = pMenu.ARCAddress;
 
 				sw4ConfigPage.ArcEx4eCount = pMenu.ArcEx4eCount;
-				sw4ConfigPage.SetPageType( CommonLib.eControllerType.SW4_ARC, "ARC-SW4e" );
+				sw4ConfigPage.SetPageType( CommonLib.eControllerType.arcSW4, "ARC-SW4e" );
 				sw4ConfigPage.ResetControls();
 				// Only in edit mode is the stored menu type preselected; other modes keep the
 				// defaults set by ResetControls.
@@ -88,7 +88,7 @@ namespace Belvirix.Mars.ControllerWizard {
 					// The menu item is replaced only when its type differs from the selected menu.
 					// Going back and choosing the same menu keeps the data already entered, while
 					// choosing another menu discards it.
-					case CommonLib.ModARCMenuType.MuteVolume:
+					case CommonLib.ModARCMenuType.Mute:
 						if( !( pMenu.MenuItem  is CommonLib.ArcSW4eMuteVolume ) )
 							pMenu.MenuItem = CommonLib.ArcSW4eMuteVolume.CreateClass(pMenu.ArcEx4eCount);
 
@@ -97,7 +97,7 @@ namespace Belvirix.Mars.ControllerWizard {
 						sw4MutePage.MenuData = (pMenu.MenuItem as CommonLib.ArcSW4eMuteVolume).GetCurrentEx4eMuteData();
 						e.Step = sw4MutePage.Index - e.CurrentPage.Index;
 						break;
-					case CommonLib.ModARCMenuType.SourceSelectVolume:
+					case CommonLib.ModARCMenuType.Select:
 						if (!(pMenu.MenuItem is CommonLib.ArcSW4eSourceSelectVolume))
 							pMenu.MenuItem = CommonLib.ArcSW4eSourceSelectVolume.CreateClass(pMenu.ArcEx4eCount);
 
@@ -107,7 +107,7 @@ namespace Belvirix.Mars.ControllerWizard {
 							(pMenu.MenuItem as CommonLib.ArcSW4eSourceSelectVolume).GetCurrentEx4eSourceSelectData();
 						e.Step = sw4SelectPage.Index - e.CurrentPage.Index;
 						break;
-					case CommonLib.ModARCMenuType.PresetVolume:
+					case CommonLib.ModARCMenuType.Preset:
 						if (!(pMenu.MenuItem is CommonLib.ArcSW4ePresetVolume))
 							pMenu.MenuItem = CommonLib.ArcSW4ePresetVolume.CreateClass(pMenu.ArcEx4eCount);
 
@@ -116,7 +116,7 @@ namespace Belvirix.Mars.ControllerWizard {
 						sw4PresetPage.MenuData = (pMenu.MenuItem as CommonLib.ArcSW4ePresetVolume).GetCurrentEx4ePresetData();
 						e.Step = sw4PresetPage.Index - e.CurrentPage.Index;
 						break;
-					case CommonLib.ModARCMenuType.PageStationVolume:
+					case CommonLib.ModARCMenuType.PageStation:
 						if (!(pMenu.MenuItem is CommonLib.ArcSW4ePageStationVolume))
 							pMenu.MenuItem = CommonLib.ArcSW4ePageStationVolume.CreateClass(pMenu.ArcEx4eCount);
 
@@ -298,7 +298,7 @@ namespace Belvirix.Mars.ControllerWizard {
 				swkMainPage.Address = pMenu.ARCAddress;
 
 				swkConfigPage.ResetControls();
-				swkConfigPage.SetPageType( CommonLib.eControllerType.SWK_ARC, "ARC-SWK" );
+				swkConfigPage.SetPageType( CommonLib.eControllerType.arcSWK, "ARC-SWK" );
 				if( wizardSelectControllerExPage.EditMode == CommonLib.eExternalControllerEditMode.Edit) {
 					swkConfigPage.SetSelectedMenu( ((CommonLib.ARCSWKMenu)selectedARCController).MenuItem.MenuType );
 				}
@@ -345,7 +345,7 @@ namespace Belvirix.Mars.ControllerWizard {
 			else if( swkConfigPage.Equals( sender ) ) {
 				//Called by swkConfigPage when 'Next' button pressed.
 				switch( swkConfigPage.GetSelectedMenu() ) {
-					case CommonLib.ModARCMenuType.MuteVolume: {
+					case CommonLib.ModARCMenuType.Mute: {
 							if( !( pMenu.MenuItem is CommonLib.ARCSWKMuteVolume ) ) {
 								pMenu.MenuItem = CommonLib.ARCSWKMuteVolume.CreateClass();
 							}
@@ -356,7 +356,7 @@ namespace Belvirix.Mars.ControllerWizard {
 							e.Step = swkMutePage.Index - e.CurrentPage.Index;
 							break;
 						}
-					case CommonLib.ModARCMenuType.SourceSelectVolume: {
+					case CommonLib.ModARCMenuType.Select: {
 							if( !( pMenu.MenuItem is CommonLib.ARCSWKSourceSelectVolume ) )
 								pMenu.MenuItem = CommonLib.ARCSWKSourceSelectVolume.CreateClass();
 
@@ -375,7 +375,7 @@ namespace Belvirix.Mars.ControllerWizard {
 							e.Step = swkSelectSetPage.Index - e.CurrentPage.Index;
 							break;
 						}
-					case CommonLib.ModARCMenuType.PresetVolume: {
+					case CommonLib.ModARCMenuType.Preset: {
 							if( !( pMenu.MenuItem is CommonLib.ARCSWKPresetVolume ) )
 								pMenu.MenuItem = CommonLib.ARCSWKPresetVolume.CreateClass();
 
@@ -385,7 +385,7 @@ namespace Belvirix.Mars.ControllerWizard {
 							e.Step = swkPresetPage.Index - e.CurrentPage.Index;
 							break;
 						}
-					case CommonLib.ModARCMenuType.PageStationVolume: {
+					case CommonLib.ModARCMenuType.PageStation: {
 							if( !( pMenu.MenuItem is CommonLib.ARCSWKPageStationVolume ) )
 								pMenu.MenuItem = CommonLib.ARCSWKPageStationVolume.CreateClass();
 
@@ -488,7 +488,7 @@ namespace Belvirix.Mars.ControllerWizard {
 					// source select. Knob A then takes a volume zone compatible with the picked
 					// zone. If none is found, knob A is left as it was.
 					CommonLib.Zone param = siteFile.zoneData.FindCompatibleZone(
-						selectData.Parameter, CommonLib.eZoneControlType.Volume );
+						selectData.Parameter, CommonLib.eZoneControlType.continuous );
 					if( param != null ) {
 						sourceSelectVolume.K1ConfigData.KnobA.ControlParameter = param;
 					}

@@ -75,11 +75,11 @@ namespace Belvirix.Mars.ControllerWizard
 
                     // setup menu items tab
                 micConfigPage.ResetControls();
-                micConfigPage.SetPageType(eControllerType.MODULAR_ARC, "ARC-XLR");
+                micConfigPage.SetPageType(eControllerType.arcMic, "ARC-XLR");
 
                 // In edit mode the existing menu type is preselected. In create mode the config
                 // page is left as ResetControls put it.
-                if (wizardSelectControllerExPage.EditMode == eExternalControllerEditMode.EDIT)
+                if (wizardSelectControllerExPage.EditMode == eExternalControllerEditMode.Edit)
                 {
                     micConfigPage.SetSelectedMenu(((ARCMICMenu)selectedARCController).MenuItem.MenuType);
                 }
@@ -91,14 +91,14 @@ namespace Belvirix.Mars.ControllerWizard
                 // directions. A MIC label is turned into an XLR label, and an XLR label is turned
                 // back into the current type's label. Switching types in one session therefore
                 // relabels the pages instead of leaving stale names.
-                if (ttt == eARCType.eARC_MIC_XLR) // replace legacy label identifiers with Mic XLR label identifiers
+                if (ttt == eARCType.XLR) // replace legacy label identifiers with Mic XLR label identifiers
                 {
-                    toFind = Controller.getModularARCToString(eARCType.eARC_MIC);
+                    toFind = Controller.getModularARCToString(eARCType.MIC);
                     toReplace = Controller.getModularARCToString(ttt);
                 }
                 else
                 {
-                    toFind = Controller.getModularARCToString(eARCType.eARC_MIC_XLR);
+                    toFind = Controller.getModularARCToString(eARCType.XLR);
                     toReplace = Controller.getModularARCToString(ttt);
                 }
 
@@ -159,9 +159,9 @@ namespace Belvirix.Mars.ControllerWizard
 
                 // The wizard's edit mode is mirrored onto the controller, so the menu object knows
                 // whether it is being created or edited.
-                if (wizardSelectControllerExPage.EditMode == eExternalControllerEditMode.CREATE)
+                if (wizardSelectControllerExPage.EditMode == eExternalControllerEditMode.Add)
                 {
-                    ((ARCMICMenu)selectedARCController).EditMode = eARCEditMode.CREATE;
+                    ((ARCMICMenu)selectedARCController).EditMode = eARCEditMode.Add;
                 }
                 else
                 {
@@ -179,7 +179,7 @@ namespace Belvirix.Mars.ControllerWizard
             else if (micConfigPage.Equals(sender))
             {
                 // 8 switch mute
-                if (micConfigPage.GetSelectedMenu() == ModARCMenuType.MIC_INPUTS_MUTE_MENU)
+                if (micConfigPage.GetSelectedMenu() == ModARCMenuType.Mute)
                 {
                     // An existing menu item of the same type is kept, so moving back and forth
                     // preserves its entries. Choosing a different menu type replaces it and
@@ -196,7 +196,7 @@ namespace Belvirix.Mars.ControllerWizard
                     e.Step = micMutePage.Index - e.CurrentPage.Index;
                 }
                 // source select mute
-                else if (micConfigPage.GetSelectedMenu() == ModARCMenuType.MIC_INPUTS_SOURCE_SELECT_MENU)
+                else if (micConfigPage.GetSelectedMenu() == ModARCMenuType.Select)
                 {
                     if (!(mic.MenuItem is ARCMICSourceSelectMute))
                         mic.MenuItem = (ARCMenuItemData)ARCMICSourceSelectMute.CreateClass();
@@ -207,7 +207,7 @@ namespace Belvirix.Mars.ControllerWizard
                     e.Step = micSourceSelectPage.Index - e.CurrentPage.Index;
                 }
                 // preset
-                else if (micConfigPage.GetSelectedMenu() == ModARCMenuType.MIC_INPUTS_PRESET_PRESET_MENU)
+                else if (micConfigPage.GetSelectedMenu() == ModARCMenuType.Preset)
                 {
                     if (!(mic.MenuItem is ARCMicPresetPreset))
                         mic.MenuItem = (ARCMenuItemData)ARCMicPresetPreset.CreateClass();
@@ -219,7 +219,7 @@ namespace Belvirix.Mars.ControllerWizard
                     e.Step = micPresetPage.Index - e.CurrentPage.Index;
                 }
                 // page station
-                else if (micConfigPage.GetSelectedMenu() == ModARCMenuType.MIC_INPUTS_PAGE_STATION_MENU)
+                else if (micConfigPage.GetSelectedMenu() == ModARCMenuType.PageStation)
                 {
                     if (!(mic.MenuItem is ARCMICPageStationPTT))
                         mic.MenuItem = (ARCMenuItemData)ARCMICPageStationPTT.CreateClass();

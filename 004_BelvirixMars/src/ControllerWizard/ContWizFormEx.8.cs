@@ -137,7 +137,7 @@ namespace Belvirix.Mars.ControllerWizard
                     case ModARCMenuType.SOURCE_SELECT:
                         e.Step = e.CurrentPage.Index - swkSourceSelectVolumePage.Index;
                         break;
-                    case ModARCMenuType.SELECT_SET:
+                    case ModARCMenuType.Select_Set:
                         e.Step = e.CurrentPage.Index - swkSelectSetPage.Index;
                         break;
                     case ModARCMenuType.PRESET:
@@ -146,7 +146,7 @@ namespace Belvirix.Mars.ControllerWizard
                     case ModARCMenuType.PAGE_STATION:
                         e.Step = e.CurrentPage.Index - swkPageStationVolumePage.Index;
                         break;
-                    case ModARCMenuType.ROOM_COMBINING:
+                    case ModARCMenuType.RoomCombine:
                         e.Step = e.CurrentPage.Index - swkRoomCombineVolumePage.Index;
                         break;
                     case ModARCMenuType.ROUTING:
@@ -298,7 +298,7 @@ namespace Belvirix.Mars.ControllerWizard
                     case ModARCMenuType.PAGE_STATION:
                         e.Step = e.CurrentPage.Index - micPageStationPTTPage.Index;
                         break;
-                    case ModARCMenuType.ROOM_COMBINING:
+                    case ModARCMenuType.RoomCombine:
                         e.Step = e.CurrentPage.Index - micRoomCombinePTTPage.Index;
                         break;
                 }
@@ -325,7 +325,7 @@ namespace Belvirix.Mars.ControllerWizard
                     ARCK1Menu data = selectedARCController as ARCK1Menu;
                     mode = data.EditMode;
                 }
-                else if ((selectedARCController.cType == eControllerType.ARC_MIC) || (selectedARCController.cType == eControllerType.ARC_MIC_VC))
+                else if ((selectedARCController.cType == eControllerType.ARC_MIC) || (selectedARCController.cType == eControllerType.arcXLR))
                 {
                     ARCMICMenu data = selectedARCController as ARCMICMenu;
                     mode = data.EditMode;
@@ -349,7 +349,7 @@ namespace Belvirix.Mars.ControllerWizard
                     ARCK1Menu data = selectedARCController as ARCK1Menu;
                     data.EditMode = value;
                 }
-                else if ((selectedARCController.cType == eControllerType.ARC_MIC) || (selectedARCController.cType == eControllerType.ARC_MIC_VC))
+                else if ((selectedARCController.cType == eControllerType.ARC_MIC) || (selectedARCController.cType == eControllerType.arcXLR))
                 {
                     ARCMICMenu data = selectedARCController as ARCMICMenu;
                     data.EditMode = value;

@@ -339,7 +339,7 @@ namespace Belvirix.Mars.ControllerWizard
             this.wizardSelectARC2VolumeTypePage.Size = new System.Drawing.Size(893, 427);
             this.wizardSelectARC2VolumeTypePage.TabIndex = 0;
             this.wizardSelectARC2VolumeTypePage.Title = "External Controller Wizard - Edit ARC-2 Volume Type";
-            this.wizardSelectARC2VolumeTypePage.VolumeType = Belvirix.Mars.CommonLib.eARC2VolumeType.Continuous;
+            this.wizardSelectARC2VolumeTypePage.VolumeType = Belvirix.Mars.CommonLib.eARC2VolumeType.ContinuousStyle;
             this.wizardSelectARC2VolumeTypePage.WizardPageParent = this.wizardControl;
             // 
             // wizardSelectARC2ContinuousVolumePage
@@ -800,7 +800,7 @@ namespace Belvirix.Mars.ControllerWizard
             this.sw4PresetPage.TabIndex = 0;
             this.sw4PresetPage.Title = "External Controller Wizard - Edit ARC-SW4e Preset";
             this.sw4PresetPage.WizardPageParent = this.wizardControl;
-            this.sw4PresetPage.ArcType = Belvirix.Mars.CommonLib.eARCType.ARCSW4e;
+            this.sw4PresetPage.ArcType = Belvirix.Mars.CommonLib.eARCType.SW4;
             // 
             // sw4PageStationPage
             // 

@@ -286,8 +286,8 @@ namespace Belvirix.Mars.ControllerWizard
             // page gets plain CONTROLLER_VOLUME, and SW4 and mic get no volume bit.
             if (volumeZones.Count > 0)
             {
-                k1e |= AppExtContCaps.CONTROLLER_ENCODER_VOLUME;
-                swk |= AppExtContCaps.CONTROLLER_ENCODER_VOLUME;
+                k1e |= AppExtContCaps.SelectAndSet;
+                swk |= AppExtContCaps.SelectAndSet;
                 extControl |= AppExtContCaps.CONTROLLER_VOLUME;
             }
 
@@ -306,8 +306,8 @@ namespace Belvirix.Mars.ControllerWizard
 
             //  intialize settings for the mod arc
             this.wizardSelectControllerExPage.setControllerData(siteFile.externalControllers);
-            this.wizardSelectARC2OCOptionsPage.setZoneData(siteFile.zoneData, eTogglePageType.LOGIC_OUTPUT);
-            this.wizardSelectARC2NoiseGenOptionsPage.setZoneData(siteFile.zoneData, eTogglePageType.NOISE_GEN);
+            this.wizardSelectARC2OCOptionsPage.setZoneData(siteFile.zoneData, eTogglePageType.openCollector);
+            this.wizardSelectARC2NoiseGenOptionsPage.setZoneData(siteFile.zoneData, eTogglePageType.noiseGenerator);
             this.wizardSelectARC2PresetOptionsPage.setPresetData(siteFile.presets);
 
             this.wizardSelectPotSettings.setHostControl(hostControl);

@@ -87,7 +87,7 @@ namespace Belvirix.Mars.ControllerWizard
         {
             InitializeComponent();
             m_k1Menu = k1Menu;
-            modularArc.ArcType = eARCType.MOD_ARC_K1;  
+            modularArc.ArcType = eARCType.K1;  
             modularArc.UseLargeArcEx4eControls = true;
             modularArc.ArcEx4eCount = k1Menu.ArcEx4eCount;
 
@@ -121,7 +121,7 @@ namespace Belvirix.Mars.ControllerWizard
                     // data. MenuItem must really be the class cast to below, or the cast throws.
                     switch (k1Menu.MenuItem.MenuType)
                     {
-                        case ModARCMenuType.ARC_K1E_MUTE_VOLUME:
+                        case ModARCMenuType.Mute:
                             {
                                 ArcK1eMuteVolume muteVol = (ArcK1eMuteVolume)k1Menu.MenuItem;
                                 sw4Insert = (ARCSW4)modularArc.getGangControl(index + 1);
@@ -141,7 +141,7 @@ namespace Belvirix.Mars.ControllerWizard
                                 }
                             }
                             break;
-                        case ModARCMenuType.ARC_K1E_SOURCE_SELECT_VOLUME:
+                        case ModARCMenuType.Select:
                             {
                                 ArcK1eSourceSelectVolume sourceSelectVol = (ArcK1eSourceSelectVolume)k1Menu.MenuItem;
                                 sw4Insert = (ARCSW4)modularArc.getGangControl(index + 1);
@@ -157,7 +157,7 @@ namespace Belvirix.Mars.ControllerWizard
 
                             }
                             break;
-                        case ModARCMenuType.ARC_K1E_PRESET_VOLUME:
+                        case ModARCMenuType.Preset:
                             {
                                 ArcK1ePresetVolume presetVol = (ArcK1ePresetVolume)k1Menu.MenuItem;
                                 sw4Insert = (ARCSW4)modularArc.getGangControl(index + 1);
@@ -173,7 +173,7 @@ namespace Belvirix.Mars.ControllerWizard
 
                             }
                             break;
-                        case ModARCMenuType.ARC_K1E_PAGE_STATION_VOLUME:
+                        case ModARCMenuType.PageStation:
                             {
                                 ArcK1ePageStationVolume pageStationVol = (ArcK1ePageStationVolume)k1Menu.MenuItem;
                                 sw4Insert = (ARCSW4)modularArc.getGangControl(index + 1);
@@ -229,7 +229,7 @@ namespace Belvirix.Mars.ControllerWizard
         public ModArcEmulator(ARCSW4Menu sw4Menu, ControlNetCom ctrlNet, HostControl hostControl, bool bOnline)
         {
             InitializeComponent();
-            modularArc.ArcType = eARCType.MOD_ARC_SW4;
+            modularArc.ArcType = eARCType.SW4;
             modularArc.UseLargeArcEx4eControls = true;
             modularArc.ArcEx4eCount = sw4Menu.ArcEx4eCount;
 
@@ -244,28 +244,28 @@ namespace Belvirix.Mars.ControllerWizard
                 sw4Insert = (ARCSW4)modularArc.getGangControl(0);
                 switch (sw4Menu.MenuItem.MenuType)
                 {
-                    case ModARCMenuType.ARC_SW4E_MUTE_VOLUME:
+                    case ModARCMenuType.Mute:
                         {
                             ArcSW4eMuteVolume muteVol = (ArcSW4eMuteVolume)sw4Menu.MenuItem;
                             sw4Insert.ButtonClicked += sw4Insert_ButtonClicked;
                             sw4Insert.startEmulation(muteVol.ArcEx4eDataArray[0], sw4Menu.Preferences, ctrlNet, hostControl, bOnline);
                         }
                         break;
-                    case ModARCMenuType.ARC_SW4E_SOURCE_SELECT_VOLUME:
+                    case ModARCMenuType.Select:
                         {
                             ArcSW4eSourceSelectVolume sourceSelectVol = (ArcSW4eSourceSelectVolume)sw4Menu.MenuItem;
                             sw4Insert.ButtonClicked += sw4Insert_ButtonClicked;
                             sw4Insert.startEmulation(sourceSelectVol.ArcEx4eDataArray[0], sw4Menu.Preferences, ctrlNet, hostControl, bOnline);
                         }
                         break;
-                    case ModARCMenuType.ARC_SW4E_PRESET_VOLUME:
+                    case ModARCMenuType.Preset:
                         {
                             ArcSW4ePresetVolume presetVol = (ArcSW4ePresetVolume)sw4Menu.MenuItem;
                             sw4Insert.ButtonClicked += sw4Insert_ButtonClicked;
                             sw4Insert.startEmulation(presetVol.ArcEx4eDataArray[0], sw4Menu.Preferences, ctrlNet, hostControl, bOnline);
                         }
                         break;
-                    case ModARCMenuType.ARC_SW4E_PAGE_STATION_VOLUME:
+                    case ModARCMenuType.PageStation:
                         {
                             ArcSW4ePageStationVolume pageStationPTT = (ArcSW4ePageStationVolume)sw4Menu.MenuItem;
                             sw4Insert.ButtonClicked += sw4Insert_ButtonClicked;
@@ -283,7 +283,7 @@ namespace Belvirix.Mars.ControllerWizard
                 {
                     switch (sw4Menu.MenuItem.MenuType)
                     {
-                        case ModARCMenuType.ARC_SW4E_MUTE_VOLUME:       //for Arc-3x12 technically, not this Arc-4x2e with multiple instance
+                        case ModARCMenuType.Mute:       //for Arc-3x12 technically, not this Arc-4x2e with multiple instance
                             {
                                 ArcSW4eMuteVolume muteVol = (ArcSW4eMuteVolume)sw4Menu.MenuItem;
                                 sw4Insert = (ARCSW4)modularArc.getGangControl(index);
@@ -291,7 +291,7 @@ namespace Belvirix.Mars.ControllerWizard
                                 sw4Insert.startEmulation(muteVol.ArcEx4eDataArray[index], sw4Menu.Preferences, ctrlNet, hostControl, bOnline);
                             }
                             break;
-                        case ModARCMenuType.ARC_SW4E_SOURCE_SELECT_VOLUME:      //for Arc-3x12 technically, not this Arc-4x2e with multiple instance
+                        case ModARCMenuType.Select:      //for Arc-3x12 technically, not this Arc-4x2e with multiple instance
                             {
                                 ArcSW4eSourceSelectVolume sourceSelectVol = (ArcSW4eSourceSelectVolume)sw4Menu.MenuItem;
                                 sw4Insert = (ARCSW4)modularArc.getGangControl(index);
@@ -299,7 +299,7 @@ namespace Belvirix.Mars.ControllerWizard
                                 sw4Insert.startEmulation(sourceSelectVol.ArcEx4eDataArray[index], sw4Menu.Preferences, ctrlNet, hostControl, bOnline);
                             }
                             break;
-                        case ModARCMenuType.ARC_SW4E_PRESET_VOLUME:
+                        case ModARCMenuType.Preset:
                             {
                                 ArcSW4ePresetVolume presetVol = (ArcSW4ePresetVolume)sw4Menu.MenuItem;
                                 sw4Insert = (ARCSW4)modularArc.getGangControl(index);
@@ -308,7 +308,7 @@ namespace Belvirix.Mars.ControllerWizard
 
                             }
                             break;
-                        case ModARCMenuType.ARC_SW4E_PAGE_STATION_VOLUME:
+                        case ModARCMenuType.PageStation:
                             {
                                 ArcSW4ePageStationVolume pgsPTT = (ArcSW4ePageStationVolume)sw4Menu.MenuItem;
                                 sw4Insert = (ARCSW4)modularArc.getGangControl(index);
@@ -346,7 +346,7 @@ namespace Belvirix.Mars.ControllerWizard
             // The label is moved to sit under the K1, which here is the second gang.
             lblHelp.Location = new Point(160, 277);
             lblHelp.Visible = true;
-            if (swkMenu.MenuItem.MenuType == ModARCMenuType.ARC_SWK_MUTE_VOLUME)
+            if (swkMenu.MenuItem.MenuType == ModARCMenuType.Mute)
             {
                 ARCSWKMuteVolume muteVol = (ARCSWKMuteVolume)swkMenu.MenuItem;
                 sw4Insert.startEmulation(muteVol.SW4MuteData, swkMenu.Preferences, ctrlNet, hostControl, bOnline);
@@ -354,27 +354,27 @@ namespace Belvirix.Mars.ControllerWizard
                     muteVol.K1ConfigData, swkMenu.Preferences,
                     ctrlNet, hostControl, bOnline, null);
             }
-            else if (swkMenu.MenuItem.MenuType == ModARCMenuType.ARC_SWK_PAGE_STATION_VOLUME)
+            else if (swkMenu.MenuItem.MenuType == ModARCMenuType.PageStation)
             {
                 ARCSWKPageStationVolume pageStationVol = (ARCSWKPageStationVolume)swkMenu.MenuItem;
                 sw4Insert.startEmulation(pageStationVol.SW4PageStationData, swkMenu.Preferences, ctrlNet, hostControl, bOnline);
                 k1Insert.startEmulationWithSW4InsertList(pageStationVol.K1ConfigData, swkMenu.Preferences,
                                                 ctrlNet, hostControl, bOnline, null);
             }
-            else if (swkMenu.MenuItem.MenuType == ModARCMenuType.ARC_SWK_PRESET_VOLUME)
+            else if (swkMenu.MenuItem.MenuType == ModARCMenuType.Preset)
             {
                 ARCSWKPresetVolume presetVol = (ARCSWKPresetVolume)swkMenu.MenuItem;
                 sw4Insert.startEmulation(presetVol.SW4PresetData, swkMenu.Preferences, ctrlNet, hostControl, bOnline);
                 k1Insert.startEmulationWithSW4InsertList(presetVol.K1ConfigData, swkMenu.Preferences,
                                                 ctrlNet, hostControl, bOnline, null);
             }
-            else if (swkMenu.MenuItem.MenuType == ModARCMenuType.ARC_SWK_SOURCE_SELECT_VOLUME)
+            else if (swkMenu.MenuItem.MenuType == ModARCMenuType.Select)
             {
                 ARCSWKSourceSelectVolume sourceSelectVol = (ARCSWKSourceSelectVolume)swkMenu.MenuItem;
                 sw4Insert.startEmulation(sourceSelectVol.SelectData, swkMenu.Preferences, ctrlNet, hostControl, bOnline);
                 k1Insert.startEmulationWithSW4InsertList(sourceSelectVol.K1ConfigData, swkMenu.Preferences,
                                                 ctrlNet, hostControl, bOnline, null);
-            }else if (swkMenu.MenuItem.MenuType == ModARCMenuType.ARC_SWK_SELECT_SET)
+            }else if (swkMenu.MenuItem.MenuType == ModARCMenuType.Select_Set)
             {
                 // These are stored only for select-set, because the click handler needs them only
                 // on that path.
@@ -426,37 +426,37 @@ namespace Belvirix.Mars.ControllerWizard
             micInsert = (ARC_Mic)modularArc.getGangControl(1);
             modularArc.setTooltips(micMenu);
 
-            if (micMenu.MenuItem.MenuType == ModARCMenuType.ARC_MIC_MUTEPTT)
+            if (micMenu.MenuItem.MenuType == ModARCMenuType.Mute)
             {
                 ARCMICMutePTT muteVol = (ARCMICMutePTT)micMenu.MenuItem;
                 sw4Insert.startEmulation(muteVol.SW4MuteData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
                 micInsert.startEmulation(muteVol.MICPushData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
             }
-            else if (micMenu.MenuItem.MenuType == ModARCMenuType.ARC_MIC_MUTEMUTE)
+            else if (micMenu.MenuItem.MenuType == ModARCMenuType.MicMute)
             {
                 ARCMICMuteMute pageStationVol = (ARCMICMuteMute)micMenu.MenuItem;
                 sw4Insert.startEmulation(pageStationVol.SW4MuteData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
                 micInsert.startEmulation(pageStationVol.MICMuteData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
             }
-            else if (micMenu.MenuItem.MenuType == ModARCMenuType.ARC_MIC_PAGE_STATIONPTT)
+            else if (micMenu.MenuItem.MenuType == ModARCMenuType.PageStation)
             {
                 ARCMICPageStationPTT pageStationVol = (ARCMICPageStationPTT)micMenu.MenuItem;
                 sw4Insert.startEmulation(pageStationVol.SW4PageStationData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
                 micInsert.startEmulation(pageStationVol.MICPushData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
             }
-            else if (micMenu.MenuItem.MenuType == ModARCMenuType.ARC_MIC_PRESET_PTT)
+            else if (micMenu.MenuItem.MenuType == ModARCMenuType.Preset)
             {
                 ARCMICPresetPTT presetVol = (ARCMICPresetPTT)micMenu.MenuItem;
                 sw4Insert.startEmulation(presetVol.SW4PresetData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
                 micInsert.startEmulation(presetVol.MICPushData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
             }
-            else if (micMenu.MenuItem.MenuType == ModARCMenuType.ARC_MIC_SOURCE_SELECT_MUTE)
+            else if (micMenu.MenuItem.MenuType == ModARCMenuType.Select)
             {
                 ARCMICSourceSelectMute sourceSelectVol = (ARCMICSourceSelectMute)micMenu.MenuItem;
                 sw4Insert.startEmulation(sourceSelectVol.SW4SelectData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
                 micInsert.startEmulation(sourceSelectVol.MICMuteData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
             }
-            else if (micMenu.MenuItem.MenuType == ModARCMenuType.ARC_MIC_PRESET_PRESET)
+            else if (micMenu.MenuItem.MenuType == ModARCMenuType.MicPreset)
             {
                 ARCMicPresetPreset sourceSelectPreset = (ARCMicPresetPreset)micMenu.MenuItem;
                 sw4Insert.startEmulation(sourceSelectPreset.SW4PresetData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
@@ -529,13 +529,13 @@ namespace Belvirix.Mars.ControllerWizard
             // or m_k1Menu in a window built by another constructor, where those fields are null.
             // The index derived above must fall in 0 to 3 for the four SWK configurations. For
             // example, button 1 selects k1Configs[0].
-            if ((modularArc.ArcType == eARCType.MOD_ARC_SWK) && ((swkMenu.MenuItem.MenuType == ModARCMenuType.ARC_SWK_SELECT_SET)))
+            if ((modularArc.ArcType == eARCType.MOD_ARC_SWK) && ((swkMenu.MenuItem.MenuType == ModARCMenuType.Select_Set)))
             {
                 k1Insert.startEmulationWithSW4InsertList(k1Configs[index], swkMenu.Preferences,
                                                     controlNet, m_hostControl, m_hostControl.IsConnected(), arcSW4InsertList);
                 k1Insert.setTooltipData(k1Configs[index].KnobA, k1Configs[index].KnobB);
             }
-            else if ((modularArc.ArcType == eARCType.MOD_ARC_K1) && ((m_k1Menu.MenuItem.MenuType == ModARCMenuType.ARC_K1E_SELECT_SET_VOLUME)))
+            else if ((modularArc.ArcType == eARCType.K1) && ((m_k1Menu.MenuItem.MenuType == ModARCMenuType.ARC_K1E_SELECT_SET_VOLUME)))
             {
                 // This replaces the stored array with the clicked module's configurations, so the
                 // same button index reaches a different module's data.

@@ -112,7 +112,7 @@ namespace Belvirix.Mars.ControllerWizard
                 bool online = hostControl.IsConnected();
 
                 //update dialog's buttons active status
-                if ( m_arcData.cType == eControllerType.ARCWEB )
+                if ( m_arcData.cType == eControllerType.arcWeb )
                 {
                     
                     // ARC-WEB has no download or upgrade section; the other branch shows the panel
@@ -314,7 +314,7 @@ namespace Belvirix.Mars.ControllerWizard
                 return;
 
             //web interface
-            if ( this.m_arcData.cType == eControllerType.ARCWEB )
+            if ( this.m_arcData.cType == eControllerType.arcWeb )
             {
                 // get appropriate IP address
                 string ip = ControlNetCom.formatIPAddressStr(this.hostControl.getIPAddress());
@@ -362,10 +362,10 @@ namespace Belvirix.Mars.ControllerWizard
             // it to 'Auto' in order to negate the Control Net's delayed connection
             // process from interfering with the emulator's activity.
             bool connChanged = false;
-            if(this.controlNet.ConnectionMode == CN_CONNECTION_MODE.CN_AUTO)
+            if(this.controlNet.ConnectionMode == CN_CONNECTION_MODE.cnAuto)
             {
                 connChanged = true;
-                this.controlNet.ConnectionMode = CN_CONNECTION_MODE.CN_SERIAL;
+                this.controlNet.ConnectionMode = CN_CONNECTION_MODE.cnOnLine;
             }
 
             // fade out window
@@ -382,7 +382,7 @@ namespace Belvirix.Mars.ControllerWizard
             {
                 // Auto is restored before the dialog opens, so Serial is forced only during the
                 // fade.
-                this.controlNet.ConnectionMode = CN_CONNECTION_MODE.CN_AUTO;
+                this.controlNet.ConnectionMode = CN_CONNECTION_MODE.cnAuto;
             }
 
             dlg.ShowDialog(this);
@@ -653,7 +653,7 @@ namespace Belvirix.Mars.ControllerWizard
             // menuArc
             // 
             this.menuArc.BackColor = System.Drawing.Color.Transparent;
-            this.menuArc.ControllerType = Belvirix.Mars.CommonLib.eMenuArcType.ARC_SW4;
+            this.menuArc.ControllerType = Belvirix.Mars.CommonLib.eMenuArcType.SW4_EX2;
             this.menuArc.Location = new System.Drawing.Point(10, 66);
             this.menuArc.Name = "menuArc";
             this.menuArc.Size = new System.Drawing.Size(221, 355);

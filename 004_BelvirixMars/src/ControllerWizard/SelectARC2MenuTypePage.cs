@@ -60,8 +60,8 @@ namespace Belvirix.Mars.ControllerWizard
             switch (type)
             {
                 case eMenuArcType.ARC2:
-                case eMenuArcType.ARC2FR:
-                case eMenuArcType.EC32:
+                case eMenuArcType.ARC_FP:
+                case eMenuArcType.ARC_WEB:
                     // These models have no noise generator, so its option, help text and badge are
                     // hidden and the option disabled.
                     optNoiseGenerator.Visible = false;
@@ -70,7 +70,7 @@ namespace Belvirix.Mars.ControllerWizard
                     optNoiseGenerator.Enabled = false;
                     break;
 
-                case eMenuArcType.AEC2:
+                case eMenuArcType.ARC2e:
                     optNoiseGenerator.Enabled = true;
                     optNoiseGenerator.Visible = true;
                     lblNoiseGenHelp.Visible = true;
@@ -90,7 +90,7 @@ namespace Belvirix.Mars.ControllerWizard
             eMenuArcType arcType = menuArcType;
             // EC32 menus are created as ARC2 items, but the page keeps EC32 in menuArcType, so
             // GetPageType still returns EC32.
-            if (menuArcType == eMenuArcType.EC32)
+            if (menuArcType == eMenuArcType.ARC_WEB)
                 arcType = eMenuArcType.ARC2;
 
             return new ARC2MenuItemData(menuType, 
@@ -111,11 +111,11 @@ namespace Belvirix.Mars.ControllerWizard
 				if ( optPreset.Checked )
 					return ARCMenuType.Preset;
 				if ( optRoomCombine.Checked )
-					return ARCMenuType.PRV2_RoomCombine;
+					return ARCMenuType.RoomCombine;
 
                 // Reached when none of the five other options is checked, including when nothing
                 // is checked at all, so an unselected page yields NoiseGeneratorControl.
-                return ARCMenuType.NoiseGeneratorControl;
+                return ARCMenuType.NoiseGenerator;
 			}
 
 			set
@@ -129,9 +129,9 @@ namespace Belvirix.Mars.ControllerWizard
 					optSelect.Checked = true;
 				else if ( value == ARCMenuType.Preset )
 					optPreset.Checked = true;
-				else if ( value == ARCMenuType.NoiseGeneratorControl )
+				else if ( value == ARCMenuType.NoiseGenerator )
 					optNoiseGenerator.Checked = true;
-				else if ( value == ARCMenuType.PRV2_RoomCombine )
+				else if ( value == ARCMenuType.RoomCombine )
 					optRoomCombine.Checked = true;
 			}
 		}

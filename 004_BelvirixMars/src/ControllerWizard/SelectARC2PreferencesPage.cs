@@ -151,7 +151,7 @@ namespace Belvirix.Mars.ControllerWizard
                 {
                     // Every non-embedded type except ARC_2E counts as isARC1. ARC_2E hides the
                     // brightness sliders and the inactive group.
-                    bool isARC1 = (value.cType != eControllerType.ARC_2E);
+                    bool isARC1 = (value.cType != eControllerType.arcMenu2e);
 
                     this.pnlOuterSecurity.Visible = false;
                     this.pnlHardwareArcPrefs.Visible = true;
@@ -806,7 +806,7 @@ namespace Belvirix.Mars.ControllerWizard
             // menuArc
             // 
             this.menuArc.BackColor = System.Drawing.Color.Transparent;
-            this.menuArc.ControllerType = Belvirix.Mars.CommonLib.eMenuArcType.ARC_2;
+            this.menuArc.ControllerType = Belvirix.Mars.CommonLib.eMenuArcType.arc2;
             this.menuArc.Location = new System.Drawing.Point(10, 66);
             this.menuArc.Name = "menuArc";
             this.menuArc.Size = new System.Drawing.Size(221, 355);

@@ -53,7 +53,7 @@ namespace Belvirix.Mars.ControllerWizard {
 			inSetMenu = true;
 			// Filling the list may raise SelectedIndexChanged; the flag keeps the handler from
 			// acting on it.
-			cboZonesList.loadFilteredItems(eZoneControlType.selectType);
+			cboZonesList.loadFilteredItems(eZoneControlType.selector);
 			inSetMenu = false;
 			// This is set after the flag is cleared, so the change handler does run for index 0.
 			cboZonesList.SelectedIndex = 0;
@@ -332,7 +332,7 @@ namespace Belvirix.Mars.ControllerWizard {
 			// menuArc1
 			// 
 			this.menuArc1.BackColor = System.Drawing.Color.Transparent;
-			this.menuArc1.ControllerType = Belvirix.Mars.CommonLib.eMenuArcType.ARC2Size;
+			this.menuArc1.ControllerType = Belvirix.Mars.CommonLib.eMenuArcType.arc2;
 			this.menuArc1.Location = new System.Drawing.Point(10, 66);
 			this.menuArc1.Name = "menuArc1";
 			this.menuArc1.Size = new System.Drawing.Size(221, 355);

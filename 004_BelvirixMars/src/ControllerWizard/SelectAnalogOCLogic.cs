@@ -68,7 +68,7 @@ namespace Belvirix.Mars.ControllerWizard
 			// Open is checked first so any value other than Closed shows as Active Low. Checking
 			// optClosed then clears optOpen because they share a radio group.
 			optOpen.Checked = true;
-			if (m_ocData.ContactClosure == eSwitchContactClosure.Closed)
+			if (m_ocData.ContactClosure == eSwitchContactClosure.NormallyClosed)
 			{
 				optClosed.Checked = true;
 			}
@@ -78,10 +78,10 @@ namespace Belvirix.Mars.ControllerWizard
 		{
 			// Writes the choice back into the object given to setOCData and returns that same
 			// object. setOCData must run first.
-			m_ocData.ContactClosure = eSwitchContactClosure.Open;
+			m_ocData.ContactClosure = eSwitchContactClosure.NormallyOpen;
 			if (optClosed.Checked)
 			{
-				m_ocData.ContactClosure = eSwitchContactClosure.Closed;
+				m_ocData.ContactClosure = eSwitchContactClosure.NormallyClosed;
 			}
 
 			return m_ocData;

@@ -339,7 +339,7 @@ namespace Belvirix.Mars.ControllerWizard
             // menuArc
             // 
             this.menuArc.BackColor = System.Drawing.Color.Transparent;
-            this.menuArc.ControllerType = Belvirix.Mars.CommonLib.eMenuArcType.NetworkARC_2;
+            this.menuArc.ControllerType = Belvirix.Mars.CommonLib.eMenuArcType.arc2;
             this.menuArc.Location = new System.Drawing.Point(646, 517);
             this.menuArc.Name = "menuArc";
             this.menuArc.Size = new System.Drawing.Size(221, 355);

@@ -165,7 +165,7 @@ namespace Belvirix.Mars.ControllerWizard
                     {
                         // InputNum is compared for equality, so only a switch holding exactly one
                         // of these two values blocks the input.
-                        if ( switchData.InputNum == eSwitchInput.Input1 || switchData.InputNum == eSwitchInput.Input2 )
+                        if ( switchData.InputNum == eSwitchInput.OneA || switchData.InputNum == eSwitchInput.OneB )
                         {
                             isInputAvailable = false;
                             break;
@@ -173,7 +173,7 @@ namespace Belvirix.Mars.ControllerWizard
                     }
                     if ( nInput == 1)
                     {
-                        if ( switchData.InputNum == eSwitchInput.Input3 || switchData.InputNum == eSwitchInput.Input4 )
+                        if ( switchData.InputNum == eSwitchInput.TwoA || switchData.InputNum == eSwitchInput.TwoB )
                         {
                             isInputAvailable = false;
                             break;
@@ -181,7 +181,7 @@ namespace Belvirix.Mars.ControllerWizard
                     }
                     if ( nInput == 2)
                     {
-                        if ( switchData.InputNum == eSwitchInput.Input5 || switchData.InputNum == eSwitchInput.Input6 )
+                        if ( switchData.InputNum == eSwitchInput.ThreeA || switchData.InputNum == eSwitchInput.ThreeB )
                         {
                             isInputAvailable = false;
                             break;
@@ -189,7 +189,7 @@ namespace Belvirix.Mars.ControllerWizard
                     }
                     if ( nInput == 3)
                     {
-                        if ( switchData.InputNum == eSwitchInput.Input7 || switchData.InputNum == eSwitchInput.Input8 )
+                        if ( switchData.InputNum == eSwitchInput.FourA || switchData.InputNum == eSwitchInput.FourB )
                         {
                             isInputAvailable = false;
                             break;
@@ -530,7 +530,7 @@ namespace Belvirix.Mars.ControllerWizard
         /// <returns></returns>
         private string getZonesFile()
         {
-            return Path.Combine( appFolder.getPath( MarsFolder.AppData ), "Zones.xml" );
+            return Path.Combine( appFolder.getPath( MarsFolder.data ), "Zones.xml" );
         }
 
         /// <summary>
@@ -539,7 +539,7 @@ namespace Belvirix.Mars.ControllerWizard
         /// <returns></returns>
         private string getControllersFile()
         {
-            return Path.Combine( appFolder.getPath( MarsFolder.AppData ), "Controllers.xml" );
+            return Path.Combine( appFolder.getPath( MarsFolder.data ), "Controllers.xml" );
         }
 
         /// <summary>
@@ -732,11 +732,11 @@ namespace Belvirix.Mars.ControllerWizard
                 {
                     if ( ctl.IsARC2e )
                     {
-                        menuArc.ControllerType = eMenuArcType.NetworkARC_2e;
+                        menuArc.ControllerType = eMenuArcType.ARC2e;
                     }
                     else
                     {
-                        menuArc.ControllerType = eMenuArcType.NetworkARC_2;
+                        menuArc.ControllerType = eMenuArcType.arc2;
                     }
                 }
                 else if ( ctl.cType == eControllerType.ARC_WEB )
@@ -745,7 +745,7 @@ namespace Belvirix.Mars.ControllerWizard
                 }
                 else
                 {
-                    menuArc.ControllerType = eMenuArcType.NetworkARC_2_232;
+                    menuArc.ControllerType = eMenuArcType.ARC_FP;
                 }
                 menuArc.Visible = true;
                 modularArc.Visible = false;
@@ -1469,15 +1469,15 @@ namespace Belvirix.Mars.ControllerWizard
                 // selector 31.
                 ID = ( i * 100 ) + 7047;
                 // "{0} " stays in the name as a placeholder to be formatted later.
-                zone = new Zone( "{0} " + String.Format( "Volume (Z{0})", i ), i, ID, eZoneControlType.Pot, eZoneLocation.Zone );
+                zone = new Zone( "{0} " + String.Format( "Volume (Z{0})", i ), i, ID, eZoneControlType.Pot, eZoneLocation.zoneSelector );
                 zones.Add( zone );
 
                 ID = ( i * 100 ) + 7048;
-                zone = new Zone( "{0} " + String.Format( "Mute (Z{0})", i ), i, ID, eZoneControlType.Switch, eZoneLocation.Zone );
+                zone = new Zone( "{0} " + String.Format( "Mute (Z{0})", i ), i, ID, eZoneControlType.Switch, eZoneLocation.zoneSelector );
                 zones.Add( zone );
 
                 ID = 21 + ( i - 1 ) * 2;
-                zone = new Zone( "{0} " + String.Format( "Selector (Z{0})", i ), i, ID, eZoneControlType.Selector, eZoneLocation.All );
+                zone = new Zone( "{0} " + String.Format( "Selector (Z{0})", i ), i, ID, eZoneControlType.selector, eZoneLocation.all );
                 zones.Add( zone );
             }
 
@@ -1486,11 +1486,11 @@ namespace Belvirix.Mars.ControllerWizard
             {
                 // For example, input 1 gets volume 190 and mute 192; input 12 gets 1290 and 1292.
                 ID = ( i * 100 ) + 90;
-                zone = new Zone( "{0} " + String.Format( "Volume (I{0})", i ), i, ID, eZoneControlType.Pot, eZoneLocation.ZoneInput );
+                zone = new Zone( "{0} " + String.Format( "Volume (I{0})", i ), i, ID, eZoneControlType.Pot, eZoneLocation.eZCL_Input );
                 zones.Add( zone );
 
                 ID = ( i * 100 ) + 92;
-                zone = new Zone( "{0} " + String.Format( "Mute (I{0})", i ), i, ID, eZoneControlType.Switch, eZoneLocation.ZoneInput );
+                zone = new Zone( "{0} " + String.Format( "Mute (I{0})", i ), i, ID, eZoneControlType.Switch, eZoneLocation.eZCL_Input );
                 zones.Add( zone );
             }
 
@@ -1498,11 +1498,11 @@ namespace Belvirix.Mars.ControllerWizard
             for( int i = 5; i <= 12; i++ )
             {
                 ID = ( i * 100 ) + 90;
-                zone = new Zone( "{0} " + String.Format( "Volume (I{0})", i ), i, ID, eZoneControlType.Pot, eZoneLocation.Input );
+                zone = new Zone( "{0} " + String.Format( "Volume (I{0})", i ), i, ID, eZoneControlType.Pot, eZoneLocation.eZCL_Input );
                 zones.Add( zone );
 
                 ID = ( i * 100 ) + 92;
-                zone = new Zone( "{0} " + String.Format( "Mute (I{0})", i ), i, ID, eZoneControlType.Switch, eZoneLocation.Input );
+                zone = new Zone( "{0} " + String.Format( "Mute (I{0})", i ), i, ID, eZoneControlType.Switch, eZoneLocation.eZCL_Input );
                 zones.Add( zone );
             }
 
@@ -1511,11 +1511,11 @@ namespace Belvirix.Mars.ControllerWizard
             {
                 // For example, output 1 gets volume 2104 and mute 2106.
                 ID = ( i * 100 ) + 2004;
-                zone = new Zone( "{0} " + String.Format( "Volume (O{0})", i ), i, ID, eZoneControlType.Pot, eZoneLocation.Output );
+                zone = new Zone( "{0} " + String.Format( "Volume (O{0})", i ), i, ID, eZoneControlType.Pot, eZoneLocation.eZCL_Output );
                 zones.Add( zone );
 
                 ID = ( i * 100 ) + 2006;
-                zone = new Zone( "{0} " + String.Format( "Mute (O{0})", i ), i, ID, eZoneControlType.Switch, eZoneLocation.Output );
+                zone = new Zone( "{0} " + String.Format( "Mute (O{0})", i ), i, ID, eZoneControlType.Switch, eZoneLocation.eZCL_Output );
                 zones.Add( zone );
             }
 

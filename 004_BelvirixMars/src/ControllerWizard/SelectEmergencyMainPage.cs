@@ -45,7 +45,7 @@ namespace Belvirix.Mars.ControllerWizard {
 			if(optMuteAll.Checked)
 				emergencyType = eEmergencySwitchType.muteAll;
 			else if(optRoute.Checked)
-				emergencyType = eEmergencySwitchType.route;
+				emergencyType = eEmergencySwitchType.Route;
 
 			return emergencyType;
 		}

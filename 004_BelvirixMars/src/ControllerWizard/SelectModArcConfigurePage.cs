@@ -99,11 +99,11 @@ namespace Belvirix.Mars.ControllerWizard
             // Index i here matches index i of radioButtons, labels and picBoxes, so Buttons is
             // offered only when the Mute capability is present. A row shows only if every bit of
             // its flag is set.
-            AppExtContCaps[] cc = {AppExtContCaps.Volume, 
-                                   AppExtContCaps.Mute, 
-                                   AppExtContCaps.RadioButtonGroups, 
-                                   AppExtContCaps.Preset,
-                                   AppExtContCaps.SelectSet};
+            AppExtContCaps[] cc = {AppExtContCaps.Volumes, 
+                                   AppExtContCaps.Buttons, 
+                                   AppExtContCaps.RadioButtons, 
+                                   AppExtContCaps.None,
+                                   AppExtContCaps.SelectAndSet};
             for (int i = 0; i < cc.Length; i++)
             {
                 radioButtons[i].Enabled = ((controlCaps & cc[i]) == cc[i]);
@@ -203,19 +203,19 @@ namespace Belvirix.Mars.ControllerWizard
             // leave the selection unchanged.
             switch (type)
             {
-                case ModARCMenuType.Volumes:
+                case ModARCMenuType.Volume:
                     optVolumes.Checked = true;
                     break;
-                case ModARCMenuType.Buttons:
+                case ModARCMenuType.Mute:
                     optButtons.Checked = true;
                     break;
-                case ModARCMenuType.RadioButtons:
+                case ModARCMenuType.Select:
                     optRadioButtons.Checked = true;
                     break;
                 case ModARCMenuType.SelectSet:
                     optSelectAndSet.Checked = true;
                     break;
-                case ModARCMenuType.Presets:
+                case ModARCMenuType.Preset:
                     optPresets.Checked = true;
                     break;
                 default:
@@ -227,15 +227,15 @@ namespace Belvirix.Mars.ControllerWizard
         {
             // The first checked option wins. Returns Unknown when none is checked.
             if (optVolumes.Checked)
-                return ModARCMenuType.Volumes;
+                return ModARCMenuType.Volume;
             if (optButtons.Checked)
-                return ModARCMenuType.Buttons;
+                return ModARCMenuType.Mute;
             if (optRadioButtons.Checked)
-                return ModARCMenuType.RadioButtons;
+                return ModARCMenuType.Select;
             if (optSelectAndSet.Checked)
                 return ModARCMenuType.SelectSet;
             if (optPresets.Checked)
-                return ModARCMenuType.Presets;
+                return ModARCMenuType.Preset;
             return ModARCMenuType.Unknown;
         }
 
@@ -250,13 +250,13 @@ namespace Belvirix.Mars.ControllerWizard
             get
             {
                 if (optVolumes.Checked)
-                    return ARCMenuType.Volumes;
+                    return ARCMenuType.Volume;
                 if (optButtons.Checked)
-                    return ARCMenuType.Buttons;
+                    return ARCMenuType.Mute;
                 if (optRadioButtons.Checked)
-                    return ARCMenuType.RadioButtons;
+                    return ARCMenuType.Select;
                 if (optPresets.Checked)
-                    return ARCMenuType.Presets;
+                    return ARCMenuType.Preset;
                 return ARCMenuType.Unknown;
             }
             set
@@ -264,16 +264,16 @@ namespace Belvirix.Mars.ControllerWizard
                 ARCMenuType arcMenuType = value;
                 switch (arcMenuType) 
                 {
-                    case ARCMenuType.Volumes:
+                    case ARCMenuType.Volume:
                         optVolumes.Checked = true;
                         break;
-                    case ARCMenuType.Buttons:
+                    case ARCMenuType.Mute:
                         optButtons.Checked = true;
                         break;
-                    case ARCMenuType.RadioButtons:
+                    case ARCMenuType.Select:
                         optRadioButtons.Checked = true;
                         break;
-                    case ARCMenuType.Presets:
+                    case ARCMenuType.Preset:
                         optPresets.Checked = true;
                         break;
                     default:
@@ -538,7 +538,7 @@ namespace Belvirix.Mars.ControllerWizard
             // modularArc
             // 
             this.modularArc.ArcEx4eCount = 0;
-            this.modularArc.ArcType = eARCType.ARCSWKRedGray;
+            this.modularArc.ArcType = eARCType.SWK;
             this.modularArc.BackColor = Color.Transparent;
             this.modularArc.ControlSize = eControlSize.Small;
             this.modularArc.Gang1Covered = false;

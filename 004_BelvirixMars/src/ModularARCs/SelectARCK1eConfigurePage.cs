@@ -80,7 +80,7 @@ namespace Belvirix.Mars.ModularARCs
         case ModARCMenuType.SOURCE_SELECT:
           optSourceSelect.Checked = true;
           break;
-        case ModARCMenuType.SELECT_N_SET:
+        case ModARCMenuType.Select_Set:
           optSelectSet.Checked = true;
           break;
         case ModARCMenuType.PRESET:
@@ -89,7 +89,7 @@ namespace Belvirix.Mars.ModularARCs
         case ModARCMenuType.PAGE_STATION:
           optPageStation.Checked = true;
           break;
-        case ModARCMenuType.ROOM_COMBINE:
+        case ModARCMenuType.RoomCombine:
           optRoomCombine.Checked = true;
           break;
         // These types have no option on this page, so the current selection stays as it is.
@@ -110,15 +110,15 @@ namespace Belvirix.Mars.ModularARCs
       else if (optSourceSelect.Checked)
         return ModARCMenuType.SOURCE_SELECT;
       else if (optSelectSet.Checked)
-        return ModARCMenuType.SELECT_N_SET;
+        return ModARCMenuType.Select_Set;
       else if (optPreset.Checked)
         return ModARCMenuType.PRESET;
       else if (optPageStation.Checked)
         return ModARCMenuType.PAGE_STATION;
       else if (optRoomCombine.Checked)
-        return ModARCMenuType.ROOM_COMBINE;
+        return ModARCMenuType.RoomCombine;
       else
-        return ModARCMenuType.INVALID;
+        return ModARCMenuType.Unknown;
     }
 
     // select how many EX4es are connected
@@ -415,7 +415,7 @@ namespace Belvirix.Mars.ModularARCs
       // modularArc
       // 
       this.modularArc.ArcEx4eCount = 0;
-      this.modularArc.ArcType = Belvirix.Mars.CommonLib.eARCType.ARC_K1E;
+      this.modularArc.ArcType = Belvirix.Mars.CommonLib.eARCType.K1;
       this.modularArc.BackColor = System.Drawing.Color.Transparent;
       this.modularArc.ControlSize = Belvirix.Mars.CommonLib.eControlSize.NORMAL;
       this.modularArc.Gang1Covered = false;

@@ -34,15 +34,15 @@ namespace Belvirix.Mars.ModularARCs
             switch (type)
             {
                 case eARCType.ARCEx:
-                case eARCType.ARCEx4e:
+                case eARCType.SW4:
                     // ArcEx4eCount is copied at this point, so set it before calling SetPageType.
                     modularArc1.ArcEx4eCount = ArcEx4eCount;
                     modularArc1.ArcType = type;
                     this.arc_label.Left = 65;
                     break;
                 case eARCType.ARCSWK:
-                case eARCType.M_ARCSWK6:
-                case eARCType.MiniARCS:
+                case eARCType.MIC:
+                case eARCType.XLR:
                     modularArc1.ControlSize = eControlSize.Large;
                     modularArc1.ArcType = type;
                     this.arc_label.Left = 48;

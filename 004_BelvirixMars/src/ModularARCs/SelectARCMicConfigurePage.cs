@@ -90,23 +90,23 @@ namespace Belvirix.Mars.ModularARCs
             // options share this page as parent, so checking one clears the others.
             switch (type)
             {
-                case ModARCMenuType.MIC_MUTE:
+                case ModARCMenuType.Mute:
                     this.optMute.Checked = true;
                     break;
 
-                case ModARCMenuType.MIC_SOURCE_SELECT:
+                case ModARCMenuType.Select:
                     this.optSourceSelect.Checked = true;
                     break;
 
-                case ModARCMenuType.MIC_PRESET:
+                case ModARCMenuType.Preset:
                     this.optPreset.Checked = true;
                     break;
 
-                case ModARCMenuType.MIC_PAGE_STATION:
+                case ModARCMenuType.PageStation:
                     this.optPageStation.Checked = true;
                     break;
 
-                case ModARCMenuType.MIC_ROOM_COMBINE:
+                case ModARCMenuType.RoomCombine:
                     this.optRoomCombine.Checked = true;
                     break;
             }
@@ -116,22 +116,22 @@ namespace Belvirix.Mars.ModularARCs
         public ModARCMenuType GetSelectedMenu()
         {
             if (this.optMute.Checked)
-                return ModARCMenuType.MIC_MUTE;
+                return ModARCMenuType.Mute;
             if (this.optSourceSelect.Checked)
-                return ModARCMenuType.MIC_SOURCE_SELECT;
+                return ModARCMenuType.Select;
             if (this.optPreset.Checked)
-                return ModARCMenuType.MIC_PRESET;
+                return ModARCMenuType.Preset;
             if (this.optPageStation.Checked)
-                return ModARCMenuType.MIC_PAGE_STATION;
+                return ModARCMenuType.PageStation;
 
             // The room combine option is created hidden and disabled, so the user cannot pick it
             // here. It can be checked only through SetSelectedMenu. NONE is returned only when no
             // option is checked at all.
             if (this.optRoomCombine.Checked)
-                return ModARCMenuType.MIC_ROOM_COMBINE;
+                return ModARCMenuType.RoomCombine;
 
             else
-                return ModARCMenuType.NONE;
+                return ModARCMenuType.Unknown;
         }
 
         #endregion
@@ -446,7 +446,7 @@ namespace Belvirix.Mars.ModularARCs
             // 
             this.modularArc.ArcType = Belvirix.Mars.CommonLib.eARCType.MIC;
             this.modularArc.BackColor = System.Drawing.Color.Transparent;
-            this.modularArc.ControlSize = Belvirix.Mars.CommonLib.eControlSize.MEDIUM;
+            this.modularArc.ControlSize = Belvirix.Mars.CommonLib.eControlSize.Medium;
             this.modularArc.Gang1Covered = false;
             this.modularArc.Gang2Covered = false;
             this.modularArc.Location = new System.Drawing.Point(10, 66);

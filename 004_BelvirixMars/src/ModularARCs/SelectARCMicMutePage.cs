@@ -49,7 +49,7 @@ namespace Belvirix.Mars.ModularARCs
             sw4Insert.SwitchMode = eSwitchMode.Radio;
 
             // The mic insert always comes from gang control 1, whatever gang is active.
-            if (m_ArcType == eARCType.ARC5eMic || m_ArcType == eARCType.ARC5Mic)
+            if (m_ArcType == eARCType.XLR || m_ArcType == eARCType.MIC)
                 micInsert = (ARC_Mic)modularArc.getGangControl(1);
 
             // The arrays are allocated only once. Each call just rewires the four slots to the
@@ -94,7 +94,7 @@ namespace Belvirix.Mars.ModularARCs
                     modularArc.ArcEx4eCount = ArcEx4eCount;
                     lblModularArc.Text = Controller.getModularARCToString(m_ArcType);
                 }
-                else if (m_ArcType == eARCType.ARC2)
+                else if (m_ArcType == eARCType.SWK)
                 {
                     modularArc.ControlSize = eControlSize.Large;
                     modularArc.Gang1Covered = false;
@@ -105,7 +105,7 @@ namespace Belvirix.Mars.ModularARCs
                     lblModularArc.Width = modularArc.Width;
                     lblModularArc.Text = Controller.getModularARCToString(m_ArcType);
                 }
-                else if (m_ArcType == eARCType.ARC5eMic || m_ArcType == eARCType.ARC5Mic)
+                else if (m_ArcType == eARCType.XLR || m_ArcType == eARCType.MIC)
                 {
                     modularArc.ControlSize = eControlSize.Large;
                     modularArc.Gang1Covered = false;

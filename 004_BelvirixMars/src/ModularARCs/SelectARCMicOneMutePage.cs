@@ -39,7 +39,7 @@ namespace Belvirix.Mars.ModularARCs
             // Replaces the designer's "<Select>" entry before the items load.
             cboMicButton.FirstItemText = "<Disabled>";
             cboMicButton.setZoneData(zoneData);
-            cboMicButton.loadFilteredItems(eZoneControlType.SwitchButton);
+            cboMicButton.loadFilteredItems(eZoneControlType.toggle);
             delayRefresh = false;
         }
         #region Properties

@@ -62,7 +62,7 @@ namespace Belvirix.Mars.ModularARCs
 
                 // micInsert is only set for the Mic types. Otherwise it keeps its previous value,
                 // which the checkbox handler tests for null.
-                if (value == eARCType.Mic || value == eARCType.MicPushToTalk)
+                if (value == eARCType.Mic || value == eARCType.XLR)
                 {
                     micInsert = modularArc.getGangControl(1) as Belvirix.Mars.ControllerWizard.ARC_Mic;
                 }
@@ -131,7 +131,7 @@ namespace Belvirix.Mars.ModularARCs
                 if (chkPushToTalk.Checked)
                 {
                     // This zone only labels the preview button and is hidden from the GUI.
-                    Zone z = new Zone("Push to Talk", 0, 0, eZoneControlType.Button, eZoneLocation.GuiHidden);
+                    Zone z = new Zone("Push to Talk", 0, 0, eZoneControlType.toggle, eZoneLocation.all);
                     micInsert.setButtonParam(z);
                 }
                 else

@@ -30,7 +30,7 @@ namespace Belvirix.Mars.ModularARCs
 
             switch (type)
             {
-                case eARCType.ARCEx4e:
+                case eARCType.SW4:
                     // ArcEx4eCount is copied here, so it must be set before SetPageType.
                     modularArc.ArcEx4eCount = ArcEx4eCount;
                     modularArc.ArcType = type;
@@ -46,8 +46,8 @@ namespace Belvirix.Mars.ModularARCs
                     modularArc.ArcType = type;
                     this.arc_label.Left = 48;
                     break;
-                case eARCType.M_ARCSWK6:
-                case eARCType.MiniARCS:
+                case eARCType.MIC:
+                case eARCType.XLR:
                     pnlHardwareLocking.Location = pnlSoftwareLocking.Location;
                     pnlSoftwareLocking.Visible = false;
                     pnlSoftwareLockingVisible = false;

@@ -41,7 +41,7 @@ namespace Belvirix.Mars.ModularARCs
 
     public void setZoneData(Zones zoneData)
     {
-      volumeControl.setZoneData(zoneData, eZoneControlType.ARC_K);
+      volumeControl.setZoneData(zoneData, eZoneControlType.continuous);
     }
 
     private void createInsert()
@@ -430,7 +430,7 @@ namespace Belvirix.Mars.ModularARCs
       this.volumeControl.TabIndex = 170;
       arcVolume.ControlParameter = zone;
       arcVolume.MenuName = "Volume";
-      arcVolume.MenuType = Belvirix.Mars.CommonLib.ModARCMenuType.System;
+      arcVolume.MenuType = Belvirix.Mars.CommonLib.ModARCMenuType.Volume;
       this.volumeControl.Volume = arcVolume;
       this.volumeControl.ParameterChanged += new Belvirix.Mars.ModularARCs.ModularARCVolumeControl.ParameterChangedHandler(this.volumeControl_ParameterChanged);
       // 

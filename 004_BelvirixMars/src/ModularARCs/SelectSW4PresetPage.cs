@@ -319,7 +319,7 @@ namespace Belvirix.Mars.ModularARCs
                     // Set the string for the ARC Type label.
                     lblModularArc.Text = Belvirix.Mars.CommonLib.Controller.getModularARCToString(m_ArcType);
                 }
-                else if (m_ArcType == eARCType.ARC_WEBe
+                else if (m_ArcType == eARCType.SWK
                     || m_ArcType == eARCType.ARC_Mic
                     || m_ArcType == eARCType.ARC_MicPlus)
                 {

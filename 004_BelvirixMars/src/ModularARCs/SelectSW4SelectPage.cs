@@ -119,7 +119,7 @@ namespace Belvirix.Mars.ModularARCs
 					modularArc.ArcEx4eCount = this.ArcEx4eCount;
 					lblModularArc.Text = Controller.getModularARCToString(m_ArcType);
 				}
-				else if ((m_ArcType == eARCType.eArcSW2) || (m_ArcType == eARCType.eArcK2e) || (m_ArcType == eARCType.eArcMIC))
+				else if ((m_ArcType == eARCType.SWK) || (m_ArcType == eARCType.XLR) || (m_ArcType == eARCType.MIC))
 				{
 					// For the SW2, MIC, or K2e, we use a single gang box of size 1 (180x177).
 					modularArc.ControlSize = eControlSize.eControlSizeMedium;
@@ -164,7 +164,7 @@ namespace Belvirix.Mars.ModularARCs
 		internal void setZoneData(Zones zones)
 		{	
 			cboZonesList.setZoneData(zones);
-			cboZonesList.loadFilteredItems(eZoneControlType.eZoneTypeDiscreteControl);
+			cboZonesList.loadFilteredItems(eZoneControlType.selector);
 
 			bool bHasControlPoints = cboZonesList.getSelectedZone() != null;
 
@@ -514,7 +514,7 @@ namespace Belvirix.Mars.ModularARCs
 					{
 						// Builds one Zone per button, named by the chosen item and carrying the
 						// Parameter zone's ControllerNumber.
-						Zone z = new Zone(item.label, 0, cboZonesList.getSelectedZone().ControllerNumber, eZoneControlType.eZoneTypeDiscreteControl, eZoneLocation.eZoneLocationEx4e);
+						Zone z = new Zone(item.label, 0, cboZonesList.getSelectedZone().ControllerNumber, eZoneControlType.selector, eZoneLocation.all);
 						sw4Insert.setButtonParam(i+1, z);
 					}
 					else

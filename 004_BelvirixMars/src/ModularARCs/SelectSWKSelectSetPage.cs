@@ -60,7 +60,7 @@ namespace Belvirix.Mars.ModularARCs
                 sw4Insert.SwitchClickMode = ControllerWizard.eModARCSwitchClickMode.Toggle;
                 sw4Insert.SwitchMode = ControllerWizard.eSwitchMode.Radio;
 
-			} else if (modularArc.ArcType == CommonLib.eARCType.ArcK) {
+			} else if (modularArc.ArcType == CommonLib.eARCType.K1) {
 				k1Insert = (ControllerWizard.ARCK1)modularArc.getGangControl(0);
 				// For ArcK, gang 0 is K1. An SW4 is fetched only when a later gang is active, at
 				// gang index - 1. With gang 1 active, sw4Insert keeps its previous value.
@@ -81,7 +81,7 @@ namespace Belvirix.Mars.ModularARCs
 				this.lblModularArc.Text = Belvirix.Mars.CommonLib.Controller.getModularARCToString(m_ArcType);
 				if(this.m_ArcType == CommonLib.eARCType.ArcSwk){
 					this.modularArc.ControlSize = CommonLib.eControlSize.Large;
-				}else if (this.m_ArcType == CommonLib.eARCType.ArcK){
+				}else if (this.m_ArcType == CommonLib.eARCType.K1){
                     // ArcEx4eCount is copied only here, so it must be set before ArcType.
                     this.modularArc.ArcEx4eCount = this.ArcEx4eCount;
                 }
@@ -110,7 +110,7 @@ namespace Belvirix.Mars.ModularARCs
 			// knob 0.
 			if (this.WizardPageParent.PageIndex != this.Index)
 				currentKnobSelected = -1;
-			this.volumeControl.setZoneData(zoneData, CommonLib.eZoneControlType.ARC_VOLUME_CONTROL);
+			this.volumeControl.setZoneData(zoneData, CommonLib.eZoneControlType.continuous);
 		}
 
 		private void UpdateKnobTags(){
@@ -504,7 +504,7 @@ namespace Belvirix.Mars.ModularARCs
 			CommonLib.Zone zone1 = new Belvirix.Mars.CommonLib.Zone();
 			arcVolume1.ControlParameter = zone1;
 			arcVolume1.MenuName = "Volume";
-			arcVolume1.MenuType = CommonLib.ModARCMenuType.VOLUME;
+			arcVolume1.MenuType = CommonLib.ModARCMenuType.Volume;
 			this.volumeControl.Volume = arcVolume1;
 			// 
 			// modularArc
