@@ -919,7 +919,7 @@ namespace Belvirix.Mars.ControllerWizard
 
             // The scan starts at 1, so address 1 is preferred over 0. For example, with addresses
             // 1, 2 and 4 in use it returns 3. With an empty list it returns 1.
-            for ( int i = 1; i <= bIsSkipped.Length; i++ )
+            for ( int i = 1; i < bIsSkipped.Length; i++ )
             {
                 if ( !bIsSkipped[i] )
                 {
