@@ -100,9 +100,10 @@ namespace Belvirix.Mars.CommonLib
 	public class PresetZoneFlagCollection
 	{
 		/// <summary>
-		/// There is one flag entry per zone. Indexes outside 0 to Preset.ZoneCount-1 throw.
+		/// One flag entry per zone, then one per logic output: the preset editors write up to
+		/// slot 13 (EditPreset: six zones and four outputs; Store780PresetForm: fourteen slots).
 		/// </summary>
-		private ePresetFlags[] arr = new ePresetFlags[Preset.ZoneCount];
+		private ePresetFlags[] arr = new ePresetFlags[14];
 		public PresetZoneFlagCollection()
 		{
 		}

@@ -39,9 +39,9 @@ namespace Belvirix.Mars.PresetWizard
 			}
 
 			//filter what is placed into the preset list, we only need the normal start snapshot preset
-			cboEventPresetList.loadFilteredPresets(m_presets, PresetListScopeMask.NORMAL | PresetListScopeMask.SNAPSHOT, PresetListSetMask.START);
+			cboEventPresetList.loadFilteredPresets(m_presets, PresetListScopeMask.Zone | PresetListScopeMask.Global, PresetListSetMask.Set);
 
-			if (m_event.EditMode == eEventEditMode.ADD_NEW)
+			if (m_event.EditMode == eEventEditMode.AddNew)
 			{
 				// With no presets nothing is selected, and OK then asks for a preset.
 				if (cboEventPresetList.Items.Count > 0)
@@ -67,7 +67,7 @@ namespace Belvirix.Mars.PresetWizard
 
 			// This raises CheckedChanged the same way, choosing between the daily and custom
 			// panels.
-			if (m_event.RecurrencePattern == eRecurrencePattern.DAILY)
+			if (m_event.RecurrencePattern == eRecurrencePattern.Daily)
 			{
 				optDailyRecurrence.Checked = true;
 			}
@@ -87,7 +87,7 @@ namespace Belvirix.Mars.PresetWizard
 			daysOfTheWeek[5] = chkFriday;
 			daysOfTheWeek[6] = chkSaturday;
 
-			if (m_event.RecurrenceType == eRecurrenceType.DAILY)
+			if (m_event.RecurrenceType == eRecurrenceType.Recurring)
 			{
 				loadWeekdayMask(m_event.WeekDayMask);
 			}
@@ -211,14 +211,14 @@ namespace Belvirix.Mars.PresetWizard
 				{
 					// Include dates are already stored on the event by the include dialog, so
 					// nothing more is copied here.
-					m_event.RecurrenceType = eRecurrenceType.CUSTOM;
+					m_event.RecurrenceType = eRecurrenceType.IncludeDate;
 					m_event.RecurrencePattern = eRecurrencePattern.CUSTOM;
 					m_event.StartTime = startTimePicker.Value;
 				}
 				else if (optDailyRecurrence.Checked == true)
 				{
-					m_event.RecurrenceType = eRecurrenceType.DAILY;
-					m_event.RecurrencePattern = eRecurrencePattern.DAILY;
+					m_event.RecurrenceType = eRecurrenceType.Recurring;
+					m_event.RecurrencePattern = eRecurrencePattern.Daily;
 					// The mask is at most 127, so the byte cast loses nothing.
 					m_event.WeekDayMask = (byte)getWeekdayMask();
 					//we need to ensure the start date is set as today since we're recurring

@@ -125,7 +125,7 @@ namespace Belvirix.Mars.PresetWizard
 	                // draw thumbnail
 
 	                e.Graphics.DrawImage(
-                        ResourceMgr.getResImage( ResourceImageName.EVENT256),
+                        ResourceMgr.getResImage( ResourceImageName.EventLabelStrip),
 	                    new Rectangle(0, 0, 
                             pics[pnl].Width,
                             pics[pnl].Height ),

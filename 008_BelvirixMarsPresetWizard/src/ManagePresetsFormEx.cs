@@ -144,7 +144,7 @@ namespace Belvirix.Mars.PresetWizard
 
             // Clear, rename and copy need a set preset; editing also needs the MIC_REO type.
             cmdClearPreset.Enabled = preset.IsSet;
-            cmdEditPreset.Enabled = preset.IsSet && preset.Type == ePresetType.MIC_REO;
+            cmdEditPreset.Enabled = preset.IsSet && preset.Type == ePresetType.Zone;
             cmdRenamePreset.Enabled = preset.IsSet;
             cmdCopyPreset.Enabled = preset.IsSet;
         }

@@ -227,7 +227,7 @@ namespace Belvirix.Mars.PresetWizard
                     CN_CONNECTION_MODE currentState = m_controlNet.ConnectionMode;
                     bool result = false;
 
-                    m_controlNet.ConnectionMode = CN_CONNECTION_MODE.CN_CONNECTION_AUTO;
+                    m_controlNet.ConnectionMode = CN_CONNECTION_MODE.cnAuto;
 
                     Utility.Pause(100);
 
@@ -293,7 +293,7 @@ namespace Belvirix.Mars.PresetWizard
             }
             // The one-time date is taken from dtStart, not from the shifted StartTime.
             newEvent.setOneTimeStartDate(dtStart);
-            newEvent.EditMode = eEventEditMode.eeventEditModeAdd;
+            newEvent.EditMode = eEventEditMode.AddNew;
             newEvent.RecurrenceType = eRecurrenceType.eRTypeOneTime;
 
             EditEventForm dlg = new EditEventForm(m_presets, newEvent, userSettings);
@@ -524,7 +524,7 @@ namespace Belvirix.Mars.PresetWizard
                 calID = calEvent.RecurrencePattern.MasterEventId;
             }
             Event editEvent = m_eventList.FindEventByID(calID);
-            editEvent.EditMode = eEventEditMode.eeventEditModeEdit;
+            editEvent.EditMode = eEventEditMode.EDIT_EXISTING;
 
             EditEventForm dlg = new EditEventForm(m_presets, editEvent, userSettings);
             dlg.Text = string.Format("Edit Event - {0}", editEvent.Title);
@@ -578,7 +578,7 @@ namespace Belvirix.Mars.PresetWizard
             Event ev = m_eventList.FindEventByID(calID);
             // Only one-time entries are deleted directly. Recurring and multi-date entries are
             // deleted through their master event.
-            if (ev.RecurrenceType == eRecurrenceType.eRTypeOneTime)
+            if (ev.RecurrenceType == eRecurrenceType.eRTypeOneTime || calEvent.RecurrencePattern == null)
             {
                 wndCalendarControl.DataProvider.DeleteEvent(calEvent);
             }
@@ -600,7 +600,7 @@ namespace Belvirix.Mars.PresetWizard
             
             // ask the user for confirmation
             string message = String.Format("Delete event '{0}'?", calEvent.Subject);
-            string title = ResourceMgr.getResString(ResourceStringName.IMAGE_DIALOG_TITLE);
+            string title = ResourceMgr.getResString(ResourceStringName.AppFullName);
             if (MessageBox.Show(message, title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 removeEvent(calEvent);
@@ -784,6 +784,8 @@ namespace Belvirix.Mars.PresetWizard
                     // Unlike the button and menu paths, the Delete key removes the event without
                     // asking for confirmation.
                     removeEvent(m_contextEvent);
+                    m_eventList.IsDirty = true;
+                    m_contextEvent = null;
                 }
                 e.Handled = true;
             }

@@ -186,7 +186,7 @@ namespace Belvirix.Mars.PresetWizard
 			presetComboBox.SelectedIndex = defaultIndexVal;
 			
 			// make sure that we mark that this is a new target, we need to create a new object.
-			m_editMode = ePresetEditMode.ADD;
+			m_editMode = ePresetEditMode.Copy;
 
 			this.submixFlagGrid.ClearSelection();
 		}
@@ -239,7 +239,7 @@ namespace Belvirix.Mars.PresetWizard
 			if( (bool)automixFlagGrid.Rows[0].Cells[1].Value == true )
 				preset.ZonesFlags[0] |= ePresetFlags.INCLUDE_MUTES;
 			if( (bool)automixFlagGrid.Rows[0].Cells[2].Value == true )
-				preset.ZonesFlags[0] |= ePresetFlags.INCLUDE_ASSIGN;
+				preset.ZonesFlags[0] |= ePresetFlags.Select;
 
 
 			////////////
@@ -254,7 +254,7 @@ namespace Belvirix.Mars.PresetWizard
 				if( (bool)submixFlagGrid.Rows[i].Cells[2].Value == true )
 					preset.ZonesFlags[1 + i] |= ePresetFlags.INCLUDE_MUTES;
 				if( (bool)submixFlagGrid.Rows[i].Cells[3].Value == true )
-					preset.ZonesFlags[1 + i] |= ePresetFlags.INCLUDE_MIXMATRIX;
+					preset.ZonesFlags[1 + i] |= ePresetFlags.ZoneMix;
 			}
 
 			
@@ -265,7 +265,7 @@ namespace Belvirix.Mars.PresetWizard
 			if( (bool)outputFlagGrid.Rows[0].Cells[1].Value == true )
 				preset.ZonesFlags[9] |= ePresetFlags.INCLUDE_MUTES;
 			if( (bool)outputFlagGrid.Rows[0].Cells[2].Value == true )
-				preset.ZonesFlags[9] |= ePresetFlags.INCLUDE_ASSIGN;
+				preset.ZonesFlags[9] |= ePresetFlags.Select;
 
 
 			////////////
@@ -276,11 +276,11 @@ namespace Belvirix.Mars.PresetWizard
 				// Assigned rather than ORed, so each open collector slot ends up holding exactly
 				// one of the three states. Combo index 0, 1 and 2 follow the item order set in the
 				// constructor.
-				preset.ZonesFlags[10+i] = ePresetFlags.NOT_INCLUDED;
+				preset.ZonesFlags[10+i] = ePresetFlags.LogicOutputInc;
 				if( cboOpenCollectors[i].SelectedIndex == 1 )
-					preset.ZonesFlags[10+i] = ePresetFlags.INCLUDE_ON;
+					preset.ZonesFlags[10+i] = ePresetFlags.LogicOutputOn;
 				else if( cboOpenCollectors[i].SelectedIndex == 2 )
-					preset.ZonesFlags[10+i] = ePresetFlags.INCLUDE_OFF;
+					preset.ZonesFlags[10+i] = ePresetFlags.LogicOutputOff;
 			}
 		}
 
