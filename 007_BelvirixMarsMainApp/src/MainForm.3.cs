@@ -143,7 +143,7 @@ namespace Belvirix.Mars.MainApp
 
             ConnectionWizard.eConnectionType previousConnectionType = (ConnectionWizard.eConnectionType)AppSettings.ConnType;
             List<int> acceptedDevices = new List<int>(new int[]{33,32,34});
-            eHardwareType currentHardwareType = eHardwareType.Jupiter88_89;
+            eJupiterHWClass currentHardwareType = eJupiterHWClass.htJupiterAll;
             // Jupiter88_89 is used only when the site file has no application description.
             if (siteFile.jupiterAppDesc != null)
                 currentHardwareType = siteFile.jupiterAppDesc.JupiterHwType;

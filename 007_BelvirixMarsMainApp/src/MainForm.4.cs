@@ -136,7 +136,7 @@ namespace Belvirix.Mars.MainApp
                             FtpControl.initFTP(currSiteFile.siteData.unitIPAddress, hostControl);
                             hostControl.sendDebugMessage("Windows 7 Hack COMPLETE: wake up ftp server after device reboot.");
 
-                            bNameSupported = hostControl.getDeviceName(currSiteFile.siteData.unitIPAddress, out newName);
+                            bNameSupported = hostControl.getDeviceName(currSiteFile.siteData.unitIPAddress, ref newName);
                             bNameMatches = false;
 
                             if (bNameSupported)
@@ -294,7 +294,7 @@ namespace Belvirix.Mars.MainApp
                                 }
 
                                 ushort[] cv = new ushort[1];
-                                int cvCount = getControllerValuesOnline(out cv);
+                                int cvCount = getControllerValuesOnline(ref cv);
                                 appTransferCondition = doJupiterAppTransfer(connStatus.PushMode);
                                 Console.WriteLine("Pull Mode: appTransferCondition={0}", appTransferCondition);
                                 initSiteFileContFactory(currSiteFile, true);
@@ -590,7 +590,7 @@ namespace Belvirix.Mars.MainApp
                 cv = new ushort[2];
                 // Values and power-on state are read before hostControl.disconnect, which ends
                 // access to them.
-                cvCount = getControllerValuesOnline(out cv);
+                cvCount = getControllerValuesOnline(ref cv);
             }
 
             if (bGetHostData)

@@ -553,7 +553,7 @@ namespace Belvirix.Mars.MainApp
 
             eAnalogControlMode[] analogPortModes = hostControl.getAnalogPortModes();
             
-            eHardwareType jhwType = default(eHardwareType);
+            eJupiterHWClass jhwType = default(eJupiterHWClass);
             try
             {
                 jhwType = CurrSiteFile.jupiterAppDesc.JupiterHwType;
@@ -562,13 +562,13 @@ namespace Belvirix.Mars.MainApp
             {
                 // gets thrown when no xml file is open (didn't test, believe it to be so).
                 // default to a probably save assumption, that the hw type is older
-                jhwType = eHardwareType.JUPITER_HARDWARE;
+                jhwType = eJupiterHWClass.htJupiterAll;
             }
             FirmwareUpdateForm done = new FirmwareUpdateForm(CurrSiteFile.siteData.unitIPAddress, 
                 hostControl, zoneList, analogPortModes, jhwType);
             // The firmware dialog runs with the UDP_CTRLR connection mode. A Yes result takes the
             // form offline. Any other result switches back to LAN_MARS.
-            controlNet.ConnectionMode = CN_CONNECTION_MODE.UDP_CTRLR;
+            controlNet.ConnectionMode = CN_CONNECTION_MODE.cnAuto;
 
             DialogResult status = done.ShowDialog(this);
             if (status == DialogResult.Yes)
@@ -577,7 +577,7 @@ namespace Belvirix.Mars.MainApp
             }
             else
             {
-                controlNet.ConnectionMode = CN_CONNECTION_MODE.LAN_MARS;
+                controlNet.ConnectionMode = CN_CONNECTION_MODE.cnOnLine;
             }
             done.Close();
             presetTimer.Enabled = resumePresetTimer;

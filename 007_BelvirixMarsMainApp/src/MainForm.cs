@@ -64,7 +64,7 @@ namespace Belvirix.Mars.MainApp
 
     private JupiterAppManager jupiterAppManager = null;
     private JupiterAppDesc currentAppDesc = null;
-    private int selectJupiterAppType = -1;
+    private int selectJupiterAppType = 0;
 
     private ContWizFormEx contWizard = null;
     private bool mbInToolStrip_Click = false;

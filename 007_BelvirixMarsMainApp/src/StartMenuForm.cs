@@ -551,6 +551,7 @@ namespace Belvirix.Mars.MainApp
 			txtFilename.Size = new Size( 432, 21 );
 			txtFilename.TabIndex = 4;
 			txtFilename.TextChanged += new System.EventHandler( this.txtFilename_TextChanged_1 );
+			txtFilename.SelectedIndexChanged += new System.EventHandler( this.txtFilename_TextChanged );
 			
 			optDualMono.AutoSize = true;
 			optDualMono.BackColor = Color.Transparent;
@@ -563,6 +564,7 @@ namespace Belvirix.Mars.MainApp
 			optDualMono.TabStop = true;
 			optDualMono.Text = "New Dual &Mono File";
 			optDualMono.UseVisualStyleBackColor = false;
+			optDualMono.CheckedChanged += new System.EventHandler( this.optDualMono_CheckedChanged );
 			
 			lblDualMonoHelp.BackColor = Color.Transparent;
 			lblDualMonoHelp.Location = new Point( 61, 148 );
