@@ -289,15 +289,17 @@ namespace Stubs.ControlPanel
         {
         }
 
+        // The panel shows one unit: its strings, like its controller values, are the same at the offline
+        // address 0 and at the unit's address once online.
         public void setServerString(int ipAddress, string key, string value)
         {
-            serverStrings[ipAddress + "/" + key] = value;
+            serverStrings[key] = value;
         }
 
         public string getServerString(int ipAddress, string key)
         {
             string value;
-            return serverStrings.TryGetValue(ipAddress + "/" + key, out value) ? value : "";
+            return serverStrings.TryGetValue(key, out value) ? value : "";
         }
 
         public bool setControlVisible(string key, bool bUseKey, bool Visible)

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Windows.Forms;
 using AxCONTROLPANELACTIVEXLib;
 using Belvirix.Mars.CommonLib;
@@ -11,38 +9,6 @@ using static Tests.Wizards.WizardDriver;
 
 namespace Tests.Wizards
 {
-    /// <summary>
-    /// The stand-in unit (stubs/start-unit.sh) for the tests of one class: started when it does not run,
-    /// and then stopped again at the end.
-    /// </summary>
-    public class RunningUnit : IDisposable
-    {
-        private readonly bool started;
-
-        public RunningUnit()
-        {
-            started = Unit("status") != 0;
-            if (started)
-                Assert.Equal(0, Unit("start"));
-        }
-
-        private static int Unit(string command)
-        {
-            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "stubs", "start-unit.sh");
-            using (Process process = Process.Start(new ProcessStartInfo("bash", "\"" + script + "\" " + command) { UseShellExecute = false }))
-            {
-                process.WaitForExit();
-                return process.ExitCode;
-            }
-        }
-
-        public void Dispose()
-        {
-            if (started)
-                Unit("stop");
-        }
-    }
-
     /// <summary>
     /// The connection wizard as the program opens it (MainForm.openConnectionWizard), finding the
     /// running unit on the computer's network adapter.

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Belvirix.Mars.CommonLib;
 using Belvirix.Mars.RoomCombineWizard;
@@ -41,13 +40,6 @@ namespace Tests.Wizards
             Mouse(canvas, "OnMouseMove", new Point(bounds.Right, bounds.Bottom));
             Mouse(canvas, "OnMouseUp", new Point(bounds.Right, bounds.Bottom));
             Find<TextBox>(wizard, "txtRoomName").Text = name;
-        }
-
-        private static void Mouse(Control control, string handler, Point at)
-        {
-            typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
-            Pump();
         }
 
         private void FinishFromTheRoomsPage()

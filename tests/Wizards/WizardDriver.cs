@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using UtilityLibrary.Wizards;
 using Xunit;
@@ -21,10 +23,36 @@ namespace Tests.Wizards
             return (T)root.Controls.Find(name, true).First();
         }
 
+        /// <summary>
+        /// Clicks the button; a dialog or message box it opens that nobody answers within 5 s is
+        /// cancelled and fails the test, instead of waiting for ever.
+        /// </summary>
         public static void Click(Control root, string name)
         {
-            Find<Button>(root, name).PerformClick();
+            Button button = Find<Button>(root, name);
+            Dictionary<Form, DateTime> opened = new Dictionary<Form, DateTime>();
+            List<string> unanswered = new List<string>();
+            using (Timer guard = new Timer())
+            {
+                guard.Interval = 250;
+                guard.Tick += delegate
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        if (!opened.ContainsKey(dialog))
+                            opened[dialog] = DateTime.Now;
+                        else if (DateTime.Now - opened[dialog] > TimeSpan.FromSeconds(5))
+                        {
+                            unanswered.Add(TextOf(dialog));
+                            dialog.DialogResult = DialogResult.Cancel;
+                        }
+                    }
+                };
+                guard.Start();
+                button.PerformClick();
+            }
             Pump();
+            Assert.True(unanswered.Count == 0, "Left unanswered: " + string.Join(" | ", unanswered));
         }
 
         public static void Next(Control form)
@@ -35,6 +63,16 @@ namespace Tests.Wizards
         public static WizardPageBase Page(Control form)
         {
             return Find<Panel>(form, "pnlBody").Controls.OfType<WizardPageBase>().Single();
+        }
+
+        /// <summary>
+        /// Raises a mouse handler (OnMouseDown, OnMouseMove, OnMouseUp) of control at a point of its own.
+        /// </summary>
+        public static void Mouse(Control control, string handler, Point at)
+        {
+            typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+            Pump();
         }
 
         public static void Pump()
@@ -56,8 +94,7 @@ namespace Tests.Wizards
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
                     {
-                        object text = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(box);
-                        texts.Add((string)text ?? box.Text);
+                        texts.Add(TextOf(box));
                         box.DialogResult = answer;
                     }
                 };
@@ -65,6 +102,32 @@ namespace Tests.Wizards
                 action();
             }
             return texts;
+        }
+
+        private static string TextOf(Form box)
+        {
+            object text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box);
+            return (string)text ?? box.Text;
+        }
+
+        /// <summary>
+        /// Runs action, handing each dialog of type T that it shows to handle, once.
+        /// </summary>
+        public static void Handling<T>(Action<T> handle, Action action) where T : Form
+        {
+            HashSet<T> handled = new HashSet<T>();
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    foreach (T dialog in Application.OpenForms.OfType<T>().Where(f => f.Visible && handled.Add(f)).ToList())
+                        handle(dialog);
+                };
+                timer.Start();
+                action();
+            }
+            Assert.NotEmpty(handled);
         }
     }
 }
