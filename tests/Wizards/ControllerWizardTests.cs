@@ -183,5 +183,50 @@ namespace Tests.Wizards
             SelectOnly(added, 2);
             Assert.False(Find<Button>(wizard, "cmdDuplicate").Enabled);
         }
+
+        [Fact]
+        public void SwkSelectAndSetIsInTheSiteAfterFinish()
+        {
+            Open();
+            AddNew("ARC-SWK Wall Panel");
+            Next(wizard);
+            Find<RadioButton>(wizard, "optSelectAndSet").Checked = true;
+            Next(wizard);
+            Find<ZonesComboBox>(wizard, "cboZonesList").SelectedIndex = 1;
+            Finish();
+
+            ARCSWKMenu swk = Assert.IsType<ARCSWKMenu>(Assert.Single(wizard.getControllerData()));
+            Assert.Equal(190, Assert.IsType<ARCSWKSelectSet>(swk.MenuItem).GetVolume(0).ControlParameter.ControllerNumber);
+        }
+
+        [Fact]
+        public void EditingAnArcMicKeepsItsPresetMenu()
+        {
+            ARCMICMenu mic = Existing(ARCMICMenu.CreateClass(), eControllerClass.Modular, eControllerType.MOD_ARC_MIC);
+            ARCMicPresetPreset preset = ARCMicPresetPreset.CreateClass();
+            mic.MenuItem = preset;
+            site.externalControllers.Add(mic);
+            Open();
+
+            Find<RadioButton>(wizard, "optEdit").Checked = true;
+            SelectOnly(Find<ListView>(wizard, "lvwControllersAdded"), 0);
+            Next(wizard);
+            Next(wizard);
+            Assert.True(Find<RadioButton>(wizard, "optPresets").Checked);
+            Next(wizard);
+            Finish();
+            Assert.Same(preset, mic.MenuItem);
+        }
+
+        [Fact]
+        public void AnRc4IsNotDuplicated()
+        {
+            site.externalControllers.Add(AnalogRC4Data.createNewRC4(Existing(new Controller(), eControllerClass.Analog, eControllerType.RC4_AnalogPot)));
+            Open();
+
+            Find<RadioButton>(wizard, "optEdit").Checked = true;
+            SelectOnly(Find<ListView>(wizard, "lvwControllersAdded"), 0);
+            Assert.False(Find<Button>(wizard, "cmdDuplicate").Enabled);
+        }
     }
 }

@@ -945,6 +945,7 @@ namespace Belvirix.Mars.ControllerWizard
             this.swkSelectSetPage.Size = new System.Drawing.Size(996, 628);
             this.swkSelectSetPage.TabIndex = 0;
             this.swkSelectSetPage.Title = "External Controller Wizard - Edit ARC-SWK Select + Set Volume";
+            this.swkSelectSetPage.ArcType = Belvirix.Mars.CommonLib.eARCType.ARCSWK;
             this.swkSelectSetPage.WizardPageParent = this.wizardControl;
             // 
             // swkPresetPage

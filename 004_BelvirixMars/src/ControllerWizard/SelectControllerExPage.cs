@@ -1324,6 +1324,7 @@ namespace Belvirix.Mars.ControllerWizard
                 Controller ctl = getSelectedController();
                 if ( ctl == null || ctl.cType == eControllerType.RC3_AnalogPot || 
                      ctl.cType == eControllerType.Analog_Switch ||
+                     ctl.cType == eControllerType.RC4_AnalogPot ||
                      ctl.cType == eControllerType.OpenCollectorOutput)
                 {
                     cmdDuplicate.Enabled = false;

@@ -207,6 +207,7 @@ namespace Belvirix.Mars.ControllerWizard
                     optVolumes.Checked = true;
                     break;
                 case ModARCMenuType.Mute:
+                case ModARCMenuType.MicMute:
                     optButtons.Checked = true;
                     break;
                 case ModARCMenuType.Select:
@@ -216,6 +217,7 @@ namespace Belvirix.Mars.ControllerWizard
                     optSelectAndSet.Checked = true;
                     break;
                 case ModARCMenuType.Preset:
+                case ModARCMenuType.MicPreset:
                     optPresets.Checked = true;
                     break;
                 default:
