@@ -4,7 +4,8 @@
 // the elements of the loaded panel XML (any element with a Key attribute; Text or Name, Left/Top/Right/Bottom),
 // not the panel graphics; controllers are the elements with a Controller attribute (initial Value). Discovery
 // answers with the stand-in unit (stubs/start-unit.sh) when it runs: one unit at 127.0.0.1, named by the
-// unitname of the registry.ini it serves, of device type 33.
+// unitname of the registry.ini it serves, of device type 33. Online (connection mode cnOnLine, the host mode), a
+// controller value it sends to the unit's address goes to the stand-in unit (stubs/HostControl) as well.
 namespace Stubs.ControlPanel
 {
     using System;
@@ -29,6 +30,13 @@ namespace Stubs.ControlPanel
 
         /// <summary>How long discovery waits for the unit, in milliseconds.</summary>
         public const int DiscoveryTimeout = 5000;
+
+        /// <summary>The connection mode in which the panel's controller traffic goes to the unit (cnOnLine).</summary>
+        private const short HostMode = 1;
+
+        /// <summary>The stand-in unit's controller write (stubs/HostControl/hostcontrol.c, beside this assembly).</summary>
+        [DllImport("libhostcontrol.so", EntryPoint = "hc_setControllerValues")]
+        private static extern int unitSetControllerValues(int[] values, int count);
 
         private class PanelElement
         {
@@ -189,6 +197,8 @@ namespace Stubs.ControlPanel
         public void sendToController(int ipAddress, int controllerNumber, int controllerValue)
         {
             controllerValues[controllerNumber] = controllerValue;
+            if (connectionMode == HostMode && ipAddress != 0)
+                unitSetControllerValues(new int[] { controllerNumber, controllerValue }, 1);
             Invalidate();
         }
 

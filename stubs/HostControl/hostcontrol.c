@@ -16,9 +16,13 @@
  * unit's FTP server, and a new process starts from an empty unit. Calls that talk to the unit fail while no
  * unit is connected.
  *
- * Left out (no job reaches them, or they need hardware the stand-in has not got): the RS-485 panel
- * downloads, upgrades and version reads (_downloadARC2, _downloadARC2Demo, _downloadARCK1/SW4/SWK/Mic,
- * _upgradeARC, _getARCFirmwareVersion), the live analog pot positions (_getAnalogPotCurrentPos,
+ * The unit's RS-485 bus has a panel fitted at every address 1-99, each running the firmware the program ships as
+ * the ideal one; a panel keeps the programming last downloaded to it (an ARC-2 put together by _createARC2 and
+ * the _addARC2... calls, or a modular panel's preferences, buttons and encoders), listed in the DSP state backup.
+ * A write of controller 0 recalls the preset of that number, as the unit's panels and schedule do.
+ *
+ * Left out (no job reaches them, or they need hardware the stand-in has not got): _downloadARC2Demo, the panel
+ * firmware upgrade (_upgradeARC), the live analog pot positions (_getAnalogPotCurrentPos,
  * _setAnalogPotMinPos/MaxPos, _getAnalogPotMinMaxPos/Level), the RS-232 settings (menu removed by the program),
  * _getMuteAll and _getControllerValues.
  */
@@ -67,6 +71,9 @@ typedef int BOOL;               /* a P/Invoke bool is a 4-byte Win32 BOOL */
 #define MAX_SET_MEMBERS 128
 #define SERVER_STRING_SIZE 256  /* HostControl.IP_STRING_VALUE_SIZE */
 #define ARC_NAME_SIZE 33
+#define RS485_ADDRESSES 100     /* panels at addresses 1-99 */
+#define ARC2_NOT_PRESENT 3      /* UNITWIZARDERRORS */
+#define ARC2_ADDRESS_NOT_PRESENT 4
 
 /* Structures as HostControl.cs passes them (003 src: MarsDateTime.cs, TIMER_CONTROLLER.cs,
  * RESTRICTED_DATE.cs, SecurityManager.cs). */
@@ -144,6 +151,39 @@ typedef struct {
     size_t length, capacity;
 } ArcPanel;
 
+/* The modular panel downloads' structures as HostControl.cs passes them (003 src: ModARCPrefData.cs,
+ * SW4ButtonData.cs, InputEncoderData.cs, ARCDateRevision.cs); a C# bool field is a 4-byte BOOL. */
+typedef struct {
+    uint8_t buttonMode;
+    BOOL bTimeout, swLocking, swStartupLocking, hwLocking, hwPinLocking;
+} ModARCPrefData;
+
+typedef struct {
+    uint16_t ControllerNumber, MaxValue, MinValue, LedColor;
+    BOOL bMomentary, bSwitchInitOn, bPresetMode, bResendOnPresets, bRadioInactive;
+} SW4ButtonData;
+
+typedef struct {
+    BOOL KnobEnabled;
+    uint16_t ControllerNumber, MaxValue, MinValue, Resolution, InitialValue;
+} InputEncoderData;
+
+typedef struct {
+    uint8_t revision_lsb, revision_msb, day, month, year;
+} ARCDateRevision;
+
+/* The panel at one RS-485 address and the programming last downloaded to it. */
+typedef struct {
+    const char *type;           /* NULL while it has never been programmed */
+    char name[ARC_NAME_SIZE];
+    int expansions;
+    ModARCPrefData prefs;
+    int buttonCount, encoderCount;
+    SW4ButtonData *buttons;
+    InputEncoderData *encoders;
+    char *menus;                /* an ARC-2's menus and preferences as put together, one per line */
+} Rs485Panel;
+
 typedef struct {
     char *data;
     size_t length, capacity;
@@ -179,6 +219,7 @@ static ServerString *g_strings;
 static int g_stringCount, g_stringCapacity;
 static ArcPanel g_arc;
 static int g_arcWebState[256];  /* by RS-485 address: 0 unknown, 1 on, 2 off */
+static Rs485Panel g_panels[RS485_ADDRESSES];
 static SecurityEntry g_security[SECURITY_LEVELS];
 static time_t g_clockOffset;
 static MarsDateTime g_timeZone;  /* only the time-zone and daylight-saving fields are used */
@@ -403,6 +444,8 @@ EXPORT BOOL hc_rebootSystem(void)
 
 /* ---- Controller values and server strings ---- */
 
+static void recallPreset(int number);
+
 EXPORT int hc_setControllerValues(const int *values, int count)
 {
     pthread_mutex_lock(&g_lock);
@@ -412,6 +455,8 @@ EXPORT int hc_setControllerValues(const int *values, int count)
             int controller = values[i * 2] & 0xFFFF;
             g_values[controller] = (uint16_t)values[i * 2 + 1];
             g_known[controller] = 1;
+            if (controller == 0)
+                recallPreset(g_values[0]);
         }
         result = NO_ERROR;
     }
@@ -658,6 +703,41 @@ static void writeBackup(TextBuffer *t)
     }
     for (int i = 0; i < g_stringCount; i++)
         textAppend(&t->data, &t->length, &t->capacity, "string %s=%s\n", g_strings[i].key, g_strings[i].value);
+    for (int a = 0; a < RS485_ADDRESSES; a++) {
+        Rs485Panel *p = &g_panels[a];
+        if (p->type == NULL)
+            continue;
+        textAppend(&t->data, &t->length, &t->capacity, "rs485 panel %d %s \"%s\"", a, p->type, p->name);
+        if (p->menus != NULL) {
+            textAppend(&t->data, &t->length, &t->capacity, "\n");
+            for (const char *line = p->menus; *line != '\0';) {
+                size_t n = strcspn(line, "\n");
+                textAppend(&t->data, &t->length, &t->capacity, "  %.*s\n", (int)n, line);
+                line += n + (line[n] == '\n');
+            }
+            continue;
+        }
+        textAppend(&t->data, &t->length, &t->capacity,
+                   " expansions %d button mode %u auto dim %d software lock %d locked at power on %d "
+                   "hardware lock %d locked when pins open %d\n", p->expansions, p->prefs.buttonMode,
+                   p->prefs.bTimeout != 0, p->prefs.swLocking != 0, p->prefs.swStartupLocking != 0,
+                   p->prefs.hwLocking != 0, p->prefs.hwPinLocking != 0);
+        for (int i = 0; i < p->buttonCount; i++) {
+            SW4ButtonData *b = &p->buttons[i];
+            textAppend(&t->data, &t->length, &t->capacity,
+                       "  button %d controller %u values %u..%u led %u momentary %d on at start %d preset %d "
+                       "resend on presets %d radio inactive %d\n", i, b->ControllerNumber, b->MinValue, b->MaxValue,
+                       b->LedColor, b->bMomentary != 0, b->bSwitchInitOn != 0, b->bPresetMode != 0,
+                       b->bResendOnPresets != 0, b->bRadioInactive != 0);
+        }
+        for (int i = 0; i < p->encoderCount; i++) {
+            InputEncoderData *e = &p->encoders[i];
+            textAppend(&t->data, &t->length, &t->capacity,
+                       "  encoder %d %s controller %u values %u..%u resolution %u initial %u\n", i,
+                       e->KnobEnabled ? "on" : "off", e->ControllerNumber, e->MinValue, e->MaxValue, e->Resolution,
+                       e->InitialValue);
+        }
+    }
 }
 
 /* Backs the DSP state up into the unit's flash: home/mars/flash_dsp_backup_0.dat in the unit's folder. */
@@ -738,6 +818,20 @@ static int storePreset(int number, const int *controllers, const uint16_t *pairs
         *preset = g_presets[--g_presetCount];
     }
     return kept;
+}
+
+/* Controller 0: the unit sets the values of preset number and reports it, 0-based, as the last one recalled.
+ * A preset the unit has not got changes nothing. */
+static void recallPreset(int number)
+{
+    UnitPreset *preset = findPreset(number, FALSE);
+    if (preset == NULL)
+        return;
+    for (int i = 0; i < preset->pairCount; i++) {
+        g_values[preset->pairs[i * 2]] = preset->pairs[i * 2 + 1];
+        g_known[preset->pairs[i * 2]] = 1;
+    }
+    g_lastRecalledPreset = number - 1;
 }
 
 EXPORT BOOL hc_startPresetTransaction(void)
@@ -1284,6 +1378,122 @@ EXPORT BOOL hc_setARCWebState(int address, BOOL bState)
     BOOL result = g_connected && address >= 0 && address < 256;
     if (result)
         g_arcWebState[address] = bState ? 1 : 2;
+    pthread_mutex_unlock(&g_lock);
+    return result;
+}
+
+/* ---- RS-485 panels ---- */
+
+static Rs485Panel *rs485Panel(int address)
+{
+    return address >= 1 && address < RS485_ADDRESSES ? &g_panels[address] : NULL;
+}
+
+/* The panel is reprogrammed from scratch: type and name; the caller adds the rest. */
+static void reprogramPanel(Rs485Panel *panel, const char *type, const char *name)
+{
+    free(panel->buttons);
+    free(panel->encoders);
+    free(panel->menus);
+    memset(panel, 0, sizeof *panel);
+    panel->type = type;
+    snprintf(panel->name, sizeof panel->name, "%s", name != NULL ? name : "");
+}
+
+/* Sends the ARC-2 put together since _createARC2 to its RS-485 address. */
+EXPORT int hc_downloadARC2(uint32_t ipAddress)
+{
+    pthread_mutex_lock(&g_lock);
+    int result = GC_ERROR_NO_HOST;
+    if (g_connected && ipAddress == g_unitIP && g_arc.created) {
+        Rs485Panel *panel = rs485Panel(g_arc.address);
+        result = ARC2_ADDRESS_NOT_PRESENT;
+        if (panel != NULL) {
+            reprogramPanel(panel, "arc-2", g_arc.name);
+            panel->menus = strndup(g_arc.text != NULL ? g_arc.text : "", g_arc.length);
+            result = NO_ERROR;
+        }
+    }
+    pthread_mutex_unlock(&g_lock);
+    return result;
+}
+
+static int downloadModularPanel(const char *type, int expansions, int address, const char *name, ModARCPrefData prefs,
+                                const SW4ButtonData *buttons, int buttonCount,
+                                const InputEncoderData *encoders, int encoderCount)
+{
+    pthread_mutex_lock(&g_lock);
+    int result = GC_ERROR_NO_HOST;
+    if (g_connected) {
+        Rs485Panel *panel = rs485Panel(address);
+        result = ARC2_ADDRESS_NOT_PRESENT;
+        if (panel != NULL && buttonCount >= 0 && encoderCount >= 0) {
+            reprogramPanel(panel, type, name);
+            panel->expansions = expansions;
+            panel->prefs = prefs;
+            panel->buttons = malloc((size_t)(buttonCount > 0 ? buttonCount : 1) * sizeof *buttons);
+            panel->encoders = malloc((size_t)(encoderCount > 0 ? encoderCount : 1) * sizeof *encoders);
+            if (panel->buttons != NULL && panel->encoders != NULL) {
+                if (buttonCount > 0)
+                    memcpy(panel->buttons, buttons, (size_t)buttonCount * sizeof *buttons);
+                if (encoderCount > 0)
+                    memcpy(panel->encoders, encoders, (size_t)encoderCount * sizeof *encoders);
+                panel->buttonCount = buttonCount;
+                panel->encoderCount = encoderCount;
+                result = NO_ERROR;
+            } else {
+                result = -2;    /* GC_ERROR_HOST_MEMORY_CREATION_FAILURE */
+            }
+        }
+    }
+    pthread_mutex_unlock(&g_lock);
+    return result;
+}
+
+EXPORT int hc_downloadARCK1(int arcEx4eCount, int nRS485Address, const char *arcName, ModARCPrefData prefs,
+                            const SW4ButtonData *buttonData, int buttonCount,
+                            const InputEncoderData *encoderData, int encoderCount)
+{
+    return downloadModularPanel("arc-k1e", arcEx4eCount, nRS485Address, arcName, prefs, buttonData, buttonCount,
+                                encoderData, encoderCount);
+}
+
+EXPORT int hc_downloadARCSW4(int arcEx4eCount, int nRS485Address, const char *arcName, ModARCPrefData prefs,
+                             const SW4ButtonData *buttonData, int buttonCount)
+{
+    return downloadModularPanel("arc-sw4e", arcEx4eCount, nRS485Address, arcName, prefs, buttonData, buttonCount,
+                                NULL, 0);
+}
+
+EXPORT int hc_downloadARCSWK(int nRS485Address, const char *arcName, ModARCPrefData prefs,
+                             const SW4ButtonData *buttonData, int buttonCount,
+                             const InputEncoderData *encoderData, int encoderCount)
+{
+    return downloadModularPanel("arc-swk", 0, nRS485Address, arcName, prefs, buttonData, buttonCount,
+                                encoderData, encoderCount);
+}
+
+EXPORT int hc_downloadARCMic(int nRS485Address, const char *arcName, ModARCPrefData prefs,
+                             const SW4ButtonData *buttonData, int buttonCount)
+{
+    return downloadModularPanel("arc-mic", 0, nRS485Address, arcName, prefs, buttonData, buttonCount, NULL, 0);
+}
+
+/* The firmware the program ships as the ideal one: ARC-2 3.09, modular panels 1.29
+ * (HostControl.getIdealARC2FirmwareVersion, getIdealModARCFirmwareVersion). */
+EXPORT int hc_getARCFirmwareVersion(int nRS485Address, ARCDateRevision *version, BOOL bARC2)
+{
+    pthread_mutex_lock(&g_lock);
+    int result = GC_ERROR_NO_HOST;
+    if (g_connected) {
+        result = ARC2_NOT_PRESENT;
+        if (rs485Panel(nRS485Address) != NULL) {
+            memset(version, 0, sizeof *version);
+            version->revision_msb = bARC2 ? 3 : 1;
+            version->revision_lsb = bARC2 ? 9 : 29;
+            result = NO_ERROR;
+        }
+    }
     pthread_mutex_unlock(&g_lock);
     return result;
 }

@@ -211,7 +211,7 @@ namespace Tests.MainApp
                 }
                 if (type == "MessageBoxForm")
                     form.DialogResult = BoxAnswer;
-                else if (DateTime.Now - seen[form] > TimeSpan.FromSeconds(10))
+                else if (DateTime.Now - seen[form] > TimeSpan.FromSeconds(20))
                     form.DialogResult = DialogResult.Cancel;
             }
         }

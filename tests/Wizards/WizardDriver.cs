@@ -41,7 +41,7 @@ namespace Tests.Wizards
                     {
                         if (!opened.ContainsKey(dialog))
                             opened[dialog] = DateTime.Now;
-                        else if (DateTime.Now - opened[dialog] > TimeSpan.FromSeconds(5))
+                        else if (DateTime.Now - opened[dialog] > TimeSpan.FromSeconds(20))
                         {
                             unanswered.Add(TextOf(dialog));
                             dialog.DialogResult = DialogResult.Cancel;

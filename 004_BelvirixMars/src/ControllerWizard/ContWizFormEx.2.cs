@@ -28,6 +28,9 @@ namespace Belvirix.Mars.ControllerWizard
 				}
 			}
 			// Always hidden, never closed, even when there is no current page.
+			// The dialog result ends ShowDialog first: Mono leaves the owner disabled when a modal
+			// form is only hidden.
+			this.DialogResult = DialogResult.Cancel;
 			this.Hide();
 		}
 	}
