@@ -24,7 +24,7 @@ namespace Tests.Wizards
         }
 
         /// <summary>
-        /// Clicks the button; a dialog or message box it opens that nobody answers within 5 s is
+        /// Clicks the button; a dialog or message box it opens that nobody answers within 20 s is
         /// cancelled and fails the test, instead of waiting for ever.
         /// </summary>
         public static void Click(Control root, string name)
