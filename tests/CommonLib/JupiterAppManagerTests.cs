@@ -9,7 +9,7 @@ namespace Tests.CommonLib
     public class JupiterAppManagerTests
     {
         [Fact]
-        public void InstallsAppsPackageAndListsTheApp()
+        public void InstallsAppsPackageAndListsTheAppThatThenNeedsNoUpgrade()
         {
             string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             string package = Path.Combine(root, "package");
@@ -27,6 +27,7 @@ namespace Tests.CommonLib
                 app.VersionMajor = "1";
                 app.VersionMinor = "0";
                 app.JupiterHwType = eJupiterHWClass.device_audioMixer;
+                app.MinimumPlatformVersion = "1.0";
                 ObjectXMLSerializer<JupiterAppDesc>.Save(app, Path.Combine(package, "SampleApp", "AppDesc.xml"));
                 string cab = Path.Combine(root, "sample." + JupiterAppManager.JupiterAppsPackageExtension);
                 Process gcab = Process.Start(new ProcessStartInfo("gcab", "-c \"" + cab + "\" " + JupiterAppsManifest.FileName + " SampleApp/AppDesc.xml")
@@ -41,6 +42,8 @@ namespace Tests.CommonLib
                 Assert.Equal(new[] { "Sample App" }, manager.getAppNameList());
                 Assert.Equal("SampleApp", manager.findAppFromName("Sample App").AppFolder);
                 Assert.Single(manager.getFilteredAppList(eJupiterHWClass.htJupiterAll, ""));
+                // The same package again: its app is installed at the same version and supported, so no upgrade.
+                Assert.False(manager.checkForIncompatibleApps(new[] { app }));
             }
             finally
             {
