@@ -24,11 +24,8 @@ namespace Tests.Wizards
         {
             ResourceMgr.init();
             // The app's external-controller list: one volume and one button zone.
-            string file = Path.GetTempFileName();
-            File.WriteAllText(file, "<External_Controls>" + Zone("Volume", 190) + Zone("Button", 192) + "</External_Controls>");
             site.jupiterAppDesc = new JupiterAppDesc();
-            site.jupiterAppDesc.ContFactory = new ControllerFactory(file);
-            File.Delete(file);
+            UseExternalControls(Zone("Volume", 190) + Zone("Button", 192));
             site.linkedControllers = LinkedControllerGroups.createNew();
             site.externalControllers = new Controllers();
             site.presets = new Presets(16);
@@ -47,10 +44,19 @@ namespace Tests.Wizards
             Pump();
         }
 
-        private static string Zone(string type, int controller)
+        private void UseExternalControls(string controls)
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "<External_Controls>" + controls + "</External_Controls>");
+            site.jupiterAppDesc.ContFactory = new ControllerFactory(file);
+            File.Delete(file);
+        }
+
+        private static string Zone(string type, int controller, string set = "")
         {
             return string.Format("<External_Control><Name>{0}</Name><Module>Input 1</Module><Type>{0}</Type><Visible>true</Visible>" +
-                "<Channel></Channel><External_Controller>{1}</External_Controller><ARC><ReadOnly>false</ReadOnly></ARC></External_Control>", type, controller);
+                "<Channel></Channel><External_Controller>{1}</External_Controller><Set>{2}</Set><ARC><ReadOnly>false</ReadOnly></ARC></External_Control>",
+                type, controller, set);
         }
 
         private static T Existing<T>(T controller, eControllerClass cClass, eControllerType cType) where T : Controller
@@ -112,6 +118,37 @@ namespace Tests.Wizards
             ARC2MenuItemData menu = Assert.IsType<ARC2MenuItemData>(Assert.Single(arc.menuItems));
             Assert.Equal("Main Vol", menu.menuName);
             Assert.Equal(190, menu.controlParam.ControllerNumber);
+        }
+
+        [Fact]
+        public void ALinkedGroupMadeFromCreateNewIsAddedToTheSiteAndSelected()
+        {
+            // Two volume zones of one linkable set; a plain button zone.
+            UseExternalControls(Zone("Volume", 190, "Pair") + Zone("Volume", 191, "Pair") + Zone("Button", 192));
+            Open();
+            AddNew("ARC-2 Wall Panel");
+            Find<TextBox>(wizard, "txtARCName").Text = "Lobby ARC";
+            Click(wizard, "cmdAdd");
+            Next(wizard);
+            Next(wizard);
+            ZonesComboBox zones = Find<ZonesComboBox>(wizard, "cboZonesList");
+            zones.SelectedIndex = 1;
+            Assert.Equal("<Create New: Input 1 Pair>", zones.Items[1].ToString());
+            Handling<LinkedGroupForm>(group =>
+            {
+                Find<TextBox>(group, "txtName").Text = "Both inputs";
+                Find<CheckedListBox>(group, "lstItems").SetItemChecked(0, true);
+                Click(group, "cmdOK");
+            }, () => Click(zones, "cmdLinkedGroups"));
+
+            Zone linked = Assert.Single(site.linkedControllers.LinkedGroups.Cast<Zone>());
+            Assert.Equal("Both inputs", linked.Label);
+            Assert.Equal(13000, linked.ControllerNumber);
+            Assert.Equal(13000, zones.getSelectedZone().ControllerNumber);
+
+            // A plain zone cannot be grouped.
+            zones.SelectedIndex = zones.Items.Count - 1;
+            Assert.False(Find<Button>(zones, "cmdLinkedGroups").Enabled);
         }
 
         [Fact]
