@@ -5,7 +5,8 @@
 // not the panel graphics; controllers are the elements with a Controller attribute (initial Value). Discovery
 // answers with the stand-in unit (stubs/start-unit.sh) when it runs: one unit at 127.0.0.1, named by the
 // unitname of the registry.ini it serves, of device type 33. Online (connection mode cnOnLine, the host mode), a
-// controller value it sends to the unit's address goes to the stand-in unit (stubs/HostControl) as well.
+// controller value it sends to the unit's address goes to the stand-in unit (stubs/HostControl) as well, and the
+// panel then takes the unit's current values of its controllers (a preset recall is controller 0).
 namespace Stubs.ControlPanel
 {
     using System;
@@ -37,6 +38,13 @@ namespace Stubs.ControlPanel
         /// <summary>The stand-in unit's controller write (stubs/HostControl/hostcontrol.c, beside this assembly).</summary>
         [DllImport("libhostcontrol.so", EntryPoint = "hc_setControllerValues")]
         private static extern int unitSetControllerValues(int[] values, int count);
+
+        /// <summary>The stand-in unit's controller read: (number, value) pairs of the range; the pair count.</summary>
+        [DllImport("libhostcontrol.so", EntryPoint = "hc_getControllerValuesRange")]
+        private static extern int unitGetControllerValuesRange(ushort[] values, int startValue, int endValue);
+
+        /// <summary>The unit's controller numbers run 0-65535.</summary>
+        private const int UnitControllerCount = 65536;
 
         private class PanelElement
         {
@@ -198,8 +206,26 @@ namespace Stubs.ControlPanel
         {
             controllerValues[controllerNumber] = controllerValue;
             if (connectionMode == HostMode && ipAddress != 0)
+            {
                 unitSetControllerValues(new int[] { controllerNumber, controllerValue }, 1);
+                takeUnitValues();
+            }
             Invalidate();
+        }
+
+        /// <summary>
+        /// In host mode the panel shows what the unit holds: the unit's current values of the panel's controllers
+        /// (a preset recall changes many at once).
+        /// </summary>
+        private void takeUnitValues()
+        {
+            ushort[] pairs = new ushort[2 * UnitControllerCount];
+            int count = unitGetControllerValuesRange(pairs, 0, UnitControllerCount - 1);
+            for (int i = 0; i < count; i++)
+            {
+                if (controllerValues.ContainsKey(pairs[2 * i]))
+                    controllerValues[pairs[2 * i]] = pairs[2 * i + 1];
+            }
         }
 
         public void setIPSettings(int ipAddress, int subnetMask)

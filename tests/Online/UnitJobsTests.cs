@@ -108,11 +108,15 @@ namespace Tests.Online
             Assert.True(morning.presetData.Length > 2);
             Assert.Equal(morning.presetData, PresetOnUnit(1));
 
+            // A fader moved on the panel, which sends it on to the unit.
             ushort controller = morning.presetData[0];
-            Host.setControllerValues(new ushort[] { controller, (ushort)(morning.presetData[1] + 1) });
+            ControlNetCom panel = Field<ControlNetCom>("controlNet");
+            panel.sendControllerValue(controller, morning.presetData[1] + 1);
+            Assert.Equal(morning.presetData[1] + 1, Host.getControllerValue(controller));
             app.On<RecallPresetForm>(recall => Click(recall, "cmdOK"));
             app.Menu("menuToolsRecallPreset");
             Assert.Equal(morning.presetData[1], Host.getControllerValue(controller));
+            Assert.Equal(morning.presetData[1], panel.getControllerValue(controller));
             Assert.Equal(0, Host.getLastRecalledDynamicPreset());
 
             app.On<ManagePresetsFormEx>(manage =>
