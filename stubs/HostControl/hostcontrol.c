@@ -11,8 +11,8 @@
  * (home/mars/flash_dsp_backup_0.dat, written by _backupDSPState as readable text).
  *
  * The unit's state (controller values, presets, power-on state, events, FIR tables, server strings, linked
- * controller sets, analog ports and preset triggers, ARC-WEB panels, security table, clock, mute override)
- * lives in this library's memory for the life of the process: it outlives a disconnect and a restart of the
+ * controller sets, analog ports and preset triggers, ARC-WEB panels, security table, clock, mute override, firmware
+ * version) lives in this library's memory for the life of the process: it outlives a disconnect and a restart of the
  * unit's FTP server, and a new process starts from an empty unit. Calls that talk to the unit fail while no
  * unit is connected.
  *
@@ -27,6 +27,7 @@
  * _getMuteAll and _getControllerValues.
  */
 #define _GNU_SOURCE /* strtof_l */
+#include <dirent.h>
 #include <errno.h>
 #include <fcntl.h>
 #include <locale.h>
@@ -227,6 +228,9 @@ static BOOL g_muteAll;
 static int g_configLoads;
 static int g_lastRecalledPreset = -1;
 static BOOL g_defaultsSet;
+/* The firmware the unit runs: the one the program ships as the ideal one (HostControl.getIdealFirmwareVersion)
+ * until a restart installs another. */
+static int g_firmwareMajor = 2, g_firmwareMinor = 68;
 
 static void *growArray(void *array, int *capacity, int needed, size_t itemSize)
 {
@@ -415,14 +419,41 @@ EXPORT BOOL hc_getFirmwareVersion(int *hardwareRevision, int *majorVersion, int 
 {
     pthread_mutex_lock(&g_lock);
     BOOL connected = g_connected;
+    if (connected) {
+        *hardwareRevision = 1;
+        *majorVersion = g_firmwareMajor;
+        *minorVersion = g_firmwareMinor;
+    }
     pthread_mutex_unlock(&g_lock);
-    if (!connected)
-        return FALSE;
-    /* The firmware the program ships as the ideal one (HostControl.getIdealFirmwareVersion). */
-    *hardwareRevision = 1;
-    *majorVersion = 2;
-    *minorVersion = 68;
-    return TRUE;
+    return connected;
+}
+
+/* Installs the newest firmware file in the unit's firmware folder (home/mars/firmware/Jupiter_V<major>.<minor>.CAB,
+ * the name HostControl.getFirmwareUpgradeFile gives): the unit runs that version from then on. */
+static void installFirmware(void)
+{
+    char folder[sizeof g_unitFolder + 32];
+    snprintf(folder, sizeof folder, "%s/home/mars/firmware", g_unitFolder);
+    DIR *dir = g_unitFolder[0] != '\0' ? opendir(folder) : NULL;
+    if (dir == NULL)
+        return;
+    int newestMajor = -1, newestMinor = -1;
+    struct dirent *entry;
+    while ((entry = readdir(dir)) != NULL) {
+        int major, minor, length = 0;
+        if (sscanf(entry->d_name, "Jupiter_V%d.%d.CAB%n", &major, &minor, &length) == 2 &&
+            entry->d_name[length] == '\0' &&
+            (major > newestMajor || (major == newestMajor && minor > newestMinor))) {
+            newestMajor = major;
+            newestMinor = minor;
+        }
+    }
+    closedir(dir);
+    if (newestMajor >= 0) {
+        g_firmwareMajor = newestMajor;
+        g_firmwareMinor = newestMinor;
+        fprintf(stderr, "HostControl: the unit installs firmware %d.%02d\n", newestMajor, newestMinor);
+    }
 }
 
 /* The unit restarts (installing any firmware put in its firmware folder), which ends the link; its state
@@ -433,6 +464,7 @@ EXPORT BOOL hc_rebootSystem(void)
     BOOL result = g_connected;
     if (result) {
         fprintf(stderr, "HostControl: the unit restarts\n");
+        installFirmware();
         g_connected = FALSE;
         g_presetTransaction = FALSE;
         g_transaction = -1;

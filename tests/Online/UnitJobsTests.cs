@@ -275,8 +275,8 @@ namespace Tests.Online
         public void FirmwareUpgradeGoesToTheUnitWhichRestartsAndTheProgramGoesOffline()
         {
             Online();
-            string firmware = Path.Combine(app.Folder, HostControl.getFirmwareUpgradeFile());
-            File.WriteAllText(firmware, "firmware 2.68");
+            string firmware = Path.Combine(app.Folder, "Jupiter_V2.70.CAB");
+            File.WriteAllText(firmware, "firmware 2.70");
             app.On<FirmwareUpdateForm>(upgrade =>
             {
                 Find<TextBox>(upgrade, "txtFirmwareFile").Text = firmware;
@@ -285,9 +285,12 @@ namespace Tests.Online
             app.Menu("menuToolsUpgradeFirmware");
 
             Assert.Equal("The device is installing the firmware and restarts. Go online again when it is back.", app.Boxes.Last());
-            Assert.Equal(new[] { "firmware 2.68" }, FromUnit("firmware/" + HostControl.getFirmwareUpgradeFile()));
+            Assert.Equal(new[] { "firmware 2.70" }, FromUnit("firmware/Jupiter_V2.70.CAB"));
             Assert.False(Host.IsConnected());
             Assert.Equal("&Off-line", OnlineButton);
+            // Back after the restart, the unit runs the new firmware.
+            Host.connectToUnit("127.0.0.1", 0);
+            Assert.Equal("2.70", Host.getFirmwareVersion());
         }
 
         /// <summary>
