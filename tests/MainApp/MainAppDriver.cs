@@ -38,6 +38,7 @@ namespace Tests.MainApp
         public readonly List<string> Shown = new List<string>();
 
         private readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        private readonly string oldDesktop = Environment.GetEnvironmentVariable("XDG_DESKTOP_DIR");
         private readonly Dictionary<string, Action<Form>> handlers = new Dictionary<string, Action<Form>>();
         private readonly Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
         private readonly List<Exception> errors = new List<Exception>();
@@ -47,6 +48,9 @@ namespace Tests.MainApp
             Directory.CreateDirectory(Folder);
             // Mono takes ApplicationData from XDG_CONFIG_HOME.
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Folder, "config"));
+            // A Mono file dialog without an initial folder opens the one it showed last or, when that is gone (an
+            // earlier test's), the desktop folder, which it requires to exist: the test's own folder.
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Folder);
         }
 
         public void Dispose()
@@ -62,6 +66,7 @@ namespace Tests.MainApp
             finally
             {
                 Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfigHome);
+                Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", oldDesktop);
                 Directory.Delete(Folder, true);
             }
         }
