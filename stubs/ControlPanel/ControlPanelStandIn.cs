@@ -2,7 +2,8 @@
 // draws a Jupiter app's control panel and carries the "ControlNet" controller traffic. It keeps the controller
 // values, the server strings, the FIR tables, the dirty bit and the connection mode; it draws a plain panel of
 // the elements of the loaded panel XML (any element with a Key attribute; Text or Name, Left/Top/Right/Bottom),
-// not the panel graphics; controllers are the elements with a Controller attribute (initial Value). Discovery
+// not the panel graphics; controllers are the elements with a Controller attribute (initial Value), and a click in
+// a controller's box sets it (a fader by the clicked height, a mute toggles; see OnMouseDown). Discovery
 // answers with the stand-in unit (stubs/start-unit.sh) when it runs: one unit at 127.0.0.1, named by the
 // unitname of the registry.ini it serves, of device type 33. Online (connection mode cnOnLine, the host mode), a
 // controller value it sends to the unit's address goes to the stand-in unit (stubs/HostControl) as well, and the
@@ -425,6 +426,30 @@ namespace Stubs.ControlPanel
                     text += " = " + controllerValues[element.Controller];
                 g.DrawString(text, Font, Brushes.Black, element.Bounds);
             }
+        }
+
+        /// <summary>
+        /// A person's edit: a click in a controller's box sets it. In a box taller than wide (a fader) the value is the
+        /// clicked height's share of 0..65535 (top 65535, bottom 0); in any other box (a mute) it toggles between 0
+        /// and 65535. The panel is then changed (its dirty bit) and, in host mode, the value goes on to the unit.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            PanelElement element = elements.FindLast(delegate(PanelElement candidate)
+            {
+                return candidate.Visible && candidate.Controller >= 0 && candidate.Bounds.Contains(e.Location);
+            });
+            if (element == null)
+                return;
+            Rectangle box = element.Bounds;
+            int value;
+            if (box.Height > box.Width)
+                value = (int)((long)(box.Bottom - 1 - e.Y) * 65535 / (box.Height - 1));
+            else
+                value = controllerValues[element.Controller] == 0 ? 65535 : 0;
+            dirty = true;
+            sendToController(unitIPAddress, element.Controller, value);
         }
 
         private PanelElement find(string key, bool bUseKey)

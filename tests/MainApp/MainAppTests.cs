@@ -103,6 +103,20 @@ namespace Tests.MainApp
         }
 
         [Fact]
+        public void AClickOnThePanelChangesTheFileAndSaveWritesTheNewValue()
+        {
+            app.StartNewFile();
+            // Input 1's volume fader (controller 190) runs from 70 down to 400; a click at its top is the highest value.
+            Control panel = ((AxControlPanelActiveX)MainAppDriver.Get(app.Form, "controlPanel")).Controls[0];
+            Mouse(panel, "OnMouseDown", new Point(80, 70));
+            MainAppDriver.WaitFor(() => app.Site.IsDirty);
+            Assert.True(app.Site.IsDirty);
+
+            ushort[] values = Save("edited").controllerValues;
+            Assert.Equal(65535, values[Array.IndexOf(values, (ushort)190) + 1]);
+        }
+
+        [Fact]
         public void ExitAsksToSaveAndTheNextStartOffersTheFile()
         {
             app.StartNewFile();
