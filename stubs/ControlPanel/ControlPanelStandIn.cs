@@ -40,12 +40,11 @@ namespace Stubs.ControlPanel
         [DllImport("libhostcontrol.so", EntryPoint = "hc_setControllerValues")]
         private static extern int unitSetControllerValues(int[] values, int count);
 
-        /// <summary>The stand-in unit's controller read: (number, value) pairs of the range; the pair count.</summary>
-        [DllImport("libhostcontrol.so", EntryPoint = "hc_getControllerValuesRange")]
-        private static extern int unitGetControllerValuesRange(ushort[] values, int startValue, int endValue);
-
-        /// <summary>The unit's controller numbers run 0-65535.</summary>
-        private const int UnitControllerCount = 65536;
+        /// <summary>
+        /// The stand-in unit's controller read: (number, value) pairs of the listed controllers it knows; the pair count.
+        /// </summary>
+        [DllImport("libhostcontrol.so", EntryPoint = "hc_getControllerValuesFromList")]
+        private static extern int unitGetControllerValuesFromList(int[] controllers, int controllerCount, ushort[] data, int dataCount);
 
         private class PanelElement
         {
@@ -220,13 +219,12 @@ namespace Stubs.ControlPanel
         /// </summary>
         private void takeUnitValues()
         {
-            ushort[] pairs = new ushort[2 * UnitControllerCount];
-            int count = unitGetControllerValuesRange(pairs, 0, UnitControllerCount - 1);
+            int[] controllers = new int[controllerValues.Count];
+            controllerValues.Keys.CopyTo(controllers, 0);
+            ushort[] pairs = new ushort[2 * controllers.Length];
+            int count = unitGetControllerValuesFromList(controllers, controllers.Length, pairs, pairs.Length);
             for (int i = 0; i < count; i++)
-            {
-                if (controllerValues.ContainsKey(pairs[2 * i]))
-                    controllerValues[pairs[2 * i]] = pairs[2 * i + 1];
-            }
+                controllerValues[pairs[2 * i]] = pairs[2 * i + 1];
         }
 
         public void setIPSettings(int ipAddress, int subnetMask)
