@@ -717,29 +717,32 @@ namespace Belvirix.Mars.CommonLib
 		public int getPageStationNumber()
 		{
 			int pageStationNumber = 0;
-			// Each branch requires the item to be the push-to-talk class for that type. Another
-			// class reporting the same MenuType (ARCMICSourceSelectMute also reports Select) makes
-			// the 'as' cast yield null and the next line throw NullReferenceException. Types with
-			// no branch give 0.
+			// Each branch reads the push-to-talk class for that type. Another class reporting the
+			// same MenuType (ARCMICSourceSelectMute also reports Select) makes the 'as' cast yield
+			// null, and the item then gives 0. Types with no branch give 0.
 			if (this.MenuItem.MenuType == ModARCMenuType.PageStation)
 			{
 				ARCMICPageStationPTT pageStationPTT = this.MenuItem as ARCMICPageStationPTT;
-				pageStationNumber = pageStationPTT.MICPushData.PageStationNumber;
+				if (pageStationPTT != null)
+					pageStationNumber = pageStationPTT.MICPushData.PageStationNumber;
 			}
 			else if (this.MenuItem.MenuType == ModARCMenuType.Mute)
 			{
 				ARCMICMutePTT mutePTT = this.MenuItem as ARCMICMutePTT;
-				pageStationNumber = mutePTT.MICPushData.PageStationNumber;
+				if (mutePTT != null)
+					pageStationNumber = mutePTT.MICPushData.PageStationNumber;
 			}
 			else if (this.MenuItem.MenuType == ModARCMenuType.Preset)
 			{
 				ARCMICPresetPTT presetPTT = this.MenuItem as ARCMICPresetPTT;
-				pageStationNumber = presetPTT.MICPushData.PageStationNumber;
+				if (presetPTT != null)
+					pageStationNumber = presetPTT.MICPushData.PageStationNumber;
 			}
 			else if (this.MenuItem.MenuType == ModARCMenuType.Select)
 			{
 				ARCMICSourceSelectPTT selectPTT = this.MenuItem as ARCMICSourceSelectPTT;
-				pageStationNumber = selectPTT.MICPushData.PageStationNumber;
+				if (selectPTT != null)
+					pageStationNumber = selectPTT.MICPushData.PageStationNumber;
 			}
 			return pageStationNumber;
 		}
@@ -753,22 +756,26 @@ namespace Belvirix.Mars.CommonLib
 			if (this.MenuItem.MenuType == ModARCMenuType.PageStation)
 			{
 				ARCMICPageStationPTT pageStationPTT = this.MenuItem as ARCMICPageStationPTT;
-				pageStationControllerNumber = pageStationPTT.MICPushData.getPageStationControllerNumber();
+				if (pageStationPTT != null)
+					pageStationControllerNumber = pageStationPTT.MICPushData.getPageStationControllerNumber();
 			}
 			else if (this.MenuItem.MenuType == ModARCMenuType.Mute)
 			{
 				ARCMICMutePTT mutePTT = this.MenuItem as ARCMICMutePTT;
-				pageStationControllerNumber = mutePTT.MICPushData.getPageStationControllerNumber();
+				if (mutePTT != null)
+					pageStationControllerNumber = mutePTT.MICPushData.getPageStationControllerNumber();
 			}
 			else if (this.MenuItem.MenuType == ModARCMenuType.Preset)
 			{
 				ARCMICPresetPTT presetPTT = this.MenuItem as ARCMICPresetPTT;
-				pageStationControllerNumber = presetPTT.MICPushData.getPageStationControllerNumber();
+				if (presetPTT != null)
+					pageStationControllerNumber = presetPTT.MICPushData.getPageStationControllerNumber();
 			}
 			else if (this.MenuItem.MenuType == ModARCMenuType.Select)
 			{
 				ARCMICSourceSelectPTT selectPTT = this.MenuItem as ARCMICSourceSelectPTT;
-				pageStationControllerNumber = selectPTT.MICPushData.getPageStationControllerNumber();
+				if (selectPTT != null)
+					pageStationControllerNumber = selectPTT.MICPushData.getPageStationControllerNumber();
 			}
 			return pageStationControllerNumber;
 		}
