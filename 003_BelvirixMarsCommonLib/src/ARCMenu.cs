@@ -43,11 +43,9 @@ namespace Belvirix.Mars.CommonLib
         #region ICloneable Members
         public object Clone()
         {
-            // The copy gets only the name. Its menu type is the Unknown set by the parameterless
-            // constructor.
-            ARCMenuItemData id = new ARCMenuItemData();
-            id.MenuName = this.MenuName;
-            return id;
+            // A memberwise copy keeps the runtime type, so a derived item keeps its menu type and
+            // its data.
+            return this.MemberwiseClone();
         }
 
         #endregion
