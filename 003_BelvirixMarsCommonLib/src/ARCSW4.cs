@@ -701,10 +701,11 @@ namespace Belvirix.Mars.CommonLib
         // Cloneable
         public object Clone()
         {
-            // Only the volumes array is copied, and its ARCVolume elements are shared. k1Configs
+            // The volumes array is copied, and its ARCVolume elements are shared. k1Configs
             // is left unset because the K1ConfigData getter rebuilds it from volumes.
-            ARCSWKSelectSet ob = new ARCSWKSelectSet();
+            ARCSWKSelectSet ob = (ARCSWKSelectSet)this.MemberwiseClone();
             ob.volumes = (ARCVolume[])this.volumes.Clone();
+            ob.k1Configs = null;
             return ob;
         }
 
