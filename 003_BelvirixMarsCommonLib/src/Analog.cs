@@ -474,12 +474,12 @@ namespace Belvirix.Mars.CommonLib
         }
 
         /// <summary>
-        /// Fixed 16-position variant. 4369 is 0xffff/15, but index 14 returns 0xffff instead of
-        /// 14*4369 = 61166.
+        /// Fixed 16-position variant. 4369 is 0xffff/15, so index 14 gives 14*4369 = 61166 and
+        /// index 15 returns 0xffff.
         /// </summary>
         public static ushort getSelectorControlVal(ushort i)
         {
-            if (i == 14)
+            if (i == 15)
                 return 0xffff;
             else
             {
