@@ -9,10 +9,10 @@ namespace Belvirix.Mars.CommonLib
 	/// </summary>
 	public struct BITMAP
 	{
-		public long bmType;
-		public long bmWidth;
-		public long bmHeight;
-		public long bmWidthBytes;
+		public int bmType;
+		public int bmWidth;
+		public int bmHeight;
+		public int bmWidthBytes;
 		public short bmPlanes;
 		public short bmBitsPixel;
 		public IntPtr bmBits;
