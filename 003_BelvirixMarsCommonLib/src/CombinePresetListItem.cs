@@ -77,7 +77,7 @@ namespace Belvirix.Mars.CommonLib
             Bitmap offScreenBitmap = new Bitmap(this.Width, this.Height);
             Graphics bitmapGraphics = Graphics.FromImage(offScreenBitmap);
 
-            Pen bottomBorder = new Pen(new SolidBrush(Color.FromArgb(255, 172,168,153)));
+            Pen bottomBorder = new Pen(Color.FromArgb(255, 172,168,153));
             bitmapGraphics.DrawLine(bottomBorder, 0, this.Height - 1, this.Width, this.Height - 1);
             // The dividers at x = 74 and x = 148 separate the label (x 1–70), the checkbox (x
             // 98–121) and the button (from x 195). Moving a control past them needs these numbers
@@ -87,6 +87,8 @@ namespace Belvirix.Mars.CommonLib
 
             e.Graphics.DrawImageUnscaled(offScreenBitmap, 0, 0);
             bitmapGraphics.Dispose();
+            bottomBorder.Dispose();
+            offScreenBitmap.Dispose();
         }
 
         protected override void Dispose( bool disposing )
