@@ -245,7 +245,7 @@ namespace Belvirix.Mars.CommonLib
             int tmpResults = (int)((displayHeight - hSC_OFFSET) / itemHeight);
             int totalItems = maximum - tmpResults + 3;
 
-            double mh = (vScrollBar.Maximum) / totalItems;    
+            double mh = totalItems != 0 ? (vScrollBar.Maximum) / totalItems : 0;    
             
             //account for items less 
             double tmpNumOfActualHops = 0;          
