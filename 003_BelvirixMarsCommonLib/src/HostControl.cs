@@ -130,7 +130,7 @@ namespace Belvirix.Mars.CommonLib
 				// and lsb 9 give "3.09", which is 3.09; "3.9" would read as 3.90 and compare above
 				// 3.10.
 				string versionStr = String.Format("{0}.{1:00}",av.revision_msb,av.revision_lsb);
-				bool success = float.TryParse(versionStr, out version);
+				bool success = float.TryParse(versionStr, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out version);
 				if (!success)
 				{
 					// If the text does not parse, the version is reported as 0.0, but the method
@@ -1851,7 +1851,7 @@ namespace Belvirix.Mars.CommonLib
 				// For web-type panels, the name reaches the same native entry point as UTF-8
 				// bytes. Characters outside the ANSI code page are therefore not replaced by the
 				// ANSI string conversion used in the other branch.
-				byte[] bytes = new byte[System.Text.Encoding.UTF8.GetByteCount(ARC2Name)];
+				byte[] bytes = new byte[System.Text.Encoding.UTF8.GetByteCount(ARC2Name) + 1];
 				System.Text.Encoding.UTF8.GetBytes(ARC2Name, 0, ARC2Name.Length, bytes, 0);
 				_createARC2Bytes(bytes, rs485Address);
 			}
@@ -3125,8 +3125,8 @@ namespace Belvirix.Mars.CommonLib
             if (localMrf.loadFromUnit(this))
             {
                 localMrf.FrontARCPortEnabled = frontARCPortEnabled;
+                localMrf.saveToUnit(this);
             }
-            localMrf.saveToUnit(this);
         }
 
         public bool getFrontPanelEnabled(string sIPAddress)
@@ -3146,8 +3146,8 @@ namespace Belvirix.Mars.CommonLib
             if (localMrf.loadFromUnit(this))
             {
                 localMrf.FrontPanelEnabled = frontPanelEnabled;
+                localMrf.saveToUnit(this);
             }
-            localMrf.saveToUnit(this);
         }
 
         #endregion
