@@ -339,6 +339,11 @@ namespace Belvirix.Mars.CommonLib
                 {
                     components.Dispose();
                 }
+                if (timer != null)
+                {
+                    timer.Enabled = false;
+                    timer.Dispose();
+                }
             }
             base.Dispose(disposing);
         }
