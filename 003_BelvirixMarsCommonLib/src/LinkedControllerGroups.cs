@@ -97,6 +97,7 @@ namespace Belvirix.Mars.CommonLib
         {
             // Built via createNew, so OnLinkedGroupsChanged handlers are not carried over.
             LinkedControllerGroups newList = LinkedControllerGroups.createNew();
+            newList.NextVirtualControllerNumber = nextVirtualControllerNumber;
             foreach (Zone z in linkedGroups)
             {
                 newList.LinkedGroups.Add((Zone)z.Clone());
