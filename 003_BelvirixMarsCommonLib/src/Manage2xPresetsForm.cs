@@ -399,6 +399,12 @@ namespace Belvirix.Mars.CommonLib {
                         importedPreset.Name = exportedPreset.preset.Name;
                         importedPreset.setControllerValue(ControlNetCom._2XPreset1Indicator, importedPreset.Number - 1);
                         m_presets[number - 1] = importedPreset;
+                        Preset importedPreset2 = (Preset)importedPreset.Clone();
+                        // The second set holds channel 2's controllers, 1000 above channel 1's.
+                        ControlNetCom.ShiftControllerList(ref importedPreset2.presetData, 1000);
+                        importedPreset2.Number = number + 100;
+                        importedPreset2.setControllerValue(ControlNetCom._2XPreset2Indicator, number - 1);
+                        m_presets2[number - 1] = importedPreset2;
 
                         int selIndex = presetNumber - 1;
                         selectPresetList.loadPresetList(m_presets, selIndex);
