@@ -119,6 +119,7 @@ namespace Belvirix.Mars.CommonLib
             e.Graphics.DrawImageUnscaled(bm, 0, 0);
 
             g.Dispose();
+            bm.Dispose();
         }
 
         private void MatrixButton_Click(object sender, EventArgs e)
