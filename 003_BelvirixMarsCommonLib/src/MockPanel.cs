@@ -74,6 +74,7 @@ namespace Belvirix.Mars.CommonLib
                 e.Graphics.DrawImageUnscaled(bm, 0, 0);
 
                 g.Dispose();
+                bm.Dispose();
             }
         }
     }
