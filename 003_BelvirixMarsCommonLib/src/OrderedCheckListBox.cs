@@ -94,7 +94,7 @@ namespace Belvirix.Mars.CommonLib
             // The check state is read before Remove because removing the item loses it; it is
             // restored after the insert.
             bool isChecked = this.listBox.GetItemChecked(curIndex);
-			this.listBox.Items.Remove(curItem);
+			this.listBox.Items.RemoveAt(curIndex);
 			// A positive delta moves the item up, toward index 0.
 			if (e.delta > 0)
 				--curIndex;
