@@ -92,7 +92,7 @@ namespace Belvirix.Mars.CommonLib
                 return;
             }
             object curItem = this.listBox.SelectedItem;
-			this.listBox.Items.Remove(curItem);
+			this.listBox.Items.RemoveAt(curIndex);
 			// A positive delta moves the item up, toward index 0. Setting SelectedIndex afterwards
 			// raises SelectionChanged again.
 			if (e.delta > 0)
