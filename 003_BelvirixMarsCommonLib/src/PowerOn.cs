@@ -47,10 +47,14 @@ namespace Belvirix.Mars.CommonLib
 		public static bool operator ==(PowerOnState p1, PowerOnState p2) 
 		{
             bool result = false;
+            if (object.ReferenceEquals(p1, null) || object.ReferenceEquals(p2, null))
+            {
+                return object.ReferenceEquals(p1, p2);
+            }
 			try 
 			{
-                // PresetNumber matters only when both states are Preset. A null on either side
-                // throws, is caught, and gives false, including null == null.
+                // PresetNumber matters only when both states are Preset. Two nulls are equal, and
+                // a null and a non-null state are not.
                 if (p1.PowerOnStateType == p2.PowerOnStateType) 
 				{
                    if (p1.PowerOnStateType == ePowerOnStateType.Preset) 
