@@ -499,8 +499,8 @@ namespace Belvirix.Mars.CommonLib
 		#region ICloneable Members
 
 		/// <summary>
-		/// presetData must be non-null. EditMode and the zone flags are not copied: a Zone clone
-		/// gets a fresh empty flag collection from the Type setter, and a Global clone gets none.
+		/// presetData must be non-null. EditMode is not copied. The clone gets a copy of the
+		/// zone flags, all 14 slots.
 		/// </summary>
 		public object Clone()
 		{
@@ -510,6 +510,12 @@ namespace Belvirix.Mars.CommonLib
 			p.StartingNumber = this.StartingNumber;
 			p.Name = this.Name;
 			p.Number = this.Number;
+			if (this.ZonesFlags != null)
+			{
+				p.ZonesFlags = new PresetZoneFlagCollection();
+				for (int i = 0; i < 14; i++)
+					p.ZonesFlags[i] = this.ZonesFlags[i];
+			}
 			p.Type = this.Type;
 			p.setControllerValues(this.presetData, this.presetData.Length);			
 
