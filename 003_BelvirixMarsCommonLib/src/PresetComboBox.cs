@@ -27,9 +27,10 @@ namespace Belvirix.Mars.CommonLib
 			int selectedItem = 0;
 			int index = 0;
 
-			foreach (Preset preset in this.Items)
+			foreach (object listItem in this.Items)
 			{
-				if (!preset.IsSet)
+				Preset preset = listItem as Preset;
+				if (preset != null && !preset.IsSet)
 				{
 					selectedItem = index;
 					break;
