@@ -276,6 +276,9 @@ namespace Belvirix.Mars.CommonLib
 
 		private void drawPresetNumber(Graphics g, int left, int top)
 		{
+			if (PresetList == null)
+				return;
+
 			string text = CurrentPreset.Number.ToString();
 
 			if (presetChannel == ePresetChannel.Two)
