@@ -83,6 +83,7 @@ namespace Belvirix.Mars.CommonLib
 
 			pe.Graphics.DrawImageUnscaled(offscreenImage, 0, 0);
 			offscreenGraphics.Dispose();
+			offscreenImage.Dispose();
 		}
 
 		public System.Drawing.Image getButtonImage()
