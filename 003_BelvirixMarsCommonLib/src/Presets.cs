@@ -52,7 +52,7 @@ namespace Belvirix.Mars.CommonLib
 			if (size > MAX_PRESETS)
 				throw new Exception("Maximum presets exceeded. The maximum is " + MAX_PRESETS);
 
-			for (int i = startingNumber ; i <= size+startingNumber ; i++)
+			for (int i = startingNumber ; i < size+startingNumber ; i++)
 			{
 				Preset p = new Preset(1);		// Preset # and empty list
 				p.Number = i;			                        
