@@ -35,14 +35,14 @@ namespace Belvirix.Mars.CommonLib
         #region PrivateEvents
 
         /// <summary>
-        /// The payload comes from the button's getCombineInfo(), whereas the delete event sends
-        /// CombineData.
+        /// The payload is CombineData, as for the delete event, or the button's getCombineInfo()
+        /// when no combine is set.
         /// </summary>
         private void fireSelectedEvent()
         {
             if (OnNACombineSelected != null)
             {
-                CombineDataEventArg arg = new CombineDataEventArg(combineButton.getCombineInfo());
+                CombineDataEventArg arg = combineData != null ? new CombineDataEventArg(combineData) : new CombineDataEventArg(combineButton.getCombineInfo());
                 OnNACombineSelected(this, arg);
 
             }
