@@ -48,6 +48,14 @@ namespace Belvirix.Mars.CommonLib
         /// </summary>
         public void loadCombineData(Combines directCombines, Combines indirectCombines)
         {
+            if (listItems != null)
+            {
+                foreach (CombinePresetListItem oldItem in listItems)
+                {
+                    pnlList.Controls.Remove(oldItem);
+                    oldItem.Dispose();
+                }
+            }
             listItems = new List<CombinePresetListItem>();
 
             foreach (Combine combine in directCombines)
