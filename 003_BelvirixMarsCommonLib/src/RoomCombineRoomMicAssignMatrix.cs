@@ -159,7 +159,8 @@ namespace Belvirix.Mars.CommonLib
             Bitmap bmp = new Bitmap(ControlSize.Width, ControlSize.Height);
             Graphics gfx = Graphics.FromImage(bmp);
 
-            Pen gridPen = new Pen(new SolidBrush(GridLineColor));
+            SolidBrush gridBrush = new SolidBrush(GridLineColor);
+            Pen gridPen = new Pen(gridBrush);
             gfx.DrawLine(gridPen, 0, 0, 0, ControlSize.Height - 4);
             for (int i = 0; i < 9; i++)
             {
@@ -173,6 +174,9 @@ namespace Belvirix.Mars.CommonLib
 
             e.Graphics.DrawImageUnscaled(bmp, 0, 0);
             gfx.Dispose();
+            gridPen.Dispose();
+            gridBrush.Dispose();
+            bmp.Dispose();
 
             this.ResumeLayout();
         }
