@@ -599,10 +599,13 @@ namespace Belvirix.Mars.CommonLib
             Bitmap offscreenBitmap = new Bitmap(CanvasSize.Width, CanvasSize.Height);
             Graphics offscreenBuffer = Graphics.FromImage(offscreenBitmap);
 
-            offscreenBuffer.FillRectangle(new SolidBrush(BackgroundColor),
-                                          new Rectangle(new Point(0, 0), CanvasSize));
+            using (SolidBrush backgroundBrush = new SolidBrush(BackgroundColor))
+            {
+                offscreenBuffer.FillRectangle(backgroundBrush,
+                                              new Rectangle(new Point(0, 0), CanvasSize));
+            }
 
-            Pen grayPen = new Pen(new SolidBrush(GridLineColor));
+            Pen grayPen = new Pen(GridLineColor);
             // Lines sit at 10n-1 (9, 19, ...). They start at n=1, so no line is drawn along the
             // top or left edge. Rows is 46 and Columns is 52.
             for (int row = 1; row < Rows; row++)
@@ -634,6 +637,8 @@ namespace Belvirix.Mars.CommonLib
             // draw the final thing that we need on the bitmap and paint it!
             e.Graphics.DrawImageUnscaled(offscreenBitmap, 0, 0);
             offscreenBuffer.Dispose();
+            grayPen.Dispose();
+            offscreenBitmap.Dispose();
         }
 
         private Rectangle getRubberBandRect(Point start, Point end, bool bDeflate, ref DragModes dragMode)
