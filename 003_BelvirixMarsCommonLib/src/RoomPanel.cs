@@ -153,7 +153,8 @@ namespace Belvirix.Mars.CommonLib
 
 		public int CompareTo(object obj)
 		{
-			return -1 * this.Area.CompareTo((int)obj);
+			IntersectingRoom other = obj as IntersectingRoom;
+			return -1 * this.Area.CompareTo(other != null ? other.Area : (int)obj);
 		}
 
 		#endregion
@@ -411,49 +412,49 @@ namespace Belvirix.Mars.CommonLib
 				{
 					case DragModes.TopLeft:
 						{
-							this.Bounds = this.ParentCanvas.findClosestGridSize(this,new Rectangle(this.Left + e.X,
+							this.Bounds = this.sizeToGrid(new Rectangle(this.Left + e.X,
 								this.Top + e.Y,this.Width - e.X,this.Height - e.Y), DragMode);
 							break;
 						}
 					case DragModes.TopRight:
 						{
-							this.Bounds = this.ParentCanvas.findClosestGridSize(this,new Rectangle(this.Left,
+							this.Bounds = this.sizeToGrid(new Rectangle(this.Left,
 								this.Top + e.Y,e.X,this.Height - e.Y), DragMode);
 							break;
 						}
 					case DragModes.Top:
 						{
-							this.Bounds = this.ParentCanvas.findClosestGridSize(this,new Rectangle(this.Left,
+							this.Bounds = this.sizeToGrid(new Rectangle(this.Left,
 								this.Top + e.Y, this.Width, this.Height - e.Y), DragMode);
 							break;
 						}
 					case DragModes.BottomLeft:
 						{
-							this.Bounds = this.ParentCanvas.findClosestGridSize(this,new Rectangle(this.Left + e.X,
+							this.Bounds = this.sizeToGrid(new Rectangle(this.Left + e.X,
 								this.Top,this.Width - e.X,e.Y + EdgeSize), DragMode);
 							break;
 						}
 					case DragModes.BottomRight:
 						{
-							this.Bounds = this.ParentCanvas.findClosestGridSize(this,new Rectangle(this.Left,
+							this.Bounds = this.sizeToGrid(new Rectangle(this.Left,
 								this.Top,e.X + this.EdgeSize,e.Y + this.EdgeSize), DragMode);
 							break;
 						}
 					case DragModes.Bottom:
 						{
-							this.Bounds = this.ParentCanvas.findClosestGridSize(this,new Rectangle(this.Left,
+							this.Bounds = this.sizeToGrid(new Rectangle(this.Left,
 								this.Top,this.Width,e.Y + EdgeSize), DragMode);
 							break;
 						}
 					case DragModes.Left:
 						{
-							this.Bounds = this.ParentCanvas.findClosestGridSize(this,new Rectangle(this.Left + e.X,
+							this.Bounds = this.sizeToGrid(new Rectangle(this.Left + e.X,
 								this.Top,this.Width - e.X,this.Height), DragMode);
 							break;
 						}
 					case DragModes.Right:
 						{
-							this.Bounds = this.ParentCanvas.findClosestGridSize(this,new Rectangle(this.Left,
+							this.Bounds = this.sizeToGrid(new Rectangle(this.Left,
 								this.Top,e.X,this.Height), DragMode);
 							break;
 						}
@@ -551,6 +552,12 @@ namespace Belvirix.Mars.CommonLib
 			}
 
 			this.RefreshControl();
+		}
+
+		private Rectangle sizeToGrid(Rectangle targetRect, DragModes dragMode)
+		{
+			if(this.ParentCanvas == null){ return targetRect; }
+			return this.ParentCanvas.findClosestGridSize(this, targetRect, dragMode);
 		}
 
 		private void RoomPanel_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
