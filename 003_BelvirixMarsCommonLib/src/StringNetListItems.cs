@@ -66,7 +66,8 @@ namespace Belvirix.Mars.CommonLib
                 }
             }
 
-            Console.WriteLine(lst[1].Value);
+            if (lst.Count > 1)
+                Console.WriteLine(lst[1].Value);
 
             return lst;
         }
