@@ -840,6 +840,7 @@ namespace Belvirix.Mars.ControllerWizard
         {
             // The controller must be an ARCSW4Menu, or the cast throws.
             ARCSW4Menu sw4Menu = (ARCSW4Menu)sw4Controller;
+            if( sw4Emulator != null ){ sw4Emulator.stopEmulator();}
             sw4Emulator = new SW4Emulation(this, sw4Menu, ctrlNet, hostControl, bOnline);
         }
 
@@ -1269,8 +1270,10 @@ namespace Belvirix.Mars.ControllerWizard
             }
             public void stopEmulator()
             {
-                // This only stops polling; the click handlers stay attached to the insert.
+                // This stops polling and detaches the click handlers from the insert.
                 updateTimer.Enabled = false;
+                sw4Insert.ButtonClicked -= new SW4ButtonClickedDelegate(sw4Insert_ButtonClicked);
+                sw4Insert.ButtonMouseUp -= new SW4ButtonClickedDelegate(sw4Insert_ButtonMouseUp);
             }
         }
         //------------------------------------------------
