@@ -655,6 +655,7 @@ namespace Belvirix.Mars.ControllerWizard
 				if (this.presetData.EnableOffPresets)
 				{
 					this.micButton.buttonState = this.presetData.ButtonState;
+					pictureBox.Invalidate();
 				}
 			}
 			else if (controlNet != null && buttonControllerNum > 0 && (this.SwitchClickMode == eModARCSwitchClickMode.Toggle))
