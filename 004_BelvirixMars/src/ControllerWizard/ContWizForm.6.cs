@@ -525,6 +525,7 @@ namespace Belvirix.Mars.ControllerWizard
 						{
 							fff.MenuItem = ARCSWKMuteVolume.CreateClass();
 						}
+						fff.MenuItem.MenuType = ModARCMenuType.MuteVolume;
 						ARCSWKMuteVolume temp = fff.MenuItem as ARCSWKMuteVolume;
 						this.swkMutePage.MenuData = temp.SW4MuteData;
 						e.Step = this.swkMutePage.Index-e.CurrentPage.Index;
@@ -573,8 +574,8 @@ namespace Belvirix.Mars.ControllerWizard
 						if(!(fff.MenuItem is ARCSWKMuteVolume))
 						{
 							fff.MenuItem = ARCSWKMuteVolume.CreateClass();
-							fff.MenuItem.MenuType = ModARCMenuType.MuteVolumeCombine;
 						}
+						fff.MenuItem.MenuType = ModARCMenuType.MuteVolumeCombine;
 						ARCSWKMuteVolume swkMuteVolumeTemp = fff.MenuItem as ARCSWKMuteVolume;
 						this.swkRoomCombinePage.MenuData = swkMuteVolumeTemp.SW4MuteData;
 						e.Step = this.swkRoomCombinePage.Index-e.CurrentPage.Index;
