@@ -591,6 +591,7 @@ namespace Belvirix.Mars.ControllerWizard {
 
             handleIdle();
             ARC2MenuItemData mItem = getCurrentMenu();
+            resetIdle();
 
             if (mItem == null) {
                 return;
@@ -850,10 +851,11 @@ namespace Belvirix.Mars.ControllerWizard {
         }
 
         private bool isARC2TypeController() {
-            // WEB shares the ARC button layout but is not counted here, so its text goes to the
-            // front-panel labels.
+            // WEB shares the ARC button layout and is counted here, so its text goes to the
+            // main display.
             return (controllerType == MenuArcConstants.CARDBUS
-                || controllerType == MenuArcConstants.ARC_DSP );
+                || controllerType == MenuArcConstants.ARC_DSP
+                || controllerType == MenuArcConstants.WEB );
         }
 
         private void scrollTimer_Tick(object sender, EventArgs e) {
