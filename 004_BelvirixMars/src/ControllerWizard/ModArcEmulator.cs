@@ -552,11 +552,17 @@ namespace Belvirix.Mars.ControllerWizard
 
         }
         /// <summary>
-        /// This stops whatever the fields hold at the moment. In the multi-module layouts,
-        /// sw4Insert refers to the last gang that was started.
+        /// This stops every SW4 gang on the panel and whatever the other fields hold at the
+        /// moment. In the multi-module layouts, sw4Insert refers to the last gang that was started.
         /// </summary>
         public void stopEmulation()
         {
+            for (int i = 0; i < modularArc.getGangCount(); i++)
+            {
+                ARCSW4 gang = modularArc.getGangControl(i) as ARCSW4;
+                if (gang != null && gang != sw4Insert)
+                    gang.stopEmulation();
+            }
             if (sw4Insert != null)
                 sw4Insert.stopEmulation();
             if (k1Insert != null)
