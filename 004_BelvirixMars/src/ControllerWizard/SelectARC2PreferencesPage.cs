@@ -99,9 +99,11 @@ namespace Belvirix.Mars.ControllerWizard
                     m_arcData.menuPrefs.Password = this.txtPassword.Text;
                     m_arcData.menuPrefs.VerifyPassword = this.txtConfirmPassword.Text;
                     m_arcData.menuPrefs.EnableAutoLogoff = this.chkAutoLogoff.Checked;
-                    // int.Parse throws if the box is empty or not a whole number, even when auto
-                    // logoff is unchecked. The designer limits the box to 1-480.
-                    m_arcData.menuPrefs.AutoLogoffTime = int.Parse(this.txtAutoLogoff.Text);
+                    // An empty box or one that is not a whole number keeps the loaded value, even
+                    // when auto logoff is unchecked. The designer limits the box to 1-480.
+                    int autoLogoffTime;
+                    if (int.TryParse(this.txtAutoLogoff.Text, out autoLogoffTime))
+                        m_arcData.menuPrefs.AutoLogoffTime = autoLogoffTime;
                 }
                 else
                 {
