@@ -483,7 +483,7 @@ namespace Belvirix.Mars.ControllerWizard
             itemsType = type;
             itemsLocation = location;
 
-            int index = 1;
+            int index = comboBox.Items.Count;
             foreach (Zone zone in displayItems)
             {
                 // A zone passes only if all its flag bits lie within the mask. With type A|B, a
@@ -564,7 +564,7 @@ namespace Belvirix.Mars.ControllerWizard
             itemsType = type;
             itemsLocation = location;
 
-            int index = 1;
+            int index = comboBox.Items.Count;
             foreach (Zone zone in displayItems)
             {
                 if ((zone.ControllerType & type) == zone.ControllerType &&
@@ -630,7 +630,7 @@ namespace Belvirix.Mars.ControllerWizard
             itemsType = type;
             itemsLocation = location;
 
-            int index = 1;
+            int index = comboBox.Items.Count;
             foreach (Zone zone in displayItems)
             {
                 if ((zone.ControllerType & type) == zone.ControllerType &&
