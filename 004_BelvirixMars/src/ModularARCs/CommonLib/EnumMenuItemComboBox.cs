@@ -85,12 +85,12 @@ namespace Belvirix.Mars.ModularARCs.CommonControls
                     return true;
                 }
 
-                for (int index = 1; index < this.Items.Count; index++) // item zero is the "NULL" value
+                for (int index = 0; index < this.Items.Count; index++) // item zero may be the "NULL" value
                 {
-                    Belvirix.Mars.CommonLib.EnumMenuItem cmp = (Belvirix.Mars.CommonLib.EnumMenuItem)this.Items[index];
+                    Belvirix.Mars.CommonLib.EnumMenuItem cmp = this.Items[index] as Belvirix.Mars.CommonLib.EnumMenuItem;
                     // Matching is by value only and the label is ignored. With duplicate values,
                     // the first one listed is selected.
-                    if (item.value == cmp.value)
+                    if (cmp != null && item.value == cmp.value)
                     {
                         this.SelectedIndex = index;
                         return true;
