@@ -86,7 +86,8 @@ namespace Belvirix.Mars.ModularARCs
 
         /// <summary>
         /// Only ARCEx hides software locking, and the hardware panel then moves up to (321, 110),
-        /// the software panel's designer spot. Every other type gets the designer layout back, with
+        /// the software panel's designer spot. MIC and XLR keep the layout SetPageType gave
+        /// them. Every other type gets the designer layout back, with
         /// the hardware panel at (321, 257) below a visible software panel.
         /// </summary>
         private void DetermineSoftwareLockingVisibilityAndPosition()
@@ -96,7 +97,7 @@ namespace Belvirix.Mars.ModularARCs
                 this.pnlSoftwareLocking.Visible = false;
                 this.pnlHardwareLocking.Location = new Point(321, 110);
             }
-            else
+            else if (this.modularArc.ArcType != eARCType.MIC && this.modularArc.ArcType != eARCType.XLR)
             {
                 pnlHardwareLocking.Location = new Point(321, 257);
                 pnlSoftwareLocking.Visible = true;
