@@ -241,6 +241,11 @@ namespace Tests.Wizards
         {
             ARCMICMenu mic = Existing(ARCMICMenu.CreateClass(), eControllerClass.Modular, eControllerType.MOD_ARC_MIC);
             ARCMicPresetPreset preset = ARCMicPresetPreset.CreateClass();
+            site.presets[0].Name = "On";
+            site.presets[1].Name = "Off";
+            preset.SW4PresetData.EnableOffPresets = preset.MicPresetData.EnableOffPresets = true;
+            preset.MicPresetData.OnPreset = site.presets[0];
+            preset.MicPresetData.OffPreset = site.presets[1];
             mic.MenuItem = preset;
             site.externalControllers.Add(mic);
             Open();
@@ -253,6 +258,7 @@ namespace Tests.Wizards
             Next(wizard);
             Finish();
             Assert.Same(preset, mic.MenuItem);
+            Assert.Equal("Off", preset.MicPresetData.OffPreset.Name);
         }
 
         [Fact]

@@ -510,8 +510,10 @@ namespace Belvirix.Mars.ModularARCs
             set
             {
                 m_MenuData2 = value;
+                delayRefesh = true;
                 this.cboMicPresetOn.selectPreset(m_MenuData2.OnPreset);
                 this.cboMicPresetOff.selectPreset(m_MenuData2.OffPreset);
+                delayRefesh = false;
                 micInsert.ButtonState = false;
                 micInsert.setButtonParam(m_MenuData2);
             }
