@@ -309,7 +309,7 @@ namespace Belvirix.Mars.MainApp
                                     currSiteFile.setControllerValues(cv, cvCount * 2);
                                     Console.WriteLine("Pull Mode: restoring dsp values to SiteFile");
                                 }
-                                else
+                                else if (bootedSiteFile != null)
                                 {
                                     currSiteFile.setControllerValues(bootedSiteFile.controllerValues, bootedSiteFile.controllerValues.Length);
                                     Console.WriteLine("Pull Mode: restoring pulled Sited file value to CurrSiteFile");
