@@ -762,6 +762,9 @@ namespace Belvirix.Mars.MainApp
                 // replace preset in preset collection
 
                 CurrSiteFile.presets[preset1.Number - 1] = preset1;
+                // Channel 2 keeps its own values, unshifted, in the second set.
+                if (presetChannel == ePresetChannel.Channel2)
+                    CurrSiteFile.presets2[preset2.Number - 100 - 1] = preset2;
             }
             else
             {
