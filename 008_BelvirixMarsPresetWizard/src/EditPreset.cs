@@ -158,6 +158,9 @@ namespace Belvirix.Mars.PresetWizard {
                     zoneFlagGrid.Rows[i].Cells[5].Value = cnvBool( m_preset.ZonesFlags[i], ePresetFlags.ZoneMix );
 					zoneFlagGrid.Rows[i].Cells[6].Value = cnvBool( m_preset.ZonesFlags[i], ePresetFlags.OutputRoute);
                 }
+                for( int i = 0; i < cboOpenCollectors.Length; i++ ) {
+                    cboOpenCollectors[i].SelectedIndex = m_preset.ZonesFlags[6 + i] == ePresetFlags.LogicOutputOn ? 1 : ( m_preset.ZonesFlags[6 + i] == ePresetFlags.LogicOutputOff ? 2 : 0 );
+                }
 			} else {
 				clearZoneGrid();
 			}
@@ -201,10 +204,11 @@ namespace Belvirix.Mars.PresetWizard {
 
         /// <summary>
         /// Slots 0-5 of ZonesFlags are the six zones and slots 6-9 the four logic outputs, so the
-        /// array needs at least ten entries. Zone bits are only OR-ed in here, never cleared.
+        /// array needs at least ten entries. Zone bits are cleared and then set from the grid.
         /// </summary>
         private void saveZoneFlags(Preset preset) {
             for( int i = 0; i < 6; i++ ) {
+                preset.ZonesFlags[i] &= ~( ePresetFlags.Volume | ePresetFlags.Mute | ePresetFlags.Select | ePresetFlags.Select2 | ePresetFlags.ZoneMix | ePresetFlags.OutputRoute );
                 // The (bool) casts need every cell to hold a bool; clearZoneGrid in the
                 // constructor sets them all before any save.
                 if( (bool)zoneFlagGrid.Rows[i].Cells[1].Value )
