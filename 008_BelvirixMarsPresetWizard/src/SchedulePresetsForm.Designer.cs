@@ -243,7 +243,7 @@ namespace Belvirix.Mars.PresetWizard
             // 
             this.AcceptButton = this.cmdOK;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.CancelButton = this.cmdOK;
+            this.CancelButton = this.cmdCancel;
             this.ClientSize = new System.Drawing.Size(876, 538);
             this.Controls.Add(this.wndCalendarControl);
             this.Controls.Add(this.monthPicker);

@@ -151,6 +151,16 @@ namespace Tests.PresetWizard
         }
 
         [Fact]
+        public void EscapeCancelsTheEdits()
+        {
+            Open();
+            Add(Monday.AddDays(3), "Open lobby");
+            typeof(Form).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { Keys.Escape });
+
+            Assert.Equal(DialogResult.Cancel, form.DialogResult);
+        }
+
+        [Fact]
         public void SiteEventsExpandOnTheirDaysOnTheCalendar()
         {
             DateTime staffDay = Monday.AddDays(2), holiday = Monday.AddDays(8);
