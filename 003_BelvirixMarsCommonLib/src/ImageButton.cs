@@ -57,6 +57,7 @@ namespace Belvirix.Mars.CommonLib
 
                 e.Graphics.DrawImageUnscaled(im, 0, 0);
                 g.Dispose();
+                bmb.Dispose();
             }
         }
         public override string Text

@@ -131,6 +131,7 @@ namespace Belvirix.Mars.CommonLib
 			// Draw the buffered bitmap ("g"/"bmp") onto the control and then dispose
 			e.Graphics.DrawImageUnscaled(bmp, 0, 0);
 			g.Dispose();
+			bmp.Dispose();
 		}
 
 		// Read-only properties
@@ -308,6 +309,7 @@ namespace Belvirix.Mars.CommonLib
 			// Draw the buffered bitmap ("g"/"bmp") onto the control and then dispose
 			e.Graphics.DrawImageUnscaled(bmp, 0, 0);
 			g.Dispose();
+			bmp.Dispose();
 		}
 
 		public void updateReadout()
