@@ -303,9 +303,9 @@ namespace Belvirix.Mars.CommonLib
         {
             int retVal = 0;
             float version1 = 0;
-            float.TryParse(string.Format("{0}.{1:D5}", int.Parse(app1.VersionMajor), int.Parse(app1.VersionMinor)), out version1);
+            float.TryParse(string.Format("{0}.{1:D5}", int.Parse(app1.VersionMajor), int.Parse(app1.VersionMinor)), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out version1);
             float version2 = 0;
-            float.TryParse(string.Format("{0}.{1:D5}", int.Parse(app2.VersionMajor), int.Parse(app2.VersionMinor)), out version2);
+            float.TryParse(string.Format("{0}.{1:D5}", int.Parse(app2.VersionMajor), int.Parse(app2.VersionMinor)), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out version2);
 
             if (version1 > version2)
             {
