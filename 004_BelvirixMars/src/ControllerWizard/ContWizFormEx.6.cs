@@ -349,6 +349,7 @@ namespace Belvirix.Mars.ControllerWizard {
 							if( !( pMenu.MenuItem is CommonLib.ARCSWKMuteVolume ) ) {
 								pMenu.MenuItem = CommonLib.ARCSWKMuteVolume.CreateClass();
 							}
+							pMenu.MenuItem.MenuType = CommonLib.ModARCMenuType.Mute;
 
 							CommonLib.ARCSWKMuteVolume muteVolume = pMenu.MenuItem as CommonLib.ARCSWKMuteVolume;
 							swkMutePage.MenuData = muteVolume.SW4MuteData;
@@ -396,12 +397,12 @@ namespace Belvirix.Mars.ControllerWizard {
 							break;
 						}
 					case CommonLib.ModARCMenuType.RoomCombine: {
-							// An existing mute-volume item is reused as it is. The room-combine
-							// menu type is set only on a newly created item.
+							// An existing mute-volume item is reused and takes the room-combine
+							// menu type, as a newly created one does.
 							if( !( pMenu.MenuItem is CommonLib.ARCSWKMuteVolume ) ) {
 								pMenu.MenuItem = CommonLib.ARCSWKMuteVolume.CreateClass();
-								pMenu.MenuItem.MenuType = CommonLib.ModARCMenuType.RoomCombine;
 							}
+							pMenu.MenuItem.MenuType = CommonLib.ModARCMenuType.RoomCombine;
 
 							CommonLib.ARCSWKMuteVolume muteVolume = pMenu.MenuItem as CommonLib.ARCSWKMuteVolume;
 							swkRoomCombinePage.MenuData = muteVolume.SW4MuteData;
