@@ -164,24 +164,35 @@ namespace Tests.Online
             Assert.Equal("Morning", uploaded.presets[0].Name);
         }
 
-        [Fact]
-        public void PullMergesTheUnitsFile()
+        /// <summary>
+        /// A copy of site, changed by change, as the unit's file.
+        /// </summary>
+        private void PutOnUnit(SiteFile site, Action<SiteFile> change)
         {
-            SiteFile site = NewFileFor("Jupiter");
-            // The unit's file: saved by another computer, with a preset and a power-on state of its own.
             string onUnit = Path.Combine(app.Folder, "onUnit.jup");
             ObjectXMLSerializer<SiteFile>.Save(site, onUnit);
             SiteFile unitsFile = ObjectXMLSerializer<SiteFile>.Load(onUnit);
-            unitsFile.presets[4].Name = "Evening";
-            unitsFile.presets[4].setControllerValues(new ushort[] { 190, 2000 }, 2);
-            unitsFile.powerOnState.PowerOnStateType = ePowerOnStateType.Preset;
-            unitsFile.powerOnState.PresetNumber = 5;
+            change(unitsFile);
             ObjectXMLSerializer<SiteFile>.Save(unitsFile, onUnit);
             string zip = Path.Combine(app.Folder, "onUnit.zip");
             ZipFile zipFile = new ZipFile(zip, 6, FileMode.Create);
             zipFile.Add(onUnit);
             zipFile.Close();
             Assert.True(FtpControl.Upload(zip, FtpControl.getRemoteSiteFileURI("127.0.0.1", ConnWizForm.savedUnitFileName), true, null, null));
+        }
+
+        [Fact]
+        public void PullMergesTheUnitsFile()
+        {
+            // The unit's file: saved by another computer, with a preset and a power-on state of its own.
+            PutOnUnit(NewFileFor("Jupiter"), unitsFile =>
+            {
+                unitsFile.presets[4].Name = "Evening";
+                unitsFile.presets[4].setControllerValues(new ushort[] { 190, 2000 }, 2);
+                unitsFile.powerOnState.PowerOnStateType = ePowerOnStateType.Preset;
+                unitsFile.powerOnState.PresetNumber = 5;
+                unitsFile.linkedControllers.NextVirtualControllerNumber = 13002;
+            });
 
             app.BoxAnswer = DialogResult.Yes;       // current data overwritten by the device's
             GoOnline(eGoOnlineMethod.pull);
@@ -191,7 +202,36 @@ namespace Tests.Online
             Assert.Equal(new ushort[] { 190, 2000 }, app.Site.presets[4].presetData);
             Assert.Equal(ePowerOnStateType.Preset, app.Site.powerOnState.PowerOnStateType);
             Assert.Equal(5, app.Site.powerOnState.PresetNumber);
+            Assert.Equal(13002, app.Site.linkedControllers.NextVirtualControllerNumber);
             Assert.Equal("Jupiter (127.0.0.1)", app.Site.siteData.ToString());
+        }
+
+        [Fact]
+        public void PullOfAFileWithoutAPowerOnStateKeepsTheLocalOne()
+        {
+            SiteFile site = NewFileFor("Jupiter");
+            site.powerOnState.PowerOnStateType = ePowerOnStateType.Preset;
+            PutOnUnit(site, unitsFile => unitsFile.powerOnState = null);
+
+            app.BoxAnswer = DialogResult.Yes;
+            GoOnline(eGoOnlineMethod.pull);
+
+            Assert.Equal("&Online - Jupiter (127.0.0.1)", OnlineButton);
+            Assert.Equal(ePowerOnStateType.Preset, app.Site.powerOnState.PowerOnStateType);
+        }
+
+        [Fact]
+        public void PullFromAUnitWithoutAFileKeepsTheLocalOne()
+        {
+            SiteFile site = NewFileFor("Jupiter");
+            site.powerOnState.PowerOnStateType = ePowerOnStateType.Preset;
+            FtpControl.RemoveFile(FtpControl.getRemoteSiteFileURI("127.0.0.1", ConnWizForm.savedUnitFileName));
+
+            app.BoxAnswer = DialogResult.Yes;
+            GoOnline(eGoOnlineMethod.pull);
+
+            Assert.Equal("&Online - Jupiter (127.0.0.1)", OnlineButton);
+            Assert.Equal(ePowerOnStateType.Preset, app.Site.powerOnState.PowerOnStateType);
         }
 
         [Fact]
