@@ -45,23 +45,23 @@ namespace Belvirix.Mars.CommonLib
             if (toggleType == eTogglePageType.mute)
             {
                 // The first entry always carries 65535 and the second 0, for every toggle type.
-                menuItems.Add(new EnumMenuItem("On", 65535));
-                menuItems.Add(new EnumMenuItem("Off", 0));
+                menuItems.Add(new EnumMenuItem("On", ControlNetCom.CN_TRUE));
+                menuItems.Add(new EnumMenuItem("Off", ControlNetCom.CN_FALSE));
             }
             else if (toggleType == eTogglePageType.openCollector)
             {
-                menuItems.Add(new EnumMenuItem("On", 65535));
-                menuItems.Add(new EnumMenuItem("Off", 0));
+                menuItems.Add(new EnumMenuItem("On", ControlNetCom.CN_TRUE));
+                menuItems.Add(new EnumMenuItem("Off", ControlNetCom.CN_FALSE));
             }
             else if (toggleType == eTogglePageType.noiseGenerator)
             {
-                menuItems.Add(new EnumMenuItem("On", 65535));
-                menuItems.Add(new EnumMenuItem("Off", 0));
+                menuItems.Add(new EnumMenuItem("On", ControlNetCom.CN_TRUE));
+                menuItems.Add(new EnumMenuItem("Off", ControlNetCom.CN_FALSE));
             }
             else if (toggleType == eTogglePageType.roomCombine)
             {
-                menuItems.Add(new EnumMenuItem("Combined", 65535));
-                menuItems.Add(new EnumMenuItem("Un-comb", 0));
+                menuItems.Add(new EnumMenuItem("Combined", ControlNetCom.CN_TRUE));
+                menuItems.Add(new EnumMenuItem("Un-comb", ControlNetCom.CN_FALSE));
             }
             // Only this constructor enables wrapping. Deserialised or default-built instances keep
             // whatever menuWrap they are given.
@@ -200,7 +200,7 @@ namespace Belvirix.Mars.CommonLib
         {
             for (int i = 0; i < runningMenuItems.Count; ++i)
             {
-                EnumMenuItem item = (EnumMenuItem)runningMenuItems[i];
+                EnumMenuItem item = runningMenuItems[i];
                 if (controllerValue == item.value)
                 {
                     currItem = i;

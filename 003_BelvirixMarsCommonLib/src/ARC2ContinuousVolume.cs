@@ -106,7 +106,7 @@ namespace Belvirix.Mars.CommonLib
             string s = Controller.getVolumeLevelString(currValue, MinLevel, DisplayDBOff);
             // Maps MinLevel..MaxLevel linearly onto 0..65535. Example: Min -80, Max 0, current -40
             // gives 40 * 819.1875 = 32767.5, which truncates to 32767.
-            ushort mdsVal = (ushort)((float)(currValue - MinLevel) * (65535f / TotalResolution));
+            ushort mdsVal = (ushort)((currValue - MinLevel) * (65535f / TotalResolution));
             return new EnumMenuItem(s, mdsVal);
         }
 
@@ -122,7 +122,7 @@ namespace Belvirix.Mars.CommonLib
         {
             // Each step moves half of Resolution. The default of 2 gives 1.0 per press, and an odd
             // Resolution of 3 gives 1.5.
-            currValue += (float)(Resolution / 2f);
+            currValue += (Resolution / 2f);
             // Both limits are checked. A value already outside them, e.g. from setCurrentItem,
             // snaps into range on the next step in either direction.
             if (currValue > HighLimit)
@@ -131,7 +131,7 @@ namespace Belvirix.Mars.CommonLib
                 currValue = LowLimit;
 
             string s = Controller.getVolumeLevelString(currValue, MinLevel, DisplayDBOff);
-            ushort mdsVal = (ushort)((float)(currValue - MinLevel) * (65535f / TotalResolution));
+            ushort mdsVal = (ushort)((currValue - MinLevel) * (65535f / TotalResolution));
             return new EnumMenuItem(s, mdsVal);
         }
 
@@ -140,14 +140,14 @@ namespace Belvirix.Mars.CommonLib
         /// </summary>
         public EnumMenuItem onDown(bool wrap)
         {
-            currValue -= (float)(Resolution / 2f);
+            currValue -= (Resolution / 2f);
             if (currValue < LowLimit)
                 currValue = LowLimit;
             else if (currValue > HighLimit)
                 currValue = HighLimit;
 
             string s = Controller.getVolumeLevelString(currValue, MinLevel, DisplayDBOff);
-            ushort mdsVal = (ushort)((float)(currValue - MinLevel) * (65535f / TotalResolution));
+            ushort mdsVal = (ushort)((currValue - MinLevel) * (65535f / TotalResolution));
             return new EnumMenuItem(s, mdsVal);
         }
 

@@ -215,9 +215,9 @@ namespace Belvirix.Mars.CommonLib
 		public int getPageStationControllerNumber()
 		{
 			if (this.pushToTalk)
-				return 8101;
+				return HostControl.PAGE_PUSHTOTALK_BASE;
 			
-			return 65535; // NONE 
+			return HostControl.Max_Analog_Value; // NONE 
 		}
 
 		public object Clone()
@@ -589,11 +589,11 @@ namespace Belvirix.Mars.CommonLib
 
 		public static ARCMICSourceSelectMute CreateClass()
 		{
-			ARCMICSourceSelectMute mutePTT = new ARCMICSourceSelectMute();
-			mutePTT.MenuName = "Source Select + Mute";
-			mutePTT.SW4SelectData = ARCSW4Select.CreateClass();
-			mutePTT.MICMuteData = ARCMicMute.CreateClass();
-			return mutePTT;
+			ARCMICSourceSelectMute selectMute = new ARCMICSourceSelectMute();
+			selectMute.MenuName = "Source Select + Mute";
+			selectMute.SW4SelectData = ARCSW4Select.CreateClass();
+			selectMute.MICMuteData = ARCMicMute.CreateClass();
+			return selectMute;
 		}
 
 		public ARCSW4Select SW4SelectData

@@ -113,31 +113,31 @@ namespace Belvirix.Mars.CommonLib
 
         public bool MoveNextEx4eMuteData()
         {
-            bool atLastArc = false;
+            bool moved = false;
 
             // Returns true when the index advanced and false when it was already on the last
             // entry. With 3 entries, the calls go 0→1 (true), 1→2 (true), then false.
             if (arcEx4eDataArrayIndex < ArcEx4eDataArray.Length - 1)
             {
                 ++arcEx4eDataArrayIndex;
-                atLastArc = true;
+                moved = true;
             }
 
-            return atLastArc;
+            return moved;
         }
 
         public bool MovePreviousEx4eMuteData()
         {
-            bool atFirstArc = false;
+            bool moved = false;
 
             // Returns true when the index moved back and false when it was already at 0.
             if (arcEx4eDataArrayIndex > 0)
             {
                 --arcEx4eDataArrayIndex;
-                atFirstArc = true;
+                moved = true;
             }
 
-            return atFirstArc;
+            return moved;
         }
 
         public void ResetArcEx4eDataArrayIndex()
@@ -244,28 +244,28 @@ namespace Belvirix.Mars.CommonLib
         /// </summary>
         public bool MoveNextEx4eSourceSelectData()
         {
-            bool atLastArc = false;
+            bool moved = false;
 
             if (arcEx4eDataArrayIndex < ArcEx4eDataArray.Length - 1)
             {
                 ++arcEx4eDataArrayIndex;
-                atLastArc = true;
+                moved = true;
             }
 
-            return atLastArc;
+            return moved;
         }
 
         public bool MovePreviousEx4eSourceSelectData()
         {
-            bool atFirstArc = false;
+            bool moved = false;
 
             if (arcEx4eDataArrayIndex > 0)
             {
                 --arcEx4eDataArrayIndex;
-                atFirstArc = true;
+                moved = true;
             }
 
-            return atFirstArc;
+            return moved;
         }
 
         public void ResetArcEx4eDataArrayIndex()
@@ -364,28 +364,28 @@ namespace Belvirix.Mars.CommonLib
         /// </summary>
         public bool MoveNextEx4ePresetData()
         {
-            bool atLastArc = false;
+            bool moved = false;
 
             if (arcEx4eDataArrayIndex < ArcEx4eDataArray.Length - 1)
             {
                 ++arcEx4eDataArrayIndex;
-                atLastArc = true;
+                moved = true;
             }
 
-            return atLastArc;
+            return moved;
         }
 
         public bool MovePreviousEx4ePresetData()
         {
-            bool atFirstArc = false;
+            bool moved = false;
 
             if (arcEx4eDataArrayIndex > 0)
             {
                 --arcEx4eDataArrayIndex;
-                atFirstArc = true;
+                moved = true;
             }
 
-            return atFirstArc;
+            return moved;
         }
 
         public void ResetArcEx4eDataArrayIndex()
@@ -485,28 +485,28 @@ namespace Belvirix.Mars.CommonLib
         /// </summary>
         public bool MoveNextEx4ePageStationData()
         {
-            bool atLastArc = false;
+            bool moved = false;
 
             if (arcEx4eDataArrayIndex < ArcEx4eDataArray.Length - 1)
             {
                 ++arcEx4eDataArrayIndex;
-                atLastArc = true;
+                moved = true;
             }
 
-            return atLastArc;
+            return moved;
         }
 
         public bool MovePreviousEx4ePageStationData()
         {
-            bool atFirstArc = false;
+            bool moved = false;
 
             if (arcEx4eDataArrayIndex > 0)
             {
                 --arcEx4eDataArrayIndex;
-                atFirstArc = true;
+                moved = true;
             }
 
-            return atFirstArc;
+            return moved;
         }
 
         public void ResetArcEx4eDataArrayIndex()
@@ -604,28 +604,28 @@ namespace Belvirix.Mars.CommonLib
         /// </summary>
         public bool MoveNextEx4eSelectSetData()
         {
-            bool atLastArc = false;
+            bool moved = false;
 
             if (arcEx4eDataArrayIndex < ArcEx4eDataArray.Length - 1)
             {
                 ++arcEx4eDataArrayIndex;
-                atLastArc = true;
+                moved = true;
             }
 
-            return atLastArc;
+            return moved;
         }
 
         public bool MovePreviousEx4eSelectSetData()
         {
-            bool atFirstArc = false;
+            bool moved = false;
 
             if (arcEx4eDataArrayIndex > 0)
             {
                 --arcEx4eDataArrayIndex;
-                atFirstArc = true;
+                moved = true;
             }
 
-            return atFirstArc;
+            return moved;
         }
 
         public void ResetArcEx4eDataArrayIndex()

@@ -127,7 +127,7 @@ namespace Belvirix.Mars.CommonLib
         /// </summary>
         public ARCMenuItemData MenuItem
         {
-            get { return (ARCMenuItemData)arcData[INDEX_MENUITEM]; }
+            get { return arcData[INDEX_MENUITEM]; }
             set { this.arcData[INDEX_MENUITEM] = value; }
         }
         #endregion
@@ -1102,7 +1102,7 @@ namespace Belvirix.Mars.CommonLib
         [XmlIgnore]
         public ARCMenuItemData MenuItem
         {
-            get { return (ARCMenuItemData)arcData[INDEX_MENUITEM]; }
+            get { return arcData[INDEX_MENUITEM]; }
             set { this.arcData[INDEX_MENUITEM] = value; }
         }
 

@@ -223,9 +223,7 @@ namespace Belvirix.Mars.CommonLib
             /// </summary>
             public int getK1CtrlNetIncrDelta()
             {
-                ushort step;
-                step = Controller.getStepControlNetValue(((HighLimit - LowLimit) / getK1FloatStepCount()), TotalResolution);
-                return step;
+                return Controller.getStepControlNetValue(((HighLimit - LowLimit) / getK1FloatStepCount()), TotalResolution);
             }
 
             /// <summary>

@@ -378,8 +378,8 @@ namespace Belvirix.Mars.CommonLib
         {
             // Reverse of getControlNetValue: divide by counts per dB, then add minLevel. With
             // minLevel -72 and range 84, 56173 / 780.1786 is about 72.0, giving about 0.0 dB.
-            float tmpVal = (float)(cnValue / (0xffff / totalResolution));
-            tmpVal = (float)(tmpVal - (-minLevel));
+            float tmpVal = cnValue / (0xffff / totalResolution);
+            tmpVal = tmpVal - (-minLevel);
             return tmpVal;
         }
         /// <summary>
@@ -452,8 +452,7 @@ namespace Belvirix.Mars.CommonLib
             {
                 // A logicalVal beyond the last position is not clamped; the cast keeps only the
                 // low 16 bits of the product.
-                ushort range = (ushort)(logicalVal * (ushort)(0xffff / (numPositions - 1)));
-                return range;
+                return (ushort)(logicalVal * (ushort)(0xffff / (numPositions - 1)));
             }
         }
         /// <summary>
@@ -465,12 +464,11 @@ namespace Belvirix.Mars.CommonLib
         {
             // With nCount 1 the division yields infinity, which the clamp turns into 0xffff, so
             // every input ends up at position 1.
-            double index = Math.Max(0, Math.Min(0xffff, 0x10000 / (nCount - 1)));
+            double step = Math.Max(0, Math.Min(0xffff, 0x10000 / (nCount - 1)));
 
             nIn = Math.Max(0, Math.Min(0xffff, nIn));
-            double nParticit = (int)((nIn / index) + 0.5);
-            ushort nBr = (ushort)Math.Max(1, Math.Min((int)((ushort)(nCount + 0.5)), ((ushort)nParticit) + 1));
-            return nBr;
+            double nSteps = (int)((nIn / step) + 0.5);
+            return (ushort)Math.Max(1, Math.Min((int)((ushort)(nCount + 0.5)), ((ushort)nSteps) + 1));
         }
 
         /// <summary>
@@ -772,7 +770,7 @@ namespace Belvirix.Mars.CommonLib
             AnalogPotData pot = new AnalogPotData();
             pot.HighLimit = 12.0f;
             pot.LowLimit = -72.0f;
-            pot.MaxCalibration = 0xffff;
+            pot.MaxCalibration = HostControl.Max_Analog_Value;
             pot.MinCalibration = 0;
             pot.Name = controller.Name;
             pot.cClass = controller.cClass;

@@ -511,8 +511,7 @@ namespace Belvirix.Mars.CommonLib
 
 		public void forceEmergencyOff()
 		{
-			int offVal = ControlNetCom.CN_FALSE;
-			sendControllerValue(EMERGENCY_TRIGGER_CONTROLLER_NUMBER, offVal);
+			sendControllerValue(EMERGENCY_TRIGGER_CONTROLLER_NUMBER, ControlNetCom.CN_FALSE);
 		}
 
 		public void setEmergencyTestState(bool state)
@@ -687,7 +686,7 @@ namespace Belvirix.Mars.CommonLib
 
 		public void recallPreset(int preset)
 		{	
-			sendControllerValue(0, preset);
+			sendControllerValue(ControlNetCom.PRESET_CONTROLLER_NUMBER, preset);
 		}
 
 		#endregion
@@ -824,26 +823,26 @@ namespace Belvirix.Mars.CommonLib
 
 			List<NetworkInterface> nicList = new List<NetworkInterface>();
 			
-			foreach (NetworkInterface unPossibleAdapter in useableAdapters)
+			foreach (NetworkInterface adapter in useableAdapters)
 			{
-				if(unPossibleAdapter.NetworkInterfaceType != NetworkInterfaceType.Loopback)
+				if(adapter.NetworkInterfaceType != NetworkInterfaceType.Loopback)
 				{
-					nicList.Add(unPossibleAdapter); 
+					nicList.Add(adapter); 
 				}
 			}
 
 			Dictionary<string, IPInfo> ipTable = new Dictionary<string, IPInfo>();
-			foreach (NetworkInterface unPossibleAdapter in nicList)
+			foreach (NetworkInterface adapter in nicList)
 			{
 				try 
 				{
-					if (unPossibleAdapter.Supports(NetworkInterfaceComponent.IPv4))
+					if (adapter.Supports(NetworkInterfaceComponent.IPv4))
 					{                   
 						IPInfo ipInfo = new IPInfo();
-						IPInterfaceProperties IPConfig = unPossibleAdapter.GetIPProperties();
+						IPInterfaceProperties IPConfig = adapter.GetIPProperties();
 						IPv4InterfaceProperties IPv4Config = IPConfig.GetIPv4Properties();
                     
-						ipInfo.AdapterDescription =  String.Format("{0} - ({1})", unPossibleAdapter.Name, unPossibleAdapter.NetworkInterfaceType.ToString()); 
+						ipInfo.AdapterDescription =  String.Format("{0} - ({1})", adapter.Name, adapter.NetworkInterfaceType.ToString()); 
 						ipInfo.DHCPEnabled = IPv4Config.IsDhcpEnabled;
 
 						// Get Gateway
@@ -873,13 +872,13 @@ namespace Belvirix.Mars.CommonLib
 						}
 
 						// Get Mac Address
-						String MAC = formatMACAddress(unPossibleAdapter.GetPhysicalAddress().ToString());
+						String MAC = formatMACAddress(adapter.GetPhysicalAddress().ToString());
 						// The MAC string is the dictionary key. A second adapter with the same key
 						// makes Add throw; that adapter is logged and left out.
 						ipInfo.MACAddress = MAC;
 
 						// Get Status
-						ipInfo.Status = unPossibleAdapter.OperationalStatus.ToString();
+						ipInfo.Status = adapter.OperationalStatus.ToString();
 
 						// Add to Dictionary
 						ipTable.Add(ipInfo.MACAddress, ipInfo);

@@ -369,7 +369,7 @@ try {
                     // Subitem 0 is the checkbox column, so the seven added subitems take indexes 1
                     // to 7 and index 7 is Number. listView_ItemChecked reads the controller number
                     // from this Tag.
-                    item.SubItems[7].Tag = (int)con.Number;
+                    item.SubItems[7].Tag = con.Number;
                     listView.Items.Add(item);
                 }
             }

@@ -83,7 +83,7 @@ namespace Belvirix.Mars.CommonLib
         protected bool GetScrollR(ref IntPtr min, ref IntPtr max)
         {
             // nBar 1 is the vertical bar and 0 the horizontal one.
-            return GetScrollRange(listBoxControl.Handle, 1, ref min, ref max);
+            return GetScrollRange(listBoxControl.Handle, SB_VERT, ref min, ref max);
         }
 
         protected bool GetScrollRHorz(ref IntPtr min, ref IntPtr max)
@@ -193,7 +193,7 @@ namespace Belvirix.Mars.CommonLib
         /// WNDMETRICS - The GetSystemMetrics function retrieves various system metrics. 
         /// </summary>
         [DllImport("user32.dll", EntryPoint = "GetSystemMetrics")]
-        private static extern int GetSystemMetrics(int abc);
+        private static extern int GetSystemMetrics(int nIndex);
         //http://msdn.microsoft.com/en-us/library/windows/desktop/ms724385(v=vs.85).aspx
         const int SM_CXVSCROLL = 2;
 
@@ -242,7 +242,7 @@ namespace Belvirix.Mars.CommonLib
 
             int  displayHeight = listBoxControl.DisplayRectangle.Height;
             int  itemHeight = listBoxControl.ItemHeight;
-            int tmpResults = (int)((displayHeight - hSC_OFFSET) / itemHeight);
+            int tmpResults = (displayHeight - hSC_OFFSET) / itemHeight;
             int totalItems = maximum - tmpResults + 3;
 
             double mh = totalItems != 0 ? (vScrollBar.Maximum) / totalItems : 0;    
@@ -259,7 +259,7 @@ namespace Belvirix.Mars.CommonLib
             }        
 
 
-            int pos = GetScrollPos(listBoxControl.Handle, 1);
+            int pos = GetScrollPos(listBoxControl.Handle, SB_VERT);
 
             double npos = tmpNumOfActualHops * itemHeight;
             double opos = pos * itemHeight;
@@ -291,7 +291,7 @@ namespace Belvirix.Mars.CommonLib
             info.fMask = SIF_ALL;
             //http://msdn.microsoft.com/en-us/library/windows/desktop/bb787537(v=vs.85).aspx
 
-            if (GetScrollInfo(listBoxControl.Handle, 1, ref info))
+            if (GetScrollInfo(listBoxControl.Handle, SB_VERT, ref info))
             {
                 // max - min - height should equal total
                 vScrollBar.LargeChange = info.nPage;     // page size

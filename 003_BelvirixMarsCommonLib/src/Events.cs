@@ -60,9 +60,9 @@ namespace Belvirix.Mars.CommonLib
 		/// <summary>
 		/// Event does not override Equals, so only this exact instance is removed.
 		/// </summary>
-		public void Remove(Event controller)
+		public void Remove(Event ev)
 		{
-			contArray.Remove(controller);
+			contArray.Remove(ev);
 		}
 
 		public bool RemoveById(int eventID)
@@ -98,9 +98,9 @@ namespace Belvirix.Mars.CommonLib
 			return matchObj;
 		}
 		
-		public void Add(Event newController)
+		public void Add(Event newEvent)
 		{
-			contArray.Add(newController);
+			contArray.Add(newEvent);
 		}
 		#endregion
 

@@ -292,7 +292,7 @@ namespace Belvirix.Mars.CommonLib
             }
 
             // tell the unit to take all events added and download them
-            retVal = (bool)_commitAddEvents();
+            retVal = _commitAddEvents();
 
             return retVal;
         }
@@ -493,7 +493,6 @@ namespace Belvirix.Mars.CommonLib
                     {
                         accessGranted = securityManager.loginUser(login.Password, access);
 
-                        // #6974
                         if (accessGranted == false)
                         {
                             // When the normal password fails, a temporary password tied to the
@@ -1764,7 +1763,7 @@ namespace Belvirix.Mars.CommonLib
                 {
                     powerState = ePowerOnStateType.Preset;
                     nPreset = nConfigVal >> 16;
-                    //bug 10747: - 0 based less by one for this function
+                    //0 based, less by one for this function
                     nPreset = nPreset + 1;
                 }
                 else if ((nConfigVal & DC_LAST_SAVED_STATE) == DC_LAST_SAVED_STATE)
@@ -2929,9 +2928,9 @@ namespace Belvirix.Mars.CommonLib
             {
                 if (controller.cType == eControllerType.arcWeb)
                 {
-                    ARC2Menu arwwb = (ARC2Menu)controller;
+                    ARC2Menu arcWeb = (ARC2Menu)controller;
                     // false: the install check was already done once above.
-                    bRes = downloadARCWeb(arwwb, false);
+                    bRes = downloadARCWeb(arcWeb, false);
                     if (bRes == false)
                         break;
                 }
@@ -3205,7 +3204,7 @@ namespace Belvirix.Mars.CommonLib
 
             AppFolders appFolders = new AppFolders();
 
-            //TFS-3961: added some logging to see if we have problems with the dsp_backup file
+            //Added some logging to see if we have problems with the dsp_backup file
             //for customers who already had 2.0 installed and performed the upgrade to version 2.25
             //are still having connction problems.  If we can't remove the file, let it be known in
             //the log file.  The most likely problem they are having is that their directory rights
@@ -3272,7 +3271,7 @@ namespace Belvirix.Mars.CommonLib
 
             AppFolders appFolders = new AppFolders();
 
-            //TFS-3961: added some logging to see if we have problems with the dsp_backup file
+            //Added some logging to see if we have problems with the dsp_backup file
             //for customers who already had 2.0 installed and performed the upgrade to version 2.25
             //are still having connction problems.  If we can't remove the file, let it be known in
             //the log file.  The most likely problem they are having is that their directory rights
@@ -3337,7 +3336,7 @@ namespace Belvirix.Mars.CommonLib
             fileList.Add("static_event.dat", System.IO.Path.Combine(appFilesMonoPath, "static_event.dat"));
 
             bool fileFound;
-            bool compareboolean;
+            bool bResult;
             // Same rule as the application transfer: a missing remote key is skipped, and the
             // first failed upload throws.
             foreach (KeyValuePair<string, string> pair in fileList)
@@ -3349,10 +3348,10 @@ namespace Belvirix.Mars.CommonLib
                 {
                     Console.WriteLine(srcfile);
                     Console.WriteLine(dstfile);
-                    compareboolean = FtpControl.Upload(srcfile, dstfile, true, null, null);
-                    if (!compareboolean)
+                    bResult = FtpControl.Upload(srcfile, dstfile, true, null, null);
+                    if (!bResult)
                         throw (new Exception(String.Format("Site file information could not be transfered to your device")));
-                    Console.WriteLine(compareboolean);
+                    Console.WriteLine(bResult);
                 }
             }
         }

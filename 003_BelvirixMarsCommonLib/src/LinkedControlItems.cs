@@ -74,9 +74,9 @@ namespace Belvirix.Mars.CommonLib
 
         #endregion
 
-        public void Add(LinkedControlItem newVolumeLevel)
+        public void Add(LinkedControlItem newItem)
         {
-            itemArray.Add(newVolumeLevel);
+            itemArray.Add(newItem);
         }
 
         #region ICloneable Members

@@ -32,7 +32,7 @@ namespace Belvirix.Mars.CommonLib
         {
             return new LinkedControllerGroups()
             {
-                NextVirtualControllerNumber = 13000,
+                NextVirtualControllerNumber = HostControl.VIRTUAL_CONTROLLER_NUM_START,
                 LinkedGroups = new Zones()
             };
         }

@@ -188,22 +188,22 @@ namespace Belvirix.Mars.CommonLib
             {
                 if (cnvBool(ZonesFlags[i], ePresetFlags.Select))
                 {
-                    int num = (int)SELECT_BASE + (i * 2);
+                    int num = SELECT_BASE + (i * 2);
                     list.Add(num);
                 }
                 if (cnvBool(ZonesFlags[i], ePresetFlags.Volume))
                 {
-                    int num = (int)VOLUME_BASE + (i * 100);
+                    int num = VOLUME_BASE + (i * 100);
                     list.Add(num);
                 }
                 if (cnvBool(ZonesFlags[i], ePresetFlags.Mute))
                 {
-                    int num = (int)MUTE_BASE + (i * 100);
+                    int num = MUTE_BASE + (i * 100);
                     list.Add(num);
                 }
                 if (cnvBool(ZonesFlags[i], ePresetFlags.Select2))
                 {
-                    int num = (int)SELECT2_BASE + (i * 2);
+                    int num = SELECT2_BASE + (i * 2);
                     list.Add(num);
                 }
                 if (cnvBool(ZonesFlags[i], ePresetFlags.ZoneMix))
@@ -213,10 +213,10 @@ namespace Belvirix.Mars.CommonLib
                     for (int j = 0; j < 12; j++)
                     {
                         // For zone index 1, ZoneMix adds volumes 6117..6128 and mutes 6317..6328.
-                        int num = (int)ZONEMIX_VOLUME_BASE + (i * 16) + j;
+                        int num = ZONEMIX_VOLUME_BASE + (i * 16) + j;
                         list.Add(num);
 
-                        num = (int)ZONEMIX_MUTE_BASE + (i * 16) + j;
+                        num = ZONEMIX_MUTE_BASE + (i * 16) + j;
                         list.Add(num);
                     }
                 }
@@ -227,7 +227,7 @@ namespace Belvirix.Mars.CommonLib
                     {
                         // Output routes step by 1 per zone and 100 per route. Zone index 1 gives
                         // 2182, 2282, ... 2682.
-                        int num = (int)OUTPUT_ROUTE_BASE + (i) + (j * 100);
+                        int num = OUTPUT_ROUTE_BASE + (i) + (j * 100);
                         list.Add(num);
                     }
                 }

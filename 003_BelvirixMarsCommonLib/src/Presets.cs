@@ -164,9 +164,9 @@ namespace Belvirix.Mars.CommonLib
 			return presetArray.GetEnumerator();
 		}
 
-		public void Add(Preset newController)
+		public void Add(Preset newPreset)
 		{
-			presetArray.Add( (Object)newController );
+			presetArray.Add( (Object)newPreset );
 		}
 
 		#region ICloneable Members

@@ -232,8 +232,7 @@ namespace Belvirix.Mars.CommonLib
             {
                 controlNetVal--;			
             }
-            int count = Controller.getSelectorControlVal(controlNetVal, 9);
-            return count;
+            return Controller.getSelectorControlVal(controlNetVal, 9);
         }
 
         /// <summary>

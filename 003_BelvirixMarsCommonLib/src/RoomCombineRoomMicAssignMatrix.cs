@@ -22,7 +22,7 @@ namespace Belvirix.Mars.CommonLib
         /// rowCount includes the Unassigned row; visibleRowCount counts only room rows.
         /// </summary>
         private int visibleRowCount = 8;
-        private int rowCount = 9;
+        private int rowCount = EightPositionSelector.NumPositions;
         private int columnCount = 8;
         private EightPositionSelector[] _matrixValues;
 
