@@ -524,8 +524,8 @@ namespace Belvirix.Mars.ControllerWizard
 
             // Shown 20 px above the indicator for 5000 ms.
             toolTip.Show(toolTipText, pictureBox, 
-                (int)indRect.Left,
-                (int)indRect.Top - 20, 5000);
+                indRect.Left,
+                indRect.Top - 20, 5000);
         }
 
         /// <summary>

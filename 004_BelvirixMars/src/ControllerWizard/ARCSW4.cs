@@ -1156,7 +1156,7 @@ namespace Belvirix.Mars.ControllerWizard
                 int val = 0;
                 // 65535 means on and 0 means off, the same values getMuteState and the page
                 // columns use.
-                if( bMuteState ) val = 65535;
+                if( bMuteState ) val = ControlNetCom.CN_TRUE;
                 return val;
             }
             private int getEmulationControllerValue( int controllerNumber )
@@ -1189,7 +1189,7 @@ namespace Belvirix.Mars.ControllerWizard
                 {
                     // Only a value of exactly 65535 counts as muted; any other value, or a
                     // controller number of 0 or less, reads as not muted.
-                    state = ( getEmulationControllerValue(cn) == 65535 );
+                    state = ( getEmulationControllerValue(cn) == ControlNetCom.CN_TRUE );
                 }
                 return state;
             }

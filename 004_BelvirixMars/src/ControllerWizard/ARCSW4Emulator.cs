@@ -142,14 +142,14 @@ namespace Belvirix.Mars.ControllerWizard
 				if(presetData.EnableOffPresets)
 				{
 					presetData.setButtonState(button, !presetData.getButtonState(button)); 
-					int bt = button; 
+					int recallIndex = button; 
 					if(!presetData.getButtonState(button))
 					{
 						// A button turning off recalls the preset four slots later; for example,
 						// turning button 2 off recalls PresetItems[6].
-						bt += 4; 
+						recallIndex += 4; 
 					}
-					recallPreset(bt); 
+					recallPreset(recallIndex); 
 				}
 
 				else
@@ -239,7 +239,7 @@ namespace Belvirix.Mars.ControllerWizard
 			int retVal = 0; 
 			if(bMuteState)
 			{
-				retVal = 65535;				
+				retVal = ControlNetCom.CN_TRUE;				
 			}
 
 			return retVal; 
@@ -254,7 +254,7 @@ namespace Belvirix.Mars.ControllerWizard
 				int value = ctrlNet.getControllerValue(controlNetNumber); 
 				// Only exactly 65535 counts as muted. Any other value reads as unmuted, as does a
 				// button with no controller number above 0.
-				bRet = (value == 65535); 
+				bRet = (value == ControlNetCom.CN_TRUE); 
 			}
 
 			return bRet; 

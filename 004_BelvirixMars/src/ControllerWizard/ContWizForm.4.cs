@@ -461,7 +461,7 @@ namespace Belvirix.Mars.ControllerWizard
 			// Kept for the rest of the form as the page now on screen.
 			currentPage = (WizardPageBase)sender;
 			
-			bool btn = false;
+			bool bFinish = false;
 
 			// The controller selector is reset to its add state every time it is shown, including
 			// when it is reached by Back.
@@ -470,7 +470,7 @@ namespace Belvirix.Mars.ControllerWizard
 
 			// Pages on which the cancel button reads Finish. A new final page of a controller flow
 			// must be added here, or it will show Cancel instead.
-			WizardPageBase[] btns = { wizardSelectControllerExPage, 
+			WizardPageBase[] finishPages = { wizardSelectControllerExPage, 
 									  wizardSelectARC2PreferencesPage, wizardSelectARC2DownloadPage,
 									  wizardAnalogPotCalibrationPage, wizardAnalogSwitchLogicPage,
 									  wizardEmergencyOutputVolumesPage, wizardEmergencyMuteTestPage,
@@ -489,18 +489,18 @@ namespace Belvirix.Mars.ControllerWizard
 									  micSourceSelectPTTPage, micPresetPage, micPresetPTTPage,
 									  micPageStationPage, micPageStationPTTPage, micRoomCombinePage, 
 									  micRoomCombinePTTPage, micPreferencePage, micProgramPage };
-			foreach( WizardPageBase page in btns )
+			foreach( WizardPageBase page in finishPages )
 		    { 
                 
 				if (page.Equals(sender))
 				{
-					btn = true;
+					bFinish = true;
 					break;
 				}
 			}
 					  
 			// The ampersand makes F or C the access key of the button.
-			if ( btn )
+			if ( bFinish )
 				this.wizardControl.CancelText = "&Finish";
 			else
 				this.wizardControl.CancelText = "&Cancel";

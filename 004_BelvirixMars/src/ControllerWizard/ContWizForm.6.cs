@@ -29,7 +29,7 @@ namespace Belvirix.Mars.ControllerWizard
 			// The cast runs before any sender check. This handler therefore throws
 			// InvalidCastException whenever the selected controller is not an ARCSW4Menu, whatever
 			// page raised the event.
-			ARCSW4Menu fff = (ARCSW4Menu)this.selectedARCController;
+			ARCSW4Menu pMenu = (ARCSW4Menu)this.selectedARCController;
 
 			//
 			//  Send controller wizard selection page
@@ -45,19 +45,19 @@ namespace Belvirix.Mars.ControllerWizard
 				//
 				// Pass the expander count to the main page
 				//
-				this.sw4MainPage.ArcEx4eCount = fff.ArcEx4eCount;
+				this.sw4MainPage.ArcEx4eCount = pMenu.ArcEx4eCount;
 
 				//
 				// Setup ARC-SW4 Main Page
 				// 
 				this.sw4MainPage.SetPageType(eARCType.SW4, "ARC-SW4e");
-				this.sw4MainPage.ARCName = fff.ARCName;
-				this.sw4MainPage.Address = fff.ARCAddress;
+				this.sw4MainPage.ARCName = pMenu.ARCName;
+				this.sw4MainPage.Address = pMenu.ARCAddress;
 
 				//
 				// Setup ARC-SW4 Configuration Page
 				// 
-				this.sw4ConfigPage.ArcEx4eCount=fff.ArcEx4eCount;
+				this.sw4ConfigPage.ArcEx4eCount=pMenu.ArcEx4eCount;
 				// The controls are reset first, so a newly created controller starts blank. Only
 				// Edit mode then restores the stored menu type.
 				this.sw4ConfigPage.ResetControls();
@@ -69,7 +69,7 @@ namespace Belvirix.Mars.ControllerWizard
 				//
 				// Setup ARC-SW4 Mute Page
 				//
-				this.sw4MutePage.ArcEx4eCount = fff.ArcEx4eCount;
+				this.sw4MutePage.ArcEx4eCount = pMenu.ArcEx4eCount;
 				// The gang index is reset on each entry, so a second pass through the wizard
 				// starts from the first gang again.
 				this.sw4MutePage.ResetModularArcActiveGangIndex();
@@ -78,40 +78,40 @@ namespace Belvirix.Mars.ControllerWizard
 				//
 				// Setup ARC-SW4 Source Select Page
 				//
-				this.sw4SelectPage.ArcEx4eCount = fff.ArcEx4eCount;
+				this.sw4SelectPage.ArcEx4eCount = pMenu.ArcEx4eCount;
 				this.sw4SelectPage.ResetModularArcActiveGangIndex();
 				this.sw4SelectPage.ArcType = eARCType.SW4;
 
 				//
 				// Setup ARC-SW4 Preset Pages
 				//
-				this.sw4PresetPage.ArcEx4eCount = fff.ArcEx4eCount;
+				this.sw4PresetPage.ArcEx4eCount = pMenu.ArcEx4eCount;
 				this.sw4PresetPage.ResetModularArcActiveGangIndex();
 				this.sw4PresetPage.ArcType = eARCType.SW4;
 
 				//
 				// Setup ARC-SW4 Page Station
 				//
-				this.sw4PageStationPage.ArcEx4eCount = fff.ArcEx4eCount;
+				this.sw4PageStationPage.ArcEx4eCount = pMenu.ArcEx4eCount;
 				this.sw4PageStationPage.ResetModularArcActiveGangIndex();
 				this.sw4PageStationPage.ArcType = eARCType.SW4;
 
 				//
 				// Setup ARC-SW4 Room Combine
 				//
-				this.sw4RoomCombinePage.ArcEx4eCount=fff.ArcEx4eCount;
+				this.sw4RoomCombinePage.ArcEx4eCount=pMenu.ArcEx4eCount;
 
 				//
 				// Setup ARC-SW4 User Preferences
 				//
-				this.sw4PreferencePage.ArcEx4eCount=fff.ArcEx4eCount;
+				this.sw4PreferencePage.ArcEx4eCount=pMenu.ArcEx4eCount;
 				this.sw4PreferencePage.SetPageType(eARCType.SW4, "ARC-SW4e");
 				this.sw4PreferencePage.MenuData = ((ARCSW4Menu)this.selectedARCController).Preferences;
 
 				//
 				// Setup ARC-SW4 Program Page
 				//
-				this.sw4ProgramPage.ArcEx4eCount=fff.ArcEx4eCount;
+				this.sw4ProgramPage.ArcEx4eCount=pMenu.ArcEx4eCount;
 				this.sw4ProgramPage.SetPageType(eARCType.SW4, "ARC-SW4e");
 
 
@@ -138,8 +138,8 @@ namespace Belvirix.Mars.ControllerWizard
 			{
 				// Only name and address are copied back. Routing onward relies on e.Step as passed
 				// in.
-				fff.ARCName = this.sw4MainPage.ARCName;
-				fff.ARCAddress = this.sw4MainPage.Address;
+				pMenu.ARCName = this.sw4MainPage.ARCName;
+				pMenu.ARCAddress = this.sw4MainPage.Address;
 				return;
 			}
 
@@ -151,7 +151,7 @@ namespace Belvirix.Mars.ControllerWizard
 				//
 				// Read current controller configuration
 				//
-				ARCMenuItemData dddd = ((ARCSW4Menu)this.selectedARCController).MenuItem;
+				ARCMenuItemData pMI = ((ARCSW4Menu)this.selectedARCController).MenuItem;
 
 				//
 				// Need to change menu type
@@ -162,59 +162,59 @@ namespace Belvirix.Mars.ControllerWizard
 						// An existing menu item of the matching type is kept, so its data survives
 						// when the same type is chosen again. Any other type is replaced, and the
 						// previous menu's data is dropped.
-						if(!(fff.MenuItem is ArcSW4eMuteVolume))
+						if(!(pMenu.MenuItem is ArcSW4eMuteVolume))
 						{
-							fff.MenuItem = ArcSW4eMuteVolume.CreateClass(fff.ArcEx4eCount);
+							pMenu.MenuItem = ArcSW4eMuteVolume.CreateClass(pMenu.ArcEx4eCount);
 						}
 						this.sw4MutePage.ArcType = eARCType.SW4;
-						((ArcSW4eMuteVolume)fff.MenuItem).ResetArcEx4eDataArrayIndex();
-						this.sw4MutePage.MenuData =((ArcSW4eMuteVolume)fff.MenuItem).GetCurrentEx4eMuteData();
+						((ArcSW4eMuteVolume)pMenu.MenuItem).ResetArcEx4eDataArrayIndex();
+						this.sw4MutePage.MenuData =((ArcSW4eMuteVolume)pMenu.MenuItem).GetCurrentEx4eMuteData();
 						e.Step = this.sw4MutePage.Index-e.CurrentPage.Index;
 						break;
 
 					case ModARCMenuType.SourceSelectVolume:
-						if(!(fff.MenuItem is ArcSW4eSourceSelectVolume))
+						if(!(pMenu.MenuItem is ArcSW4eSourceSelectVolume))
 						{
-							fff.MenuItem = ArcSW4eSourceSelectVolume.CreateClass(fff.ArcEx4eCount);
+							pMenu.MenuItem = ArcSW4eSourceSelectVolume.CreateClass(pMenu.ArcEx4eCount);
 						}
 						this.sw4SelectPage.ArcType = eARCType.SW4;
-						((ArcSW4eSourceSelectVolume)fff.MenuItem).ResetArcEx4eDataArrayIndex();
-						this.sw4SelectPage.MenuData =((ArcSW4eSourceSelectVolume)fff.MenuItem).GetCurrentEx4eSourceSelectData();
+						((ArcSW4eSourceSelectVolume)pMenu.MenuItem).ResetArcEx4eDataArrayIndex();
+						this.sw4SelectPage.MenuData =((ArcSW4eSourceSelectVolume)pMenu.MenuItem).GetCurrentEx4eSourceSelectData();
 						e.Step = this.sw4SelectPage.Index-e.CurrentPage.Index;
 						break;
 
 					case ModARCMenuType.PresetVolume:
-						if(!(fff.MenuItem is ArcSW4ePresetVolume))
+						if(!(pMenu.MenuItem is ArcSW4ePresetVolume))
 						{
-							fff.MenuItem = ArcSW4ePresetVolume.CreateClass(fff.ArcEx4eCount);
+							pMenu.MenuItem = ArcSW4ePresetVolume.CreateClass(pMenu.ArcEx4eCount);
 						}
 						this.sw4PresetPage.ArcType = eARCType.SW4;
-						((ArcSW4ePresetVolume)fff.MenuItem).ResetArcEx4eDataArrayIndex();
-						this.sw4PresetPage.MenuData =((ArcSW4ePresetVolume)fff.MenuItem).GetCurrentEx4ePresetData();
+						((ArcSW4ePresetVolume)pMenu.MenuItem).ResetArcEx4eDataArrayIndex();
+						this.sw4PresetPage.MenuData =((ArcSW4ePresetVolume)pMenu.MenuItem).GetCurrentEx4ePresetData();
 						e.Step = this.sw4PresetPage.Index-e.CurrentPage.Index;
 						break;
 
 					case ModARCMenuType.PageStationVolume:
-						if(!(fff.MenuItem is ArcSW4ePageStationVolume))
+						if(!(pMenu.MenuItem is ArcSW4ePageStationVolume))
 						{
-							fff.MenuItem = ArcSW4ePageStationVolume.CreateClass(fff.ArcEx4eCount);
+							pMenu.MenuItem = ArcSW4ePageStationVolume.CreateClass(pMenu.ArcEx4eCount);
 						}
 						this.sw4PageStationPage.ArcType = eARCType.SW4;
-						((ArcSW4ePageStationVolume)fff.MenuItem).ResetArcEx4eDataArrayIndex();
-						this.sw4PageStationPage.MenuData =((ArcSW4ePageStationVolume)fff.MenuItem).GetCurrentEx4ePageStationData();
+						((ArcSW4ePageStationVolume)pMenu.MenuItem).ResetArcEx4eDataArrayIndex();
+						this.sw4PageStationPage.MenuData =((ArcSW4ePageStationVolume)pMenu.MenuItem).GetCurrentEx4ePageStationData();
 						e.Step = this.sw4PageStationPage.Index-e.CurrentPage.Index;
 						break;
 
 					case ModARCMenuType.MuteVolumeCombine:
-						if(!(dddd is ARCSW4Mute))
+						if(!(pMI is ARCSW4Mute))
 						{
-							dddd = ARCSW4Mute.CreateClass();
+							pMI = ARCSW4Mute.CreateClass();
 						}
-						// When dddd is the controller's current ARCSW4Mute, it is the same object,
+						// When pMI is the controller's current ARCSW4Mute, it is the same object,
 						// so setting MenuType changes the stored item. A new object is held only
 						// by the page until the Room Combine page's Next stores it into MenuItem.
-						dddd.MenuType = ModARCMenuType.MuteVolumeCombine;
-						this.sw4RoomCombinePage.MenuData = (ARCSW4Mute)dddd;
+						pMI.MenuType = ModARCMenuType.MuteVolumeCombine;
+						this.sw4RoomCombinePage.MenuData = (ARCSW4Mute)pMI;
 						e.Step = this.sw4RoomCombinePage.Index-e.CurrentPage.Index;
 
 						break;
@@ -237,23 +237,23 @@ namespace Belvirix.Mars.ControllerWizard
 			//
 			if(sender.Equals(this.sw4MutePage))
 			{
-				((ArcSW4eMuteVolume)fff.MenuItem).StoreCurrentEx4eMuteData(this.sw4MutePage.MenuData);
+				((ArcSW4eMuteVolume)pMenu.MenuItem).StoreCurrentEx4eMuteData(this.sw4MutePage.MenuData);
 
 				//
 				// if more menu,loop show the page
 				//
-				bool boM=((ArcSW4eMuteVolume)fff.MenuItem).MoveNextEx4eMuteData();
+				bool moveNext=((ArcSW4eMuteVolume)pMenu.MenuItem).MoveNextEx4eMuteData();
 
 				// MoveNext returns true while another expander entry remains. Each true result
 				// loops back to this page, and the final false result leaves for preferences.
-				if(boM==true)
+				if(moveNext==true)
 				{
 
 					this.sw4MutePage.ArcType = eARCType.SW4;
 					// The gang index advances once per loop. It was reset when the wizard entered
 					// this flow, so the first expander starts from the reset value.
-					this.sw4MutePage.ModularArcActiveGangIndex = fff.GetNextActiveGangIndex();
-					this.sw4MutePage.MenuData = ((ArcSW4eMuteVolume)fff.MenuItem).GetCurrentEx4eMuteData();
+					this.sw4MutePage.ModularArcActiveGangIndex = pMenu.GetNextActiveGangIndex();
+					this.sw4MutePage.MenuData = ((ArcSW4eMuteVolume)pMenu.MenuItem).GetCurrentEx4eMuteData();
 					// This page is also the current page here, so the step is 0 and the same page
 					// is shown again with the next expander's data.
 					e.Step = this.sw4MutePage.Index-e.CurrentPage.Index;
@@ -276,22 +276,22 @@ namespace Belvirix.Mars.ControllerWizard
                 // The zone is read before the data is stored, and it is copied into the next
                 // entry's data. This way each following expander opens with the zone chosen on the
                 // previous one, replacing whatever that entry held.
-                Zone temp_di = this.sw4SelectPage.MenuData.Parameter;
-				((ArcSW4eSourceSelectVolume)fff.MenuItem).StoreCurrentEx4eSourceSelectData(this.sw4SelectPage.MenuData);
+                Zone param = this.sw4SelectPage.MenuData.Parameter;
+				((ArcSW4eSourceSelectVolume)pMenu.MenuItem).StoreCurrentEx4eSourceSelectData(this.sw4SelectPage.MenuData);
 
 				//
 				// if more menu,loop show the page
 				//
-				bool boM=((ArcSW4eSourceSelectVolume)fff.MenuItem).MoveNextEx4eSourceSelectData();
+				bool moveNext=((ArcSW4eSourceSelectVolume)pMenu.MenuItem).MoveNextEx4eSourceSelectData();
 
-				if(boM==true)
+				if(moveNext==true)
 				{
 
 					this.sw4SelectPage.ArcType = eARCType.SW4;
-					this.sw4SelectPage.ModularArcActiveGangIndex = fff.GetNextActiveGangIndex();
+					this.sw4SelectPage.ModularArcActiveGangIndex = pMenu.GetNextActiveGangIndex();
 
-                    ARCSW4Select currentSelect = ((ArcSW4eSourceSelectVolume)fff.MenuItem).GetCurrentEx4eSourceSelectData();
-                    currentSelect.Parameter = temp_di;
+                    ARCSW4Select currentSelect = ((ArcSW4eSourceSelectVolume)pMenu.MenuItem).GetCurrentEx4eSourceSelectData();
+                    currentSelect.Parameter = param;
                     this.sw4SelectPage.MenuData = currentSelect;
 
 					e.Step = this.sw4SelectPage.Index-e.CurrentPage.Index;
@@ -316,17 +316,17 @@ namespace Belvirix.Mars.ControllerWizard
 				bool currentEnableRadioButtonMode = this.sw4PresetPage.MenuData.EnableRadioButtonMode;
 				bool currentEnableOffPresets = this.sw4PresetPage.MenuData.EnableOffPresets;
 				
-				((ArcSW4ePresetVolume)fff.MenuItem).StoreCurrentEx4ePresetData(this.sw4PresetPage.MenuData);
+				((ArcSW4ePresetVolume)pMenu.MenuItem).StoreCurrentEx4ePresetData(this.sw4PresetPage.MenuData);
 				//
 				// if more menu,loop show the page
 				//
-				bool boM=((ArcSW4ePresetVolume)fff.MenuItem).MoveNextEx4ePresetData();
+				bool moveNext=((ArcSW4ePresetVolume)pMenu.MenuItem).MoveNextEx4ePresetData();
 
-				if(boM==true)
+				if(moveNext==true)
 				{
 					this.sw4PresetPage.ArcType = eARCType.SW4;
-					this.sw4PresetPage.ModularArcActiveGangIndex = fff.GetNextActiveGangIndex();
-					ARCSW4Preset sw4Preset = ((ArcSW4ePresetVolume)fff.MenuItem).GetCurrentEx4ePresetData();	
+					this.sw4PresetPage.ModularArcActiveGangIndex = pMenu.GetNextActiveGangIndex();
+					ARCSW4Preset sw4Preset = ((ArcSW4ePresetVolume)pMenu.MenuItem).GetCurrentEx4ePresetData();	
 					sw4Preset.EnableRadioButtonMode = currentEnableRadioButtonMode;
 					sw4Preset.EnableOffPresets = currentEnableOffPresets;
 					this.sw4PresetPage.MenuData = sw4Preset;
@@ -346,18 +346,18 @@ namespace Belvirix.Mars.ControllerWizard
 			//
 			if(sender.Equals(this.sw4PageStationPage))
 			{
-				((ArcSW4ePageStationVolume)fff.MenuItem).StoreCurrentEx4ePageStationData(this.sw4PageStationPage.MenuData);
+				((ArcSW4ePageStationVolume)pMenu.MenuItem).StoreCurrentEx4ePageStationData(this.sw4PageStationPage.MenuData);
 
 				//
 				// if more menu,loop show the page
 				//
-				bool boM=((ArcSW4ePageStationVolume)fff.MenuItem).MoveNextEx4ePageStationData();
+				bool moveNext=((ArcSW4ePageStationVolume)pMenu.MenuItem).MoveNextEx4ePageStationData();
 
-				if(boM==true)
+				if(moveNext==true)
 				{
 					this.sw4PageStationPage.ArcType = eARCType.SW4;
-					this.sw4PageStationPage.ModularArcActiveGangIndex = fff.GetNextActiveGangIndex();
-					this.sw4PageStationPage.MenuData = ((ArcSW4ePageStationVolume)fff.MenuItem).GetCurrentEx4ePageStationData();
+					this.sw4PageStationPage.ModularArcActiveGangIndex = pMenu.GetNextActiveGangIndex();
+					this.sw4PageStationPage.MenuData = ((ArcSW4ePageStationVolume)pMenu.MenuItem).GetCurrentEx4ePageStationData();
 					e.Step = this.sw4PageStationPage.Index-e.CurrentPage.Index;
 					return;
 				}
@@ -408,7 +408,7 @@ namespace Belvirix.Mars.ControllerWizard
 		{
 			// The cast runs before any sender check. This handler requires an ARCSWKMenu and
 			// throws InvalidCastException for any other controller.
-			ARCSWKMenu fff = (ARCSWKMenu)this.selectedARCController;
+			ARCSWKMenu pMenu = (ARCSWKMenu)this.selectedARCController;
             
 			//
 			//  Send controller wizard selection page
@@ -425,8 +425,8 @@ namespace Belvirix.Mars.ControllerWizard
 				// Setup ARC-SWK Main Page
 				//
 				this.swkMainPage.SetPageType(eARCType.SWK, "ARC-SWK");
-				this.swkMainPage.ARCName = fff.ARCName;
-				this.swkMainPage.Address = fff.ARCAddress;
+				this.swkMainPage.ARCName = pMenu.ARCName;
+				this.swkMainPage.Address = pMenu.ARCAddress;
 
 				//
 				// Setup ARC-SWK Configuration Page
@@ -471,7 +471,7 @@ namespace Belvirix.Mars.ControllerWizard
 				// Setup ARC-SWK User Preferences
 				//
 				this.swkPreferencePage.SetPageType(eARCType.SWK, "ARC-SWK");
-				this.swkPreferencePage.MenuData = fff.Preferences;
+				this.swkPreferencePage.MenuData = pMenu.Preferences;
 
 				//
 				// Setup ARC-SWK Program Page
@@ -505,8 +505,8 @@ namespace Belvirix.Mars.ControllerWizard
 			//
 			if(sender.Equals(this.swkMainPage))
 			{
-				fff.ARCName = this.swkMainPage.ARCName;
-				fff.ARCAddress = this.swkMainPage.Address;
+				pMenu.ARCName = this.swkMainPage.ARCName;
+				pMenu.ARCAddress = this.swkMainPage.Address;
 				return;
 			}
 
@@ -521,62 +521,62 @@ namespace Belvirix.Mars.ControllerWizard
 				switch(this.swkConfigPage.GetSelectedMenu())
 				{
 					case ModARCMenuType.MuteVolume:
-						if(!(fff.MenuItem is ARCSWKMuteVolume))
+						if(!(pMenu.MenuItem is ARCSWKMuteVolume))
 						{
-							fff.MenuItem = ARCSWKMuteVolume.CreateClass();
+							pMenu.MenuItem = ARCSWKMuteVolume.CreateClass();
 						}
-						fff.MenuItem.MenuType = ModARCMenuType.MuteVolume;
-						ARCSWKMuteVolume temp = fff.MenuItem as ARCSWKMuteVolume;
+						pMenu.MenuItem.MenuType = ModARCMenuType.MuteVolume;
+						ARCSWKMuteVolume temp = pMenu.MenuItem as ARCSWKMuteVolume;
 						this.swkMutePage.MenuData = temp.SW4MuteData;
 						e.Step = this.swkMutePage.Index-e.CurrentPage.Index;
 						break;
 
 					case ModARCMenuType.SourceSelectVolume:
-						if(!(fff.MenuItem is ARCSWKSourceSelectVolume))
+						if(!(pMenu.MenuItem is ARCSWKSourceSelectVolume))
 						{
-							fff.MenuItem = ARCSWKSourceSelectVolume.CreateClass();
+							pMenu.MenuItem = ARCSWKSourceSelectVolume.CreateClass();
 						}				
-						ARCSWKSourceSelectVolume sswk = fff.MenuItem as ARCSWKSourceSelectVolume;
-						this.swkSourceSelectPage.MenuData = sswk.SelectData;
+						ARCSWKSourceSelectVolume sourceSelectVolume = pMenu.MenuItem as ARCSWKSourceSelectVolume;
+						this.swkSourceSelectPage.MenuData = sourceSelectVolume.SelectData;
 						e.Step = this.swkSourceSelectPage.Index-e.CurrentPage.Index;
 						break;
 
 					case ModARCMenuType.SelectSet:
-						if(!(fff.MenuItem is ARCSWKSelectSet))
+						if(!(pMenu.MenuItem is ARCSWKSelectSet))
 						{
-							fff.MenuItem = ARCSWKSelectSet.CreateClass();
+							pMenu.MenuItem = ARCSWKSelectSet.CreateClass();
 						}
-						this.swkSelectSetPage.MenuData = (ARCSWKSelectSet)fff.MenuItem;
+						this.swkSelectSetPage.MenuData = (ARCSWKSelectSet)pMenu.MenuItem;
 						e.Step = this.swkSelectSetPage.Index-e.CurrentPage.Index;
 						break;
 
 					case ModARCMenuType.PresetVolume:
-						if(!(fff.MenuItem is ARCSWKPresetVolume))
+						if(!(pMenu.MenuItem is ARCSWKPresetVolume))
 						{
-							fff.MenuItem = ARCSWKPresetVolume.CreateClass();
+							pMenu.MenuItem = ARCSWKPresetVolume.CreateClass();
 						}
-						ARCSWKPresetVolume sswkpv = fff.MenuItem as ARCSWKPresetVolume;
-						this.swkPresetPage.MenuData = sswkpv.SW4PresetData;
+						ARCSWKPresetVolume presetVolume = pMenu.MenuItem as ARCSWKPresetVolume;
+						this.swkPresetPage.MenuData = presetVolume.SW4PresetData;
 						e.Step = this.swkPresetPage.Index-e.CurrentPage.Index;
 						break;
 
 					case ModARCMenuType.PageStationVolume:
-						if(!(fff.MenuItem is ARCSWKPageStationVolume))
+						if(!(pMenu.MenuItem is ARCSWKPageStationVolume))
 						{
-							fff.MenuItem = ARCSWKPageStationVolume.CreateClass();
+							pMenu.MenuItem = ARCSWKPageStationVolume.CreateClass();
 						}
-						ARCSWKPageStationVolume sswkPso = fff.MenuItem as ARCSWKPageStationVolume;
-						this.swkPageStationPage.MenuData = sswkPso.SW4PageStationData;
+						ARCSWKPageStationVolume psVolume = pMenu.MenuItem as ARCSWKPageStationVolume;
+						this.swkPageStationPage.MenuData = psVolume.SW4PageStationData;
 						e.Step = this.swkPageStationPage.Index-e.CurrentPage.Index;
 						break;
 
 					case ModARCMenuType.MuteVolumeCombine:
-						if(!(fff.MenuItem is ARCSWKMuteVolume))
+						if(!(pMenu.MenuItem is ARCSWKMuteVolume))
 						{
-							fff.MenuItem = ARCSWKMuteVolume.CreateClass();
+							pMenu.MenuItem = ARCSWKMuteVolume.CreateClass();
 						}
-						fff.MenuItem.MenuType = ModARCMenuType.MuteVolumeCombine;
-						ARCSWKMuteVolume swkMuteVolumeTemp = fff.MenuItem as ARCSWKMuteVolume;
+						pMenu.MenuItem.MenuType = ModARCMenuType.MuteVolumeCombine;
+						ARCSWKMuteVolume swkMuteVolumeTemp = pMenu.MenuItem as ARCSWKMuteVolume;
 						this.swkRoomCombinePage.MenuData = swkMuteVolumeTemp.SW4MuteData;
 						e.Step = this.swkRoomCombinePage.Index-e.CurrentPage.Index;
 						break;
@@ -602,11 +602,11 @@ namespace Belvirix.Mars.ControllerWizard
 				// Mute data is saved first and its K1 configuration is handed to the volume page.
 				// A mute choice therefore always takes two pages before preferences.
 				ARCSW4Mute temp = this.swkMutePage.MenuData;
-				ARCSWKMuteVolume fff1 = (ARCSWKMuteVolume) fff.MenuItem;
-				fff1.SW4MuteData = temp;
-				fff.MenuItem = fff1;
+				ARCSWKMuteVolume muteVolume = (ARCSWKMuteVolume) pMenu.MenuItem;
+				muteVolume.SW4MuteData = temp;
+				pMenu.MenuItem = muteVolume;
 
-				this.swkMuteVolumePage.MenuData = fff1.K1ConfigData;
+				this.swkMuteVolumePage.MenuData = muteVolume.K1ConfigData;
 
 				e.Step = this.swkMuteVolumePage.Index - e.CurrentPage.Index;
 				return;
@@ -617,9 +617,9 @@ namespace Belvirix.Mars.ControllerWizard
 			//
 			if(sender.Equals(this.swkMuteVolumePage))
 			{
-				ARCSWKMuteVolume fff1 = (ARCSWKMuteVolume) fff.MenuItem;
-				fff1.K1ConfigData = this.swkMuteVolumePage.MenuData;
-				fff.MenuItem = fff1;
+				ARCSWKMuteVolume muteVolume = (ARCSWKMuteVolume) pMenu.MenuItem;
+				muteVolume.K1ConfigData = this.swkMuteVolumePage.MenuData;
+				pMenu.MenuItem = muteVolume;
 				e.Step = this.swkPreferencePage.Index-e.CurrentPage.Index;
 				return;
 			}
@@ -632,11 +632,11 @@ namespace Belvirix.Mars.ControllerWizard
 				// Room combine uses the same ARCSWKMuteVolume item as mute and follows the same
 				// two-page sequence through its own volume page.
 				ARCSW4Mute temp = this.swkRoomCombinePage.MenuData;
-				ARCSWKMuteVolume fff1 = (ARCSWKMuteVolume)fff.MenuItem;
-				fff1.SW4MuteData = temp;
-				fff.MenuItem = fff1;
+				ARCSWKMuteVolume muteVolume = (ARCSWKMuteVolume)pMenu.MenuItem;
+				muteVolume.SW4MuteData = temp;
+				pMenu.MenuItem = muteVolume;
 
-				this.swkRoomCombineVolumePage.MenuData = fff1.K1ConfigData;
+				this.swkRoomCombineVolumePage.MenuData = muteVolume.K1ConfigData;
 
 				e.Step = this.swkRoomCombineVolumePage.Index - e.CurrentPage.Index;
 				return;
@@ -647,9 +647,9 @@ namespace Belvirix.Mars.ControllerWizard
 			//
 			if(sender.Equals(this.swkRoomCombineVolumePage))
 			{
-				ARCSWKMuteVolume fff1 = (ARCSWKMuteVolume)fff.MenuItem;
-				fff1.K1ConfigData = this.swkRoomCombineVolumePage.MenuData;
-				fff.MenuItem = fff1;
+				ARCSWKMuteVolume muteVolume = (ARCSWKMuteVolume)pMenu.MenuItem;
+				muteVolume.K1ConfigData = this.swkRoomCombineVolumePage.MenuData;
+				pMenu.MenuItem = muteVolume;
 
 				e.Step = this.swkPreferencePage.Index-e.CurrentPage.Index;
 				return;
@@ -661,22 +661,22 @@ namespace Belvirix.Mars.ControllerWizard
 			if(sender.Equals(this.swkSourceSelectPage))
 			{
 				ARCSW4Select temp = this.swkSourceSelectPage.MenuData;
-				ARCSWKSourceSelectVolume fff1 = (fff.MenuItem as ARCSWKSourceSelectVolume);
-				fff1.SelectData = temp;
-				fff.MenuItem = fff1;
+				ARCSWKSourceSelectVolume sourceSelectVolume = (pMenu.MenuItem as ARCSWKSourceSelectVolume);
+				sourceSelectVolume.SelectData = temp;
+				pMenu.MenuItem = sourceSelectVolume;
 
                 // Knob A is filled automatically only while its controller number is 0 and the
                 // chosen parameter is a Zone. A null result from FindCompatibleZone leaves the
                 // knob unchanged.
-                if (fff1.K1ConfigData.KnobA.ControlParameter.ControllerNumber == 0 && temp.Parameter as Zone != null)
+                if (sourceSelectVolume.K1ConfigData.KnobA.ControlParameter.ControllerNumber == 0 && temp.Parameter as Zone != null)
                 {
-                    Zone di = this.siteFile.zoneData.FindCompatibleZone( temp.Parameter, eZoneControlType.Gain);
-                    if (di != null)
+                    Zone param = this.siteFile.zoneData.FindCompatibleZone( temp.Parameter, eZoneControlType.Gain);
+                    if (param != null)
                     {
-                      fff1.K1ConfigData.KnobA.ControlParameter = di;
+                      sourceSelectVolume.K1ConfigData.KnobA.ControlParameter = param;
                     }
                 }
-				this.swkSourceSelectVolumePage.MenuData = fff1.K1ConfigData;
+				this.swkSourceSelectVolumePage.MenuData = sourceSelectVolume.K1ConfigData;
 				e.Step = this.swkSourceSelectVolumePage.Index-e.CurrentPage.Index;
 				return;
 			}
@@ -686,9 +686,9 @@ namespace Belvirix.Mars.ControllerWizard
 			//
 			if(sender.Equals(this.swkSourceSelectVolumePage))
 			{
-				ARCSWKSourceSelectVolume fff1 = (ARCSWKSourceSelectVolume) fff.MenuItem;
-				fff1.K1ConfigData = this.swkSourceSelectVolumePage.MenuData;
-				fff.MenuItem = fff1;
+				ARCSWKSourceSelectVolume sourceSelectVolume = (ARCSWKSourceSelectVolume) pMenu.MenuItem;
+				sourceSelectVolume.K1ConfigData = this.swkSourceSelectVolumePage.MenuData;
+				pMenu.MenuItem = sourceSelectVolume;
 
 				e.Step = this.swkPreferencePage.Index-e.CurrentPage.Index;
 				return;
@@ -699,7 +699,7 @@ namespace Belvirix.Mars.ControllerWizard
 			//
 			if(sender.Equals(this.swkSelectSetPage))
 			{
-				fff.MenuItem = this.swkSelectSetPage.MenuData;
+				pMenu.MenuItem = this.swkSelectSetPage.MenuData;
 				e.Step = this.swkPreferencePage.Index-e.CurrentPage.Index;
 				return;
 			}
@@ -710,11 +710,11 @@ namespace Belvirix.Mars.ControllerWizard
 			if(sender.Equals(this.swkPresetPage))
 			{
 				ARCSW4Preset temp = this.swkPresetPage.MenuData;
-				ARCSWKPresetVolume fff1 = fff.MenuItem as ARCSWKPresetVolume;
-				fff1.SW4PresetData = temp;
-				fff.MenuItem = fff1;
+				ARCSWKPresetVolume presetVolume = pMenu.MenuItem as ARCSWKPresetVolume;
+				presetVolume.SW4PresetData = temp;
+				pMenu.MenuItem = presetVolume;
 
-				this.swkPresetVolumePage.MenuData = fff1.K1ConfigData;
+				this.swkPresetVolumePage.MenuData = presetVolume.K1ConfigData;
 				e.Step = this.swkPresetVolumePage.Index-e.CurrentPage.Index;
 				return;
 			}
@@ -724,9 +724,9 @@ namespace Belvirix.Mars.ControllerWizard
 			//
 			if(sender.Equals(this.swkPresetVolumePage))
 			{
-				ARCSWKPresetVolume fff1 = fff.MenuItem as ARCSWKPresetVolume;
-				fff1.K1ConfigData = this.swkPresetVolumePage.MenuData;
-				fff.MenuItem = fff1;
+				ARCSWKPresetVolume presetVolume = pMenu.MenuItem as ARCSWKPresetVolume;
+				presetVolume.K1ConfigData = this.swkPresetVolumePage.MenuData;
+				pMenu.MenuItem = presetVolume;
 				e.Step = this.swkPreferencePage.Index-e.CurrentPage.Index;
 				return;
 			}
@@ -737,11 +737,11 @@ namespace Belvirix.Mars.ControllerWizard
 			if(sender.Equals(this.swkPageStationPage))
 			{
 				ARCSW4PageStation temp = this.swkPageStationPage.MenuData;
-				ARCSWKPageStationVolume fff1 = (ARCSWKPageStationVolume)fff.MenuItem;
-				fff1.SW4PageStationData = temp;
-				fff.MenuItem = fff1;
+				ARCSWKPageStationVolume psVolume = (ARCSWKPageStationVolume)pMenu.MenuItem;
+				psVolume.SW4PageStationData = temp;
+				pMenu.MenuItem = psVolume;
 
-				this.swkPageStationVolumePage.MenuData = fff1.K1ConfigData;
+				this.swkPageStationVolumePage.MenuData = psVolume.K1ConfigData;
 
 				e.Step = this.swkPageStationVolumePage.Index - e.CurrentPage.Index;
 				return;
@@ -752,11 +752,11 @@ namespace Belvirix.Mars.ControllerWizard
 			//
 			if(sender.Equals(this.swkPageStationVolumePage))
 			{
-				ARCSWKPageStationVolume fff1 = fff.MenuItem as ARCSWKPageStationVolume;
+				ARCSWKPageStationVolume psVolume = pMenu.MenuItem as ARCSWKPageStationVolume;
 				// A clone is stored, so later edits to the page's object do not reach the saved
 				// configuration. The other volume pages here store the page's object directly.
-				fff1.K1ConfigData = this.swkPageStationVolumePage.MenuData.Clone() as ARCK1Configuration;
-				fff.MenuItem = fff1;
+				psVolume.K1ConfigData = this.swkPageStationVolumePage.MenuData.Clone() as ARCK1Configuration;
+				pMenu.MenuItem = psVolume;
 				e.Step = this.swkPreferencePage.Index-e.CurrentPage.Index;
 				return;
 			}

@@ -362,7 +362,7 @@ namespace Belvirix.Mars.ControllerWizard
 		{
 			// This handler expects an ARCK1Menu to be selected. With any other controller arc is
 			// null and the first member access throws.
-			ARCK1Menu arc = (selectedARCController as ARCK1Menu) as ARCK1Menu;
+			ARCK1Menu arc = selectedARCController as ARCK1Menu;
 			#region Program
 			if(k1ProgramPage.Equals(sender))
 			{
@@ -542,7 +542,7 @@ namespace Belvirix.Mars.ControllerWizard
 		{      
 			// This handler expects an ARCSW4Menu. Unlike the K1 path, there is no gang-count
 			// check, so preferences always go back to a function page.
-			ARCSW4Menu arc = (selectedARCController as ARCSW4Menu) as ARCSW4Menu;
+			ARCSW4Menu arc = selectedARCController as ARCSW4Menu;
 			#region Program
 			if(sw4ProgramPage.Equals(sender))
 			{

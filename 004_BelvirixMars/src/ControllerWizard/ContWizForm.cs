@@ -130,17 +130,17 @@ namespace Belvirix.Mars.ControllerWizard
             // InitializeComponent having created it and filled its Pages.
             InitializeComponent();
 
-            // 32301 - ContWiz - Page graphic missing
+            // The page graphic goes missing with double buffering on
 
             //also here (page graphic is drawn to wrong height on first time)
             DoubleBuffered = false;
             // The watermark is switched off and back on for every page so that each page runs the
             // property change twice, rather than once with a value it may already hold. Dropping
             // the false assignment leaves only a set to true.
-            foreach (UtilityLibrary.Wizards.WizardPageBase ccp in wizardControl.Pages)
+            foreach (UtilityLibrary.Wizards.WizardPageBase page in wizardControl.Pages)
             {
-                ccp.ShowWatermark = false;
-                ccp.ShowWatermark = true;
+                page.ShowWatermark = false;
+                page.ShowWatermark = true;
             }
         }
 
@@ -152,14 +152,14 @@ namespace Belvirix.Mars.ControllerWizard
         public void loadWizard(ControlNetCom ctrlNet, HostControl hostControl, SiteFile siteFile, Boolean onLine)
         {
             this.ctrlNet = ctrlNet;
-            this.hostControl = hostControl; // 29233 - ContrWizard - ARC2 - download, device discovery setup HostControl for ARC2 Downloads
+            this.hostControl = hostControl; // HostControl for ARC2 downloads and device discovery
             this.siteFile = siteFile;
             mbOnline = onLine;
 
             wizardSelectARC2DownloadPage.setHostControl(hostControl);
             wizardSelectARC2DownloadPage.setControlNet(ctrlNet);
 
-            wizardSelectControllerExPage.setHostControl(hostControl); // 32980 - In contwiz, selecting an ARC-2 at an address when an ARC-1 is already there causes a crash
+            wizardSelectControllerExPage.setHostControl(hostControl); // without it, selecting an ARC-2 at an address an ARC-1 already uses crashes
             wizardSelectControllerExPage.setControlNet(ctrlNet);
             // The controller list handed over here is what getControllerData later returns through
             // this same page.
@@ -253,9 +253,9 @@ namespace Belvirix.Mars.ControllerWizard
             {
                 // Pages are disposed one by one while wizardControl can still enumerate them. The
                 // wizard control itself is disposed only after that.
-                foreach (UtilityLibrary.Wizards.WizardPageBase ccp in wizardControl.Pages)
+                foreach (UtilityLibrary.Wizards.WizardPageBase page in wizardControl.Pages)
                 {
-                    ccp.Dispose();
+                    page.Dispose();
                 }
                 wizardControl.Dispose();
 

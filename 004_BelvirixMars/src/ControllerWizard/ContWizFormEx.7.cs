@@ -53,7 +53,7 @@ namespace Belvirix.Mars.ControllerWizard
             // selectedARCController must be an ARCMICMenu here, or the cast throws
             // InvalidCastException.
             ARCMICMenu mic = (ARCMICMenu)selectedARCController;
-            eARCType ttt;
+            eARCType arcType;
 
             // This block runs each time the select-controller page is left. It reloads every mic
             // page from the chosen controller, so the later pages never show data from a
@@ -64,10 +64,10 @@ namespace Belvirix.Mars.ControllerWizard
                 e.Step = micMainPage.Index - e.CurrentPage.Index;
 
                 // get the type of ARC
-                ttt = (eARCType)mic.cType;
+                arcType = (eARCType)mic.cType;
 
                 // set the welcome page accordingly
-                micMainPage.SetPageType(ttt, Controller.getModularARCToString(ttt));
+                micMainPage.SetPageType(arcType, Controller.getModularARCToString(arcType));
 
                     // controller info tab (arc name, list view)
                 micMainPage.ARCName = mic.ARCName;
@@ -91,15 +91,15 @@ namespace Belvirix.Mars.ControllerWizard
                 // directions. A MIC label is turned into an XLR label, and an XLR label is turned
                 // back into the current type's label. Switching types in one session therefore
                 // relabels the pages instead of leaving stale names.
-                if (ttt == eARCType.XLR) // replace legacy label identifiers with Mic XLR label identifiers
+                if (arcType == eARCType.XLR) // replace legacy label identifiers with Mic XLR label identifiers
                 {
                     toFind = Controller.getModularARCToString(eARCType.MIC);
-                    toReplace = Controller.getModularARCToString(ttt);
+                    toReplace = Controller.getModularARCToString(arcType);
                 }
                 else
                 {
                     toFind = Controller.getModularARCToString(eARCType.XLR);
-                    toReplace = Controller.getModularARCToString(ttt);
+                    toReplace = Controller.getModularARCToString(arcType);
                 }
 
                 // The same find/replace pair goes to every mic page, including pages this menu
@@ -120,40 +120,40 @@ namespace Belvirix.Mars.ControllerWizard
 
                     // selective mute
                 micMutePage.setZoneData(buttonsZones);
-                micMutePage.ArcType = ttt;
+                micMutePage.ArcType = arcType;
                   // permanent mute (push to talk)
                 micMutePTTPage.setConfigData(siteFile.configData);
-                micMutePTTPage.ArcType = ttt;
+                micMutePTTPage.ArcType = arcType;
 
                     // source select mute
                 micSourceSelectPage.setConfigData(siteFile.configData);
                 micSourceSelectPage.setZoneData(radioButtonZones);
-                micSourceSelectPage.ArcType = ttt;
+                micSourceSelectPage.ArcType = arcType;
                 
                     // 1 wire mute (source select push to talk)
                 micSourceSelectPTTPage.setZoneData(buttonsZones);
 
                     // preset
                 micPresetPage.setPresetData(siteFile.presets);
-                micPresetPage.ArcType = ttt;
+                micPresetPage.ArcType = arcType;
                  // preset perm mute
                 micPresetPTTPage.setConfigData(siteFile.configData);
-                micPresetPTTPage.ArcType = ttt;
+                micPresetPTTPage.ArcType = arcType;
 
                     //page station
-                micPageStationPage.ArcType = ttt;
+                micPageStationPage.ArcType = arcType;
                 micPageStationPage.setConfigData(siteFile.configData);
                     // page station perm mute
                 micPageStationPTTPage.setConfigData(siteFile.configData);
-                micPageStationPTTPage.ArcType = ttt;
+                micPageStationPTTPage.ArcType = arcType;
 
                     // preferences
-                micPreferencePage.SetPageType(ttt,Controller.getModularARCToString(ttt));
+                micPreferencePage.SetPageType(arcType,Controller.getModularARCToString(arcType));
                 // The stored preferences go onto the page before it is shown. The page's edits are
                 // copied back only when the preference page is left.
                 micPreferencePage.MenuData = mic.Preferences;
                 // program new controller
-                micProgramPage.SetPageType(ttt,Controller.getModularARCToString(ttt));
+                micProgramPage.SetPageType(arcType,Controller.getModularARCToString(arcType));
                 micProgramPage.setControlNet(ctrlNet);
                 micProgramPage.setHostControl(hostControl);
 

@@ -69,8 +69,8 @@ namespace Belvirix.Mars.ControllerWizard {
         {
             // The control takes the size of the base image, which depends on controllerType and
             // smallSize, so both must be set before this runs.
-            controlWidth = (int) getBaseImage().Width;
-            controlHeight = (int) getBaseImage().Height;
+            controlWidth = getBaseImage().Width;
+            controlHeight = getBaseImage().Height;
             SetClientSizeCore(controlWidth, controlHeight);
             pictureBox.SetBounds( 0 ,0, controlWidth, controlHeight );
 
@@ -313,7 +313,7 @@ namespace Belvirix.Mars.ControllerWizard {
                 }
             }
 
-            menuItem = (ARC2MenuItemData) menu.menuItems[menuIndex];
+            menuItem = menu.menuItems[menuIndex];
             currMenuItem.Name = menuItem.menuName;
             sendToScreen(currMenuItem.Name, false);
             syncCurrItemValue();
@@ -576,7 +576,7 @@ namespace Belvirix.Mars.ControllerWizard {
                     if (menu.menuItems.Count > 0) {
                         // Snaps to the first item so the step applies to it. Only the front-panel
                         // display is rewritten here.
-                        menuItem = (ARC2MenuItemData)menu.menuItems[0];
+                        menuItem = menu.menuItems[0];
                         menuIndex = 0;
                         currMenuItem.Name = menuItem.menuName;
                         if (controllerType == MenuArcConstants.MOD_FP)

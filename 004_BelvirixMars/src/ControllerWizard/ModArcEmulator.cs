@@ -37,10 +37,9 @@ namespace Belvirix.Mars.ControllerWizard
         private System.Drawing.Size quadGangSize = new System.Drawing.Size(639, 353);
         private System.Drawing.Size quintGangSize = new System.Drawing.Size(780, 353);
 
-        //PQ#4588
+        // The SW4 gangs of a select-set layout, handed to the K1 insert.
         private List<ARCSW4> arcSW4InsertList = new List<ARCSW4>();
 
-        //PQ#6720
         private System.Drawing.Size getWholeWindowSize(System.Drawing.Size control)
         {
             // Turns a panel size into the whole window size. It adds a border on the left and
@@ -196,7 +195,7 @@ namespace Belvirix.Mars.ControllerWizard
                                 sw4Insert.ButtonClicked += sw4Insert_ButtonClicked;
                                 // Only select-set fills arcSW4InsertList; the other menu kinds
                                 // leave it empty.
-                                arcSW4InsertList.Add(sw4Insert);   //PQ#4588
+                                arcSW4InsertList.Add(sw4Insert);
                                 sw4Insert.startEmulation(selectSetVol.ArcEx4eDataArray[index], k1Menu.Preferences, ctrlNet, hostControl, bOnline);
 
                                 if ((index == k1Menu.ArcEx4eCount - 1))
@@ -267,9 +266,9 @@ namespace Belvirix.Mars.ControllerWizard
                         break;
                     case ModARCMenuType.PageStation:
                         {
-                            ArcSW4ePageStationVolume pageStationPTT = (ArcSW4ePageStationVolume)sw4Menu.MenuItem;
+                            ArcSW4ePageStationVolume pageStationVol = (ArcSW4ePageStationVolume)sw4Menu.MenuItem;
                             sw4Insert.ButtonClicked += sw4Insert_ButtonClicked;
-                            sw4Insert.startEmulation(pageStationPTT.ArcEx4eDataArray[0], sw4Menu.Preferences, ctrlNet, hostControl, bOnline);
+                            sw4Insert.startEmulation(pageStationVol.ArcEx4eDataArray[0], sw4Menu.Preferences, ctrlNet, hostControl, bOnline);
                         }
                         break;
                 }
@@ -310,10 +309,10 @@ namespace Belvirix.Mars.ControllerWizard
                             break;
                         case ModARCMenuType.PageStation:
                             {
-                                ArcSW4ePageStationVolume pgsPTT = (ArcSW4ePageStationVolume)sw4Menu.MenuItem;
+                                ArcSW4ePageStationVolume pageStationVol = (ArcSW4ePageStationVolume)sw4Menu.MenuItem;
                                 sw4Insert = (ARCSW4)modularArc.getGangControl(index);
                                 sw4Insert.ButtonClicked += sw4Insert_ButtonClicked;
-                                sw4Insert.startEmulation(pgsPTT.ArcEx4eDataArray[index], sw4Menu.Preferences, ctrlNet, hostControl, bOnline);
+                                sw4Insert.startEmulation(pageStationVol.ArcEx4eDataArray[index], sw4Menu.Preferences, ctrlNet, hostControl, bOnline);
                             }
                             break;
                     }
@@ -434,9 +433,9 @@ namespace Belvirix.Mars.ControllerWizard
             }
             else if (micMenu.MenuItem.MenuType == ModARCMenuType.MicMute)
             {
-                ARCMICMuteMute pageStationVol = (ARCMICMuteMute)micMenu.MenuItem;
-                sw4Insert.startEmulation(pageStationVol.SW4MuteData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
-                micInsert.startEmulation(pageStationVol.MICMuteData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
+                ARCMICMuteMute muteMute = (ARCMICMuteMute)micMenu.MenuItem;
+                sw4Insert.startEmulation(muteMute.SW4MuteData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
+                micInsert.startEmulation(muteMute.MICMuteData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
             }
             else if (micMenu.MenuItem.MenuType == ModARCMenuType.PageStation)
             {
@@ -458,9 +457,9 @@ namespace Belvirix.Mars.ControllerWizard
             }
             else if (micMenu.MenuItem.MenuType == ModARCMenuType.MicPreset)
             {
-                ARCMicPresetPreset sourceSelectPreset = (ARCMicPresetPreset)micMenu.MenuItem;
-                sw4Insert.startEmulation(sourceSelectPreset.SW4PresetData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
-                micInsert.startEmulation(sourceSelectPreset.MicPresetData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
+                ARCMicPresetPreset presetPreset = (ARCMicPresetPreset)micMenu.MenuItem;
+                sw4Insert.startEmulation(presetPreset.SW4PresetData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
+                micInsert.startEmulation(presetPreset.MicPresetData, micMenu.Preferences, ctrlNet, hostControl, bOnline);
             }
         }
 
@@ -495,7 +494,7 @@ namespace Belvirix.Mars.ControllerWizard
         /// Returns the knob configurations of the module that raised the click. It returns null
         /// unless this window was built from a K1 menu in select-set mode.
         /// </summary>
-        private ARCK1Configuration[] GetK1ConfigArray(ARCSW4 sw4Component)      //PQ#4588
+        private ARCK1Configuration[] GetK1ConfigArray(ARCSW4 sw4Component)
         {
             // This only work for ModAec-k1e ...
             ARCK1Configuration[] k1ConfigsLocal = null;
@@ -504,7 +503,7 @@ namespace Belvirix.Mars.ControllerWizard
             if ((m_k1Menu != null) && (m_k1Menu.MenuItem.MenuType == ModARCMenuType.ARC_K1E_SELECT_SET_VOLUME))
             {
                 ArcK1eSelectSetVolume selectSetVol = (ArcK1eSelectSetVolume)m_k1Menu.MenuItem;
-                gangIndex = GetSW4GangIndex((ARCSW4)(sw4Component));
+                gangIndex = GetSW4GangIndex(sw4Component);
                 // Gang 0 is the K1, so only gangs from 1 up are modules. Module data is indexed
                 // one lower; for example, gang 2 reads ArcEx4eDataArray[1].
                 if (gangIndex > 0)

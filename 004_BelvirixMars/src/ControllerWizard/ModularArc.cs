@@ -539,8 +539,8 @@ namespace Belvirix.Mars.ControllerWizard
                 // The insert's children (its picture box first of all) span the picture's size.
                 Size picture = getNaturalSize(insert);
                 int width = Math.Min(picture.Width, pitch);
-                int top = Math.Min(picture.Height, height);
-                insert.Bounds = new Rectangle(i * pitch + (pitch - width) / 2, (height - top) / 2, width, top);
+                int insertHeight = Math.Min(picture.Height, height);
+                insert.Bounds = new Rectangle(i * pitch + (pitch - width) / 2, (height - insertHeight) / 2, width, insertHeight);
             }
         }
 

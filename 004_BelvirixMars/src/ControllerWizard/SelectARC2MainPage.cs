@@ -104,7 +104,7 @@ namespace Belvirix.Mars.ControllerWizard
 			// ARC-FP can use address 0 only.
 			if (controllerType == eControllerType.ARC_FP)
 			{
-				this.cboControllerNumber.Items.Add((int)0);
+				this.cboControllerNumber.Items.Add(0);
 			}
 		}
 
@@ -236,8 +236,7 @@ namespace Belvirix.Mars.ControllerWizard
 				{
 					strAddressHelp = "";
 				}
-                string tstr = string.Format("Enter a memorable name for the {0}{1}.  Then, add, edit or delete menus or skip to the main preferences. (Maximum of 24 menus.)", Controller.getControllerTypeString(menu.cType), strAddressHelp);
-				this.Description = tstr;
+				this.Description = string.Format("Enter a memorable name for the {0}{1}.  Then, add, edit or delete menus or skip to the main preferences. (Maximum of 24 menus.)", Controller.getControllerTypeString(menu.cType), strAddressHelp);
 			}
 		}
 

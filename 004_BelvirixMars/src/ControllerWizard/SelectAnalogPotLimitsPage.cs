@@ -77,11 +77,11 @@ namespace Belvirix.Mars.ControllerWizard
             if (mbSelector)
             {
                 if (m_rc4Data.SelectorCalibration == null)
-                    m_rc4Data.SelectorCalibration = new CalibrationData(0, 0xffff);
+                    m_rc4Data.SelectorCalibration = new CalibrationData(0, HostControl.Max_Analog_Value);
                 return m_rc4Data.SelectorCalibration;
             }
             if (m_rc4Data.PotCalibration == null)
-                m_rc4Data.PotCalibration = new CalibrationData(0, 0xffff);
+                m_rc4Data.PotCalibration = new CalibrationData(0, HostControl.Max_Analog_Value);
             return m_rc4Data.PotCalibration;
         }
 
@@ -106,7 +106,7 @@ namespace Belvirix.Mars.ControllerWizard
         private void showCalibration()
         {
             int min = 0;
-            int max = 0xffff;
+            int max = HostControl.Max_Analog_Value;
             if (m_rc4Data != null)
             {
                 CalibrationData cal = getRC4Calibration();

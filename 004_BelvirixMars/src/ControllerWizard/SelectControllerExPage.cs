@@ -980,7 +980,7 @@ namespace Belvirix.Mars.ControllerWizard
                 }
                 else if (ctl.cType == eControllerType.MOD_ARC_K1e)
                 {
-                    ARCK1Menu arcK1e = (ARCK1Menu)(getSelectedController() as ARCK1Menu);
+                    ARCK1Menu arcK1e = getSelectedController() as ARCK1Menu;
                     ARCK1Menu arcK1CopyE = Utility.DeepClone( arcK1e );  // <-- Here Be Magic
 
                     // Duplicating the name.
@@ -994,7 +994,7 @@ namespace Belvirix.Mars.ControllerWizard
                 }
                 else if (ctl.cType == eControllerType.MOD_ARC_SW4e)
                 {
-                    ARCSW4Menu arcSW4E = (ARCSW4Menu)(getSelectedController() as ARCSW4Menu);
+                    ARCSW4Menu arcSW4E = getSelectedController() as ARCSW4Menu;
                     ARCSW4Menu arcSW4CopyE = Utility.DeepClone( arcSW4E );  // <-- Here Be Magic
 
                     // Duplicating the name.
@@ -1008,7 +1008,7 @@ namespace Belvirix.Mars.ControllerWizard
                 }
                 else if (ctl.cType == eControllerType.MOD_ARC_SWK)
                 {
-                    ARCSWKMenu arcSWKE = (ARCSWKMenu)(getSelectedController() as ARCSWKMenu);
+                    ARCSWKMenu arcSWKE = getSelectedController() as ARCSWKMenu;
                     ARCSWKMenu arcSWKCopyE = Utility.DeepClone( arcSWKE );  // <-- Here Be Magic
 
                     // Duplicating the name.
@@ -1022,7 +1022,7 @@ namespace Belvirix.Mars.ControllerWizard
                 }
                 else if (ctl.cType == eControllerType.MOD_ARC_MIC || ctl.cType == eControllerType.MOD_ARC_XLR)
                 {
-                    ARCMICMenu arcMICE = (ARCMICMenu)(getSelectedController() as ARCMICMenu);
+                    ARCMICMenu arcMICE = getSelectedController() as ARCMICMenu;
                     ARCMICMenu arcMICCopyE = Utility.DeepClone( arcMICE );  // <-- Here Be Magic
 
                     // Duplicating the name.
@@ -1284,8 +1284,7 @@ namespace Belvirix.Mars.ControllerWizard
         private bool anyAnalogInputsAvailable()
         {
             // Only inputs 0 and 1 are checked here.
-            bool isAnyInputsAvailable = ( IsAnalogInputAvailable( 0 ) || IsAnalogInputAvailable( 1 ) );
-            return isAnyInputsAvailable;
+            return ( IsAnalogInputAvailable( 0 ) || IsAnalogInputAvailable( 1 ) );
         }
 
         /// <summary>

@@ -243,8 +243,7 @@ namespace Belvirix.Mars.ControllerWizard
 
         public ARC2MenuItemData getNewMenuItem(ConfigData configData)
         {
-            ARCMenuType menuType = this.MenuType;
-            return new ARC2MenuItemData(menuType, configData, this.menuArcType);
+            return new ARC2MenuItemData(this.MenuType, configData, this.menuArcType);
         }
 
         public ARCMenuType MenuType
@@ -263,8 +262,7 @@ namespace Belvirix.Mars.ControllerWizard
             }
             set
             {
-                ARCMenuType arcMenuType = value;
-                switch (arcMenuType) 
+                switch (value) 
                 {
                     case ARCMenuType.Volume:
                         optVolumes.Checked = true;
