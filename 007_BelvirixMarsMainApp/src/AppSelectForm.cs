@@ -67,7 +67,7 @@ namespace Belvirix.Mars.MainApp
    #region properties //////////////////////////////////////////
 
     /// <summary>
-    /// Get a reference to the JupAppDescriptor for the currently selected item
+    /// Get a reference to the JupiterAppDesc for the currently selected item
     /// in the listview.
     /// </summary>
     public JupiterAppDesc SelectedApplication
@@ -96,7 +96,7 @@ namespace Belvirix.Mars.MainApp
       private void loadDeviceTypes()
       {
          this.cboDeviceType.Items.Clear();
-         // "<All>" is paired with device_unknown. Its DeviceNumber is what loadApps passes as the
+         // "<All>" is paired with htJupiterAll. Its DeviceNumber is what loadApps passes as the
          // device filter.
          this.cboDeviceType.Items.Add(new DeviceListItem(eJupiterHWClass.htJupiterAll, "<All>"));
          this.cboDeviceType.Items.Add(new DeviceListItem(eJupiterHWClass.device_audioMixer, "Jupiter 4"));
@@ -268,7 +268,7 @@ namespace Belvirix.Mars.MainApp
       {
          try
          {
-            // The path is the jupiterApps folder, then the app's AppFolder, then the help file
+            // The path is the jupiterAppsData folder, then the app's AppFolder, then the help file
             // name. Process.Start opens it with whatever program the shell associates with that
             // file type. Any failure, including a missing file, is reported and the dialog stays
             // open.

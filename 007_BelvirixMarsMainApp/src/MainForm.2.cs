@@ -755,8 +755,7 @@ namespace Belvirix.Mars.MainApp
 		private Size getPanelSize()
 		{
             // The panel size is fixed at 1006 x 684 whatever the app.
-            Size panelSize0 = new Size(1006, 684);
-				return panelSize0;
+            return new Size(1006, 684);
 		}
 
 		private void sizeForm()

@@ -92,8 +92,7 @@ namespace Belvirix.Mars.MainApp
 
         private int getControllerValuesOnline(ref UInt16[] pairList)
         {
-            int _numControllers = hostControl.getControllerList(CurrSiteFile.jupiterAppDesc.getSiteFileControllerArray(), ref pairList);
-            return _numControllers;
+            return hostControl.getControllerList(CurrSiteFile.jupiterAppDesc.getSiteFileControllerArray(), ref pairList);
         }
 
         /// <summary>
@@ -144,7 +143,7 @@ namespace Belvirix.Mars.MainApp
             ConnectionWizard.eConnectionType previousConnectionType = (ConnectionWizard.eConnectionType)AppSettings.ConnType;
             List<int> acceptedDevices = new List<int>(new int[]{33,32,34});
             eJupiterHWClass currentHardwareType = eJupiterHWClass.htJupiterAll;
-            // Jupiter88_89 is used only when the site file has no application description.
+            // htJupiterAll is used only when the site file has no application description.
             if (siteFile.jupiterAppDesc != null)
                 currentHardwareType = siteFile.jupiterAppDesc.JupiterHwType;
 
@@ -202,8 +201,7 @@ namespace Belvirix.Mars.MainApp
 
             // Path.Combine returns the second path alone when it is rooted, so a full path passes
             // through without the site folder.
-            string fullFilePath = Path.Combine(appFolder.getPath(MarsFolder.SITE_FILES), fullSiteFileName);
-            return fullFilePath;
+            return Path.Combine(appFolder.getPath(MarsFolder.SITE_FILES), fullSiteFileName);
         }
 
         private bool saveSiteMainFile(SiteFile siteFile)
@@ -388,8 +386,8 @@ namespace Belvirix.Mars.MainApp
                     string msgText = "You need to be off-line before entering the Connection Wizard. \n";
                     msgText += "Would you like to go off-line now?";
                     string caption = ResourceMgr.getResString(ResourceStringName.MESSAGE_BOX_WARNING);
-                    DialogResult b = MessageBox.Show(msgText, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                    if (b == DialogResult.Yes)
+                    DialogResult answer = MessageBox.Show(msgText, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    if (answer == DialogResult.Yes)
                     {
                         goOffline(true, true);
                         updateConnectionStatus();   // Update status overlay.....
@@ -958,8 +956,7 @@ namespace Belvirix.Mars.MainApp
 
             string caption = "Going Online - Use Device File";   //Title for dialog
 
-            DialogResult result = MessageBox.Show(msgText, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            return result;
+            return MessageBox.Show(msgText, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
         //////////////////////////////////////////////////////////////////////////
         // Looks for differences in the running and site file jupiter application:

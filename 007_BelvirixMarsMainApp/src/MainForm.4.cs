@@ -463,7 +463,7 @@ namespace Belvirix.Mars.MainApp
                 // appTransferCondition keeps its default (zero) unless doJupiterAppTransfer ran,
                 // so the mute-all override is released only after a transfer has run and returned
                 // a nonzero condition.
-                if (appTransferCondition != 0)
+                if (appTransferCondition != eJupiterTransferCondition.NO_TRANSFER)
                     hostControl.setMuteAllOverride(false);
 
                 this.Cursor = Cursors.Default;
@@ -549,8 +549,7 @@ namespace Belvirix.Mars.MainApp
                         // message after the transaction ends.
                         if (!hostControl.writePreset(p))
                         {
-                            string s = p.ToString();
-                            failedPresets.Add(s);
+                            failedPresets.Add(p.ToString());
                         }
                     }
                 }

@@ -564,13 +564,13 @@ namespace Belvirix.Mars.MainApp
                 // default to a probably save assumption, that the hw type is older
                 jhwType = eJupiterHWClass.htJupiterAll;
             }
-            FirmwareUpdateForm done = new FirmwareUpdateForm(CurrSiteFile.siteData.unitIPAddress, 
+            FirmwareUpdateForm firmwareForm = new FirmwareUpdateForm(CurrSiteFile.siteData.unitIPAddress, 
                 hostControl, zoneList, analogPortModes, jhwType);
-            // The firmware dialog runs with the UDP_CTRLR connection mode. A Yes result takes the
-            // form offline. Any other result switches back to LAN_MARS.
+            // The firmware dialog runs with the cnAuto connection mode. A Yes result takes the
+            // form offline. Any other result switches back to cnOnLine.
             controlNet.ConnectionMode = CN_CONNECTION_MODE.cnAuto;
 
-            DialogResult status = done.ShowDialog(this);
+            DialogResult status = firmwareForm.ShowDialog(this);
             if (status == DialogResult.Yes)
             {
                 goOffline(false, false);
@@ -579,7 +579,7 @@ namespace Belvirix.Mars.MainApp
             {
                 controlNet.ConnectionMode = CN_CONNECTION_MODE.cnOnLine;
             }
-            done.Close();
+            firmwareForm.Close();
             presetTimer.Enabled = resumePresetTimer;
             connectionTimer.Enabled = resumeConnectionTimer;
         }
@@ -623,7 +623,7 @@ namespace Belvirix.Mars.MainApp
             filename = String.Empty;
 
             // A drop is accepted only if it allows Copy, carries exactly one file, and that file's
-            // extension matches LOCAL_EXT ignoring case. Multiple files are rejected.
+            // extension matches FileExtension ignoring case. Multiple files are rejected.
             if ((e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy)
             {
                 if (e.Data.GetDataPresent(DataFormats.FileDrop))

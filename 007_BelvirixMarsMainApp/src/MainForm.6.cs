@@ -681,7 +681,7 @@ namespace Belvirix.Mars.MainApp
                 values[2] = (ushort)PresetControl.DirtyController;
                 // The array holds controller/value pairs: the indicator gets the preset index and
                 // the dirty flag gets CN_FALSE, both in one call.
-                values[3] = (ushort)ControlNetCom.CN_FALSE;
+                values[3] = ControlNetCom.CN_FALSE;
 
                 if (presetChannel == ePresetChannel.Channel2)
                 {

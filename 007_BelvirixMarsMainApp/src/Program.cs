@@ -55,22 +55,22 @@ namespace Belvirix.Mars.MainApp
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             {
-                var v = new SplashScreen();
+                var splash = new SplashScreen();
 
                 var ver = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-                v.setVersionLabel(string.Format("{0}.{1}", ver.Major, ver.Minor));
+                splash.setVersionLabel(string.Format("{0}.{1}", ver.Major, ver.Minor));
 
                 var workingArea = Screen.GetWorkingArea(AppSettings.MainWindowLocation);
-                v.StartPosition = FormStartPosition.Manual;
+                splash.StartPosition = FormStartPosition.Manual;
                 // Centres the splash on the screen holding the saved main window. A 1920-wide area
                 // at 0 and a 400-wide splash give Left 760.
-                v.Left = workingArea.Left + workingArea.Width / 2 - v.Width / 2;
-                v.Top = workingArea.Top + workingArea.Height / 2 - v.Height / 2;
-                v.Show();
+                splash.Left = workingArea.Left + workingArea.Width / 2 - splash.Width / 2;
+                splash.Top = workingArea.Top + workingArea.Height / 2 - splash.Height / 2;
+                splash.Show();
                 // Lets the splash paint before MainForm's constructor runs.
                 Application.DoEvents();
 
-                Application.Run(new MainForm(v, startupFile));
+                Application.Run(new MainForm(splash, startupFile));
             }
         }
     }

@@ -1,8 +1,8 @@
 namespace Belvirix.Mars.MainApp
 {
     /// <summary>
-    /// What doJupiterAppTransfer did to the app running on the unit. NO_TRANSFER is zero: goOnline
-    /// tests the result against 0 to release the mute-all override only after a transfer ran.
+    /// What doJupiterAppTransfer did to the app running on the unit. NO_TRANSFER is zero, the default
+    /// goOnline starts from: it releases the mute-all override only when a transfer ran.
     /// </summary>
     public enum eJupiterTransferCondition
     {

@@ -199,11 +199,11 @@ namespace Belvirix.Mars.PresetWizard
 				m_event.RecurrenceType = eRecurrenceType.ONE_TIME_ONLY;
 				m_event.StartTime = startTimePicker.Value;
 				// A one-time event keeps just the picked date and drops any earlier include dates;
-				// 127 sets all seven weekday bits.
+				// ALL_DAYS_OF_WEEK sets all seven weekday bits.
 				m_event.IncludeDates = new System.DateTime[1];
 				m_event.IncludeDates[0] = onetimeDatePicker.Value;
 				//for a one time event, set the mask to every day of the week since that's required when the item is saved
-				m_event.WeekDayMask = 127;
+				m_event.WeekDayMask = Event.ALL_DAYS_OF_WEEK;
 			}
 			else if (optRecurringEvent.Checked == true)
 			{

@@ -142,7 +142,7 @@ namespace Belvirix.Mars.PresetWizard
         {
             Preset preset = (Preset)presetMasterList.SelectedItem;
 
-            // Clear, rename and copy need a set preset; editing also needs the MIC_REO type.
+            // Clear, rename and copy need a set preset; editing also needs the Zone type.
             cmdClearPreset.Enabled = preset.IsSet;
             cmdEditPreset.Enabled = preset.IsSet && preset.Type == ePresetType.Zone;
             cmdRenamePreset.Enabled = preset.IsSet;

@@ -58,8 +58,8 @@ namespace Belvirix.Mars.PresetWizard
         }
 
         /// <summary>
-        /// A new Preset built from the controls on every read: Name, Number, Type PT_FULL or
-        /// PT_MANUAL, and for a custom preset CustomPresetData with the checked controllers
+        /// A new Preset built from the controls on every read: Name, Number, Type Global or
+        /// Zone, and for a custom preset CustomPresetData with the checked controllers
         /// (its OriginalData is filled when the values are gathered).
         /// </summary>
         public Preset StoredPreset

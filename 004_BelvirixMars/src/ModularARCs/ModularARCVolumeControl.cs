@@ -194,8 +194,7 @@ namespace Belvirix.Mars.ModularARCs
 		{
 			try
 			{
-				float total = txtHighLimit.NumericValue - txtLowLimit.NumericValue;
-				return total;
+				return txtHighLimit.NumericValue - txtLowLimit.NumericValue;
 			}
 			catch
 			{

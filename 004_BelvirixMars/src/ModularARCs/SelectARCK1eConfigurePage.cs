@@ -103,7 +103,7 @@ namespace Belvirix.Mars.ModularARCs
     // get selection
     public ModARCMenuType GetSelectedMenu()
     {
-      // All options sit directly on this page, so at most one is checked. INVALID is returned only
+      // All options sit directly on this page, so at most one is checked. Unknown is returned only
       // when none is.
       if (optMute.Checked)
         return ModARCMenuType.MUTE;

@@ -86,7 +86,7 @@ namespace Belvirix.Mars.ModularARCs
         //! public method to select a menu type
         public void SetSelectedMenu(ModARCMenuType type)
         {
-            // Values with no case here, such as NONE, leave the current selection unchanged. All
+            // Values with no case here, such as Unknown, leave the current selection unchanged. All
             // options share this page as parent, so checking one clears the others.
             switch (type)
             {
@@ -125,7 +125,7 @@ namespace Belvirix.Mars.ModularARCs
                 return ModARCMenuType.PageStation;
 
             // The room combine option is created hidden and disabled, so the user cannot pick it
-            // here. It can be checked only through SetSelectedMenu. NONE is returned only when no
+            // here. It can be checked only through SetSelectedMenu. Unknown is returned only when no
             // option is checked at all.
             if (this.optRoomCombine.Checked)
                 return ModARCMenuType.RoomCombine;

@@ -396,7 +396,7 @@ namespace Belvirix.Mars.ModularARCs
 
                 this.delayRefresh = false;
 
-                // micInsert is bound only for ARC5eMic and ARC5Mic. This setter is meant for those
+                // micInsert is bound only for XLR and MIC. This setter is meant for those
                 // types.
                 this.micInsert.setButtonParam(m_MenuData2.Parameter);
             }

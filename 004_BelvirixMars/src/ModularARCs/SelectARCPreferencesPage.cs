@@ -60,7 +60,7 @@ namespace Belvirix.Mars.ModularARCs
             }
 
             this.arc_label.Text = arcTypeName;
-            // pnlSoftwareLockingVisible is false only for M_ARCSWK6 and MiniARCS. Those types get
+            // pnlSoftwareLockingVisible is false only for MIC and XLR. Those types get
             // the button-press wording instead of the encoder wording.
             if (pnlSoftwareLockingVisible)
                 lblAutoDim.Text = "Checking this option requires a press or turn of the encoder on the " + arcTypeName +

@@ -613,8 +613,7 @@ namespace Belvirix.Mars.ModularARCs
             if (delayRefesh)
                 return;
 
-            ARCMicPreset data = MenuData2;
-            micInsert.setButtonParam(data);
+            micInsert.setButtonParam(MenuData2);
         }
 
         //***************************************************************************

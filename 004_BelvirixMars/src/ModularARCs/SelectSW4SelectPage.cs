@@ -146,8 +146,8 @@ namespace Belvirix.Mars.ModularARCs
 				createInsert();
 				AdjustModuleAndLabelPosition();
 
-			} // End of ModularARCType
-		} // End of ModularARCType property
+			} // End of ArcType
+		} // End of ArcType property
 
 		public void AdjustModuleAndLabelPosition()
 		{

@@ -62,7 +62,7 @@ namespace Belvirix.Mars.ModularARCs
 
 			} else if (modularArc.ArcType == CommonLib.eARCType.K1) {
 				k1Insert = (ControllerWizard.ARCK1)modularArc.getGangControl(0);
-				// For ArcK, gang 0 is K1. An SW4 is fetched only when a later gang is active, at
+				// For K1, gang 0 is K1. An SW4 is fetched only when a later gang is active, at
 				// gang index - 1. With gang 1 active, sw4Insert keeps its previous value.
 				if (modularArcActiveGangIndex != 1) {
 					sw4Insert = (ControllerWizard.ARCSW4)modularArc.getGangControl(modularArcActiveGangIndex - 1);
