@@ -1,5 +1,5 @@
-// Stand-in for the calendar ActiveX control (CLSID edea5f6b-2eae-4923-8fd8-a41bc9fe3fbe, 006's _DCalendarControl),
-// which 002's AxCalendarControl hosts. It shows the events of its memory data provider in a plain month, week or
+// Stand-in for the calendar ActiveX control (CLSID edea5f6b-2eae-4923-8fd8-a41bc9fe3fbe, XtremeCalendarControl's _DCalendarControl),
+// which AxXtremeCalendarControl's AxCalendarControl hosts. It shows the events of its memory data provider in a plain month, week or
 // day view, keeps a day or time-slot selection and the selected events, answers hit tests at the mouse position,
 // and raises MouseDown, DblClick, KeyDownV and SelectionChanged to the wrapper's sink. The keys Delete (deletes the
 // selected events) and the arrows (move the selection) act only when a KeyDownV handler leaves the key code set.

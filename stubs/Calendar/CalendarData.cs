@@ -1,4 +1,4 @@
-// Stand-in for the calendar ActiveX's data side (006's CalendarDataProvider, CalendarEvent,
+// Stand-in for the calendar ActiveX's data side (XtremeCalendarControl's CalendarDataProvider, CalendarEvent,
 // CalendarRecurrencePattern and CalendarOptions), used through the calendar control stand-in. The provider keeps
 // its events in memory; an event gets its Id when it is created. Recurring events expand into occurrences day by
 // day: daily (every n days, or Monday to Friday only) or weekly (the days of WeeklyDayOfWeekMask), from StartDate

@@ -1,4 +1,4 @@
-// Stand-in for the calendar ActiveX's date picker control (the CLSID of 002's AxDatePicker, 006's _DDatePicker):
+// Stand-in for the calendar ActiveX's date picker control (the CLSID of AxXtremeCalendarControl's AxDatePicker, XtremeCalendarControl's _DDatePicker):
 // a MonthCalendar that raises SelectionChanged when its date changes and, once attached to a calendar control,
 // shows and selects that date there.
 namespace Stubs.Calendar

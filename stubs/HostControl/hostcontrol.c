@@ -1,6 +1,6 @@
 /*
  * Stand-in for HostControl.dll, the unit's native client library (the stdcall P/Invokes at the end of
- * 003_BelvirixMarsCommonLib/src/HostControl.cs), and for the unit's "host" side it talks to. Built by the
+ * BelvirixMarsCommonLib/src/HostControl.cs), and for the unit's "host" side it talks to. Built by the
  * build with gcc as libhostcontrol.so; BelvirixMarsCommonLib.dll.config maps each decorated name the program
  * reaches (_init@0, _connectToMars@12, ...) to the hc_ function of the same name here.
  *
@@ -76,7 +76,7 @@ typedef int BOOL;               /* a P/Invoke bool is a 4-byte Win32 BOOL */
 #define ARC2_NOT_PRESENT 3      /* UNITWIZARDERRORS */
 #define ARC2_ADDRESS_NOT_PRESENT 4
 
-/* Structures as HostControl.cs passes them (003 src: MarsDateTime.cs, TIMER_CONTROLLER.cs,
+/* Structures as HostControl.cs passes them (BelvirixMarsCommonLib/src: MarsDateTime.cs, TIMER_CONTROLLER.cs,
  * RESTRICTED_DATE.cs, SecurityManager.cs). */
 typedef struct __attribute__((packed)) {
     uint8_t nCentury, nYear, nMonth, nDay, nDayOfWeek, nHour, nMinute, nSecond;
@@ -152,7 +152,7 @@ typedef struct {
     size_t length, capacity;
 } ArcPanel;
 
-/* The modular panel downloads' structures as HostControl.cs passes them (003 src: ModARCPrefData.cs,
+/* The modular panel downloads' structures as HostControl.cs passes them (BelvirixMarsCommonLib/src: ModARCPrefData.cs,
  * SW4ButtonData.cs, InputEncoderData.cs, ARCDateRevision.cs); a C# bool field is a 4-byte BOOL. */
 typedef struct {
     uint8_t buttonMode;

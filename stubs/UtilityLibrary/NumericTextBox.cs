@@ -1,6 +1,6 @@
 // Stand-in for UtilityLibrary's NumericTextBox (UtilityLibrary.WinControls, an old Windows Forms control library
 // not served by NuGet): the whole-number text box the program uses for IP address parts and the ARC-WEB logoff
-// time. Its floating-point sibling from the same library is 003's NumericFloatingPointTextBox, whose shape this
+// time. Its floating-point sibling from the same library is CommonLib's NumericFloatingPointTextBox, whose shape this
 // follows, with only the members the program uses.
 using System;
 using System.ComponentModel;

@@ -27,7 +27,7 @@ namespace Tests.MainApp
         public static readonly string Repository = Path.GetFullPath(Path.Combine(
             Path.GetDirectoryName(typeof(MainAppDriver).Assembly.Location), "..", "..", "..", ".."));
         public static readonly string SamplePackage = Path.Combine(Repository,
-            "007_BelvirixMarsMainApp", "bin", "Debug", "upgrade", JupiterAppManager.JupiterAppsUpgradeFileName);
+            "BelvirixMarsMainApp", "bin", "Debug", "upgrade", JupiterAppManager.JupiterAppsUpgradeFileName);
 
         /// <summary>A temporary folder of the test's own, for device files.</summary>
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "mainapp-" + Guid.NewGuid());

@@ -7,7 +7,7 @@ namespace Belvirix.Mars.CommonLib
     /// Store dialog of the two-channel (2x) presets: picks the location and the name the
     /// current channel state is stored under. The caller reads PresetNumber (1-based, channel 1
     /// numbering) and PresetName after an OK and stores both channels' presets itself
-    /// (MainForm.storePreset2x). Kept in this namespace because MainForm.6.cs imports only
+    /// (MainForm.storePreset2x). Kept in this namespace because MainForm.MixerAndPresetControls.cs imports only
     /// CommonLib.
     /// </summary>
     public partial class Store2xPresetForm : Form

@@ -1,7 +1,7 @@
 namespace Belvirix.Mars.CommonLib
 {
     /// <summary>
-    /// Base class that ModularArcData (004, unused) names; it adds no members.
+    /// Base class that ModularArcData (BelvirixMars, unused) names; it adds no members.
     /// </summary>
     public class Serialization
     {
