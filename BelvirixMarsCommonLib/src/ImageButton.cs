@@ -37,19 +37,22 @@ namespace Belvirix.Mars.CommonLib
         }
 
         /// <summary>
-        /// Picks the down or up image from the pressed state and draws it unscaled at the top-left
-        /// corner. If the button is disabled and no DisabledImage is set, nothing is drawn.
+        /// Picks the down or up image from the pressed state, or DisabledImage while the button is
+        /// disabled, and draws it unscaled at the top-left corner. If the button is disabled and no
+        /// DisabledImage is set, nothing is drawn.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             Image im = null;
-            if( ButtonEnabled || DisabledImage != null)
+            if( ButtonEnabled )
             {
                 if(ButtonDown)
                     im = downImage;
                 else
                     im = upImage;
             }
+            else
+                im = DisabledImage;
             if(im != null)
             {
                 Bitmap bmb = new Bitmap(Width, Height);
@@ -104,15 +107,16 @@ namespace Belvirix.Mars.CommonLib
             }
         }
         /// <summary>
-        /// Sizes the client area to UpImage's pixel bounds. UpImage must therefore be non-null
-        /// here. DownImage is drawn at the same origin without resizing, so it should be the same
+        /// Sizes the client area to UpImage's pixel bounds; a null UpImage leaves the size as it
+        /// is. DownImage is drawn at the same origin without resizing, so it should be the same
         /// size.
         /// </summary>
         private void onPictureChange()
         {
             // we resize the control to match the bounds of the new image
             System.Drawing.GraphicsUnit gr = System.Drawing.GraphicsUnit.Pixel;
-            SetClientSizeCore((int)UpImage.GetBounds(ref gr).Width, (int)UpImage.GetBounds(ref gr).Height);
+            if (UpImage != null)
+                SetClientSizeCore((int)UpImage.GetBounds(ref gr).Width, (int)UpImage.GetBounds(ref gr).Height);
             this.Invalidate();
         }
         [Browsable(true)]
@@ -223,10 +227,12 @@ namespace Belvirix.Mars.CommonLib
         #region EventHandlers
         /// <summary>
         /// The click fires on press, not on release, so a press-and-hold sequence starts with one
-        /// immediate click.
+        /// immediate click. A disabled button ignores the press.
         /// </summary>
         private void ImageButton_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
+            if (!ButtonEnabled)
+                return;
             ButtonDown = true;
             fireButtonClicked();
         }

@@ -152,6 +152,37 @@ namespace Tests.Wizards
         }
 
         [Fact]
+        public void EditingAnArc2RoomCombineMenuKeepsItsButton()
+        {
+            ARC2Menu arc = Existing(new ARC2Menu(), eControllerClass.ARC2, eControllerType.MenuArcEthernet);
+            ARC2MenuItemData combine = new ARC2MenuItemData(ARCMenuType.RoomCombine, site.configData, eMenuArcType.ARC2);
+            combine.controlParam = new Zone { ControllerNumber = 192 };
+            arc.menuItems.Add(combine);
+            site.externalControllers.Add(arc);
+            Open();
+
+            Find<RadioButton>(wizard, "optEdit").Checked = true;
+            SelectOnly(Find<ListView>(wizard, "lvwControllersAdded"), 0);
+            Next(wizard);
+            Click(wizard, "cmdEdit");
+            Next(wizard);
+            Finish();
+            Assert.Equal(192, combine.controlParam.ControllerNumber);
+        }
+
+        [Fact]
+        public void ASiteWithoutAControllerListGetsOneFromTheWizard()
+        {
+            site.externalControllers = null;
+            Open();
+            AddNew("Potentiometer (RC-3)");
+            Find<ZonesComboBox>(wizard, "cboZonesList").SelectedIndex = 1;
+            Next(wizard);
+            Finish();
+            Assert.IsType<AnalogPotData>(Assert.Single(wizard.getControllerData()));
+        }
+
+        [Fact]
         public void ModularK1eArcIsInTheSiteAfterFinish()
         {
             Open();

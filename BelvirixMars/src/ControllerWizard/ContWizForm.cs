@@ -168,11 +168,12 @@ namespace Belvirix.Mars.ControllerWizard
 
             wizardSelectARC2ContinuousVolumePage.setZoneData(siteFile.zoneData);
             wizardSelectARC2EnumeratedVolumePage.setZoneData(siteFile.zoneData);
-            // The mute, OC and noise-gen pages share one page class. The eTogglePageType argument
-            // is the only thing that tells them apart, so it must match the page field.
+            // The mute, OC, noise-gen and room-combine pages share one page class. The eTogglePageType
+            // argument is the only thing that tells them apart, so it must match the page field.
             wizardSelectARC2MuteOptionsPage.setZoneData(siteFile.zoneData, eTogglePageType.relayMute);
             wizardSelectARC2OCOptionsPage.setZoneData(siteFile.zoneData, eTogglePageType.relayOC);
             wizardSelectARC2NoiseGenOptionsPage.setZoneData(siteFile.zoneData, eTogglePageType.relayNoiseGen);
+            wizardSelectARC2RoomCombineOptionsPage.setZoneData(siteFile.zoneData, eTogglePageType.roomCombine);
             wizardSelectARC2SelectOptionsPage.setZoneData(siteFile.zoneData);
             wizardPageSelectK1Knobs.setZoneData(siteFile.zoneData);
             wizardMicSettingsPage.setZoneData(siteFile.zoneData);

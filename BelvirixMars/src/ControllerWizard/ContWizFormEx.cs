@@ -183,6 +183,7 @@ namespace Belvirix.Mars.ControllerWizard
                 buttonsZones.InsertAt(1, linkedGroups.getExtControlZoneListByType(AppExtContCaps.CONTROLLER_BUTTONS));
                 buttonsZones.LinkedGroupManager = linkedGroups;
                 this.wizardSelectARC2MuteOptionsPage.setZoneData(buttonsZones);
+                this.wizardSelectARC2RoomCombineOptionsPage.setZoneData(buttonsZones);
                 this.wizardAnalogSwitchControlMutePage.setZoneData(buttonsZones);
                 this.switchRoomCombinePage.setZoneData(buttonsZones);
                 this.k1MutePage.setZoneData(buttonsZones);

@@ -383,7 +383,7 @@ namespace Belvirix.Mars.ControllerWizard
             {
                 if( controllersAdded == null )
                 {
-                    controllersAdded = new Controllers();
+                    this.controllersAdded = controllersAdded = new Controllers();
                 }
 
                 // Clear existing controller items, if any.
